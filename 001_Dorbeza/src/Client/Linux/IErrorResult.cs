@@ -1,0 +1,10 @@
+namespace Dorbeza.Client.Linux
+{
+    /// <summary>
+    /// Implemented by results that carry failure text in Message.
+    /// </summary>
+    public interface IErrorResult
+    {
+        string Message { get; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dorbeza.Client.Linux.Interop
+{
+    public static class CoreTypes
+    {
+        /// <summary>
+        /// Success is the first member, so default(Result) equals Success.
+        /// </summary>
+        public enum Result
+        {
+            Success,
+            Failure
+        }
+    }
+}

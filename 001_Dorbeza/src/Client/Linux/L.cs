@@ -1,0 +1,237 @@
+using System.Collections.ObjectModel;
+using System.Text;
+using Avalonia;
+using Avalonia.Platform;
+using Microsoft.Extensions.Logging;
+using Dorbeza.Client.Linux.Models;
+
+// ReSharper disable SuggestVarOrType_Elsewhere
+
+namespace Dorbeza.Client.Linux {
+
+  public static class L {
+
+    /// <summary>
+    /// Static initializers run in declaration order, so this list and the default code must stay
+    /// above LanguageCodes and DefaultLanguage, which read them.
+    /// </summary>
+    static readonly List<string> _supportedLanguageCodes = new() {
+      "ar-SA", "de-DE", "en-US", "es",    "fr-FR", "it-IT", "ja-JP", "ko-KR",
+      "no-NO", "pl-PL", "pt-PT", "ru-RU", "zh-Hans", "zh-Hant",
+    };
+
+    static readonly string _defaultLanguageCode = "en-US";
+
+    static Dictionary<string, string> _translations = new();
+    /// <summary>
+    /// Null while the active language is the default one, so lookups skip a second pass over the
+    /// same strings.
+    /// </summary>
+    static Dictionary<string, string>? _defaultTranslations = new();
+
+    /// <summary>
+    /// Languages that we support
+    /// </summary>
+    public static ObservableCollection<LanguageInfo> LanguageCodes { get; } =
+      new(_supportedLanguageCodes.Select(x => new LanguageInfo(x)));
+
+    public static LanguageInfo DefaultLanguage { get; } =
+      new(_defaultLanguageCode);
+
+    /// <summary>
+    /// Same instance as DefaultLanguage; nothing here inspects the operating system.
+    /// </summary>
+    public static LanguageInfo SystemLanguage { get; } = DefaultLanguage;
+
+    public static string Localized(this string key, params object[] args) {
+      return Localize(key, args);
+    }
+
+    public static string LocalizeAppend(string key, string appendStr) {
+      return Localize(key) + appendStr;
+    }
+
+    public static string LocalizeUpper(string key) {
+      return Localize(key).ToUpper();
+    }
+
+    public static string LocalizeLower(string key) {
+      return Localize(key).ToLower();
+    }
+
+    /// <summary>
+    /// Localizes a key with arguments using string.Format
+    /// </summary>
+    /// <exception cref="Exception"></exception>
+    public static string Localize(string key, params object[] args) {
+      if (_translations == null) {
+        throw new Exception(
+          "The translations dictionary is not ready, did you call SetApplicationLanguageAsync()?");
+      }
+
+      // Lookup order is the active language, then the default language, then the key itself.
+      if (_translations.ContainsKey(key)) {
+        return string.Format(_translations[key], args);
+      }
+
+      if (_defaultTranslations?.ContainsKey(key) ?? false) {
+        return string.Format(_defaultTranslations[key], args);
+      }
+
+      // The key doubles as the format string, so a key containing braces that don't match args
+      // throws FormatException.
+      return string.Format(key, args);
+    }
+
+    /// <summary>
+    /// Localizes a given key, returning the localized string
+    /// </summary>
+    /// <exception cref="Exception"></exception>
+    public static string Localize(string key) {
+      if (_translations == null) {
+        throw new Exception(
+          "The translations dictionary is not ready, did you call SetApplicationLanguageAsync()?");
+      }
+
+      if (_translations.ContainsKey(key)) {
+        return _translations[key];
+      }
+
+      if (_defaultTranslations?.ContainsKey(key) ?? false) {
+        return _defaultTranslations[key];
+      }
+
+      return key;
+    }
+
+
+    /// <summary>
+    /// Returns whether the passed language code is supported
+    /// </summary>
+    public static bool SupportsLangauge(string language) =>
+      _supportedLanguageCodes.Select(x => x.ToLowerInvariant())
+        .Contains(language.ToLowerInvariant());
+
+    /// <summary>
+    /// Attempts to set the application language. If the passed language code is
+    /// not available, we'll default to the default language
+    /// </summary>
+    public static string SetApplicationLanguage(string language,
+      ILogger logger) {
+      // The code goes straight into the path, so it need not be in the supported list; any code
+      // without a matching asset falls back.
+      var defaultUri =
+        new Uri("avares://Dorbeza.Client.Linux/Assets/Strings/" +
+                _defaultLanguageCode + "/Localizable.strings");
+      var assetUri =
+        new Uri("avares://Dorbeza.Client.Linux/Assets/Strings/" + language +
+                "/Localizable.strings");
+
+      logger.LogInformation(
+        "Attempting to set the users language to {Language} using file {StringsPath}",
+        language,
+        assetUri);
+
+      Stream stringFile;
+      string actualLanguageCode;
+
+      // If our asset does not exist, then we're going to switch the languageCode
+      // to the default and notify the user
+      if (AssetLoader.Exists(assetUri)) {
+        stringFile = AssetLoader.Open(assetUri);
+        actualLanguageCode = language;
+      }
+      else {
+
+        logger.LogWarning(
+          "Unable to find localization file for {Language}! Falling back to {StringsPath}.",
+          language,
+          _defaultLanguageCode);
+
+
+        // The default file must exist, since AssetLoader.Open throws here as well when it is
+        // missing.
+        stringFile = AssetLoader.Open(defaultUri);
+        actualLanguageCode = _defaultLanguageCode;
+      }
+
+      _translations = LoadLanguageDictionary(stringFile);
+      stringFile.Dispose();
+
+      // The default dictionary is loaded separately only when it differs from the active one.
+      if (!string.Equals(actualLanguageCode, _defaultLanguageCode,
+            StringComparison.OrdinalIgnoreCase)) {
+        using (var defaultStream = AssetLoader.Open(defaultUri)) {
+          _defaultTranslations = LoadLanguageDictionary(defaultStream);
+        }
+      }
+      else {
+        _defaultTranslations = null;
+      }
+
+      // Change the Threads CurrentCulture, so all CultureInfo.CurrentCulture get the correct information for the current culture setting
+      Thread.CurrentThread.CurrentCulture =
+        new System.Globalization.CultureInfo(actualLanguageCode);
+      // Only the calling thread's culture changed above; the returned code is the one actually
+      // loaded, which differs from the request after a fallback.
+      return actualLanguageCode;
+    }
+
+    /// <summary>
+    /// Parses lines like "Title" = "Line one\nLine two"; into key Title and a value where \n
+    /// becomes a real newline. The first character is taken as the key's opening quote and the last
+    /// two as the closing quote and terminator.
+    /// </summary>
+    static Dictionary<string, string> LoadLanguageDictionary(
+      Stream languageStream) {
+
+      Dictionary<string, string> languageDictionary = new();
+      using var reader = new StreamReader(languageStream);
+      var builder1 = new StringBuilder();
+      var builder2 = new StringBuilder();
+      while (true) {
+        // Every line yields an entry, even blank lines (key and value both empty); a later
+        // duplicate key replaces the earlier one.
+        var str = reader.ReadLine();
+        if (str != null) {
+          var startIndex1 = 1;
+          for (; startIndex1 < str.Length && str[startIndex1] != '"';
+               ++startIndex1) {
+            builder1.Append(str[startIndex1]);
+          }
+
+          // Skips the separator up to the quote that opens the value.
+          var startIndex2 = startIndex1 + 1;
+          for (;
+               startIndex2 < str.Length && str[startIndex2] != '"';
+               ++startIndex2) {
+          }
+
+          var startIndex3 = startIndex2 + 1;
+          while (startIndex3 < str.Length - 2) {
+            if (str[startIndex3] == '\\' && str[startIndex3 + 1] == '"')
+              ++startIndex3;
+            else
+              builder2.Append(str[startIndex3]);
+
+            ++startIndex3;
+          }
+
+          var str1 = builder1.ToString();
+          var str2 =
+            builder2.ToString().Replace("\\n", Environment.NewLine);
+          languageDictionary[str1] = str2;
+          builder1.Clear();
+          builder2.Clear();
+        }
+        else {
+          break;
+        }
+      }
+
+      return languageDictionary;
+    }
+
+  }
+
+}

@@ -1,0 +1,77 @@
+using System.Collections.Concurrent;
+using System.Threading;
+using System.Threading.Tasks;
+using Dorbeza.Client.Linux.Api.Queries;
+using Dorbeza.Client.Linux.Api;
+using Dorbeza.Client.Linux.Interop;
+using Dorbeza.Client.Linux.Models;
+using StrawberryShake;
+
+namespace Dorbeza.Client.Linux.Services;
+
+/// <summary>
+/// Maps one user action on an instrument library to start, stop, resume or uninstall, depending on
+/// its current download state.
+/// </summary>
+public class ItemManager
+{
+    private readonly DialogService _dialogService;
+    private readonly ZalraVexStateManager _zalraVexStateManager;
+    private readonly ZalraVexDownloader _zalraVexDownloader;
+
+    public ItemManager(DialogService dialogService, ZalraVexStateManager zalraVexStateManager, ZalraVexDownloader zalraVexDownloader)
+    {
+        _dialogService = dialogService;
+        _zalraVexStateManager = zalraVexStateManager;
+        _zalraVexDownloader = zalraVexDownloader;
+    }
+
+    /// <summary>
+    /// Errors from the downloader are shown as queued alerts rather than thrown; nothing is
+    /// returned to the caller.
+    /// </summary>
+    public async Task InvokeLibraryAsync(LibraryModel library, CancellationToken cancellationToken)
+    {
+        var itemState = _zalraVexStateManager.GetItemState(ZalraVexDownloader.ItemType.Instrument, library.Id);
+
+        // A missing state (null) counts as not installed, so this branch also handles libraries
+        // that were never seen.
+        if (itemState is not { State: ZalraVexDownloader.DownloadState.Installed })
+        {
+            // start or stop download
+            if (itemState is not { State: not ZalraVexDownloader.DownloadState.NotDownloaded })
+            {
+                var result = await _zalraVexDownloader.StartInstrumentLibraryDownloadAsync(library.Id, library.Title, library.Version);
+                if (result is ErrorResult error)
+                {
+                    await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to download") + $" {library.Title}");
+                }
+            }
+
+            else if (itemState.State == ZalraVexDownloader.DownloadState.Downloading)
+            {
+                var result = _zalraVexDownloader.DeleteDownload(ZalraVexDownloader.ItemType.Instrument, library.Id);
+                if (result is ErrorResult error)
+                {
+                    await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to stop downloading") + $" {library.Title}");
+                }
+            }
+            else if (itemState.State == ZalraVexDownloader.DownloadState.Paused)
+            {
+                var result = _zalraVexDownloader.ResumeDownload(ZalraVexDownloader.ItemType.Instrument, library.Id);
+                if (result is ErrorResult error)
+                {
+                    await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to resume downloading") + $" {library.Title}");
+                }
+            }
+        }
+        else if (itemState.State == ZalraVexDownloader.DownloadState.Installed)
+        {
+            var result = _zalraVexDownloader.DeleteDownload(ZalraVexDownloader.ItemType.Instrument, library.Id);
+            if (result is ErrorResult error)
+            {
+                await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to uninstall") + $" {library.Title}");
+            }
+        }
+    }
+}

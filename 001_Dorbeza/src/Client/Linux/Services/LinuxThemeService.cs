@@ -1,0 +1,15 @@
+using Dorbeza.Client.Common.Models;
+using Dorbeza.Client.Common.Services;
+
+namespace Dorbeza.Client.Linux.Services;
+
+public class LinuxThemeService : IThemeService
+{
+    /// <summary>
+    /// Both values are fixed to Dark. SetAppTheme throws, so callers must check before changing the
+    /// theme.
+    /// </summary>
+    public SystemTheme GetSystemTheme() => SystemTheme.Dark;
+    public AppTheme GetAppTheme() => AppTheme.Dark;
+    public void SetAppTheme(AppTheme theme) => throw new NotSupportedException();
+}

@@ -1,0 +1,14 @@
+using System.Collections.Concurrent;
+using Dorbeza.Common.Models;
+using Dorbeza.Service.Models.GameInfo;
+using Dorbeza.Service.ScreenCast;
+
+namespace Dorbeza.Service.Services;
+
+/// <summary>
+/// Returns whether an update is pending together with its version.
+/// </summary>
+internal interface IZalraVexManager
+{
+    (bool HasPendingUpdate, string Version) HasPendingUpdate();
+}

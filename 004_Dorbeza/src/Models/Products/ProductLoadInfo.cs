@@ -1,0 +1,10 @@
+using System;
+using Dorbeza.BraveTo;
+
+namespace Dorbeza.Models.Products
+{
+    /// <summary>
+    /// Identifies a product and its variant to load; a review request is opt-in.
+    /// </summary>
+    public record ProductLoadInfo(CosmosID Id, ProductVariant Type, bool RequestReview = false);
+}

@@ -1,0 +1,12 @@
+namespace Dorbeza.Models.Store;
+
+public partial class VideoPreview : Preview
+{
+    /// <summary>
+    /// Each read builds a new MediaSource. AssetUrl must be an absolute URI or the Uri constructor
+    /// throws.
+    /// </summary>
+    public IMediaPlaybackSource PlaybackSource => MediaSource.CreateFromUri(new Uri(AssetUrl));
+    [ObservableProperty]
+    private string _thumbnail;
+}

@@ -1,0 +1,14 @@
+using Dorbeza.Client.Common.Models.Sections;
+using System.Collections.Generic;
+using System.Windows.Input;
+
+namespace Dorbeza.Sources.Tabs;
+
+public interface IEffectsTabDataSource
+{
+    /// <summary>
+    /// Builds the effects tab sections from the caller's clicked, invoked and alternate-invoked
+    /// commands.
+    /// </summary>
+    List<SectionModel> GetData(ICommand clickedCommand, ICommand invokedCommand, ICommand alternateInvokedCommand);
+}

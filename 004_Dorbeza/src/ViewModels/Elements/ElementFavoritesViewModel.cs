@@ -1,0 +1,25 @@
+using Dorbeza.Client.Common.Services;
+using Dorbeza.Services;
+using Dorbeza.Sources.Elements;
+
+namespace Dorbeza.ViewModels.Elements;
+
+/// <summary>
+/// View model for the element favorites.
+/// </summary>
+public class ElementFavoritesViewModel : BaseElementResultsViewModel<FavoriteElementsDataSource>
+{
+    /// <summary>
+    /// Initializes a new instance of the ElementFavoritesViewModel class.
+    /// </summary>
+    /// <param name="navigationService">Navigation service to use for app navigation.</param>
+    /// <param name="elementsDataSource">Data source of elements.</param>
+    /// <param name="elementsPlayerService">Elements player service to use for playback.</param>
+    public ElementFavoritesViewModel(
+        INavigationService navigationService, 
+        FavoriteElementsDataSource elementsDataSource, 
+        ElementsPlayerService elementsPlayerService)
+        : base(navigationService, elementsDataSource, elementsPlayerService)
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dorbeza.Client.Common.Models;
+
+/// <summary>
+/// The user's choice; System defers to the OS theme.
+/// </summary>
+public enum AppTheme
+{
+    System,
+    Light,
+    Dark
+}

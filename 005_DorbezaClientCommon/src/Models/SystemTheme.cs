@@ -1,0 +1,10 @@
+namespace Dorbeza.Client.Common.Models;
+
+/// <summary>
+/// The OS theme can only be light or dark.
+/// </summary>
+public enum SystemTheme
+{
+    Light,
+    Dark
+}

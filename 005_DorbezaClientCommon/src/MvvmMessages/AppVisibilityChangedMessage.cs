@@ -1,0 +1,6 @@
+namespace Dorbeza.Client.Common.MvvmMessages;
+
+/// <summary>
+/// Record equality compares IsVisible, so two messages carrying the same visibility are equal.
+/// </summary>
+public record AppVisibilityChangedMessage(bool IsVisible);

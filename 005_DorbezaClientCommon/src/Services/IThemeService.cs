@@ -1,0 +1,12 @@
+using Dorbeza.Client.Common.Models;
+
+namespace Dorbeza.Client.Common.Services;
+
+/// <summary>
+/// Reads the OS theme and applies the app's theme choice.
+/// </summary>
+public interface IThemeService
+{
+    SystemTheme GetSystemTheme();
+    void SetAppTheme(AppTheme theme);
+}

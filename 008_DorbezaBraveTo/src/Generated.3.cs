@@ -1,0 +1,402 @@
+#nullable enable
+
+namespace Dorbeza.BraveTo
+{
+    /// <summary>
+    /// This is a typed client for the AskSupport mutation. It turns method arguments into a
+    /// variables dictionary and hands an OperationRequest to the executor.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
+    public class AskSupportMutation
+        : global::Dorbeza.BraveTo.IAskSupportMutation
+        , global::StrawberryShake.IOperationRequestFactory
+    {
+        private readonly global::StrawberryShake.IOperationExecutor<global::Dorbeza.BraveTo.IAskSupportResult> _operationExecutor;
+        private readonly global::StrawberryShake.Serialization.IInputValueFormatter _stringFormatter;
+private readonly global::StrawberryShake.Serialization.IInputValueFormatter _systemInfoInputFormatter;
+private readonly global::StrawberryShake.Serialization.IInputValueFormatter _productRefInputFormatter;
+private readonly global::StrawberryShake.Serialization.IInputValueFormatter _iDFormatter;
+
+        public AskSupportMutation(
+            global::StrawberryShake.IOperationExecutor<global::Dorbeza.BraveTo.IAskSupportResult> operationExecutor,
+            global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
+        {
+            // The operation executor is checked for null up front. The formatters below are
+            // resolved once here and reused for every request.
+            _operationExecutor = operationExecutor ??
+                throw new global::System.ArgumentNullException(nameof(operationExecutor));
+            // The names passed to GetInputValueFormatter are schema type names, so each must match
+            // a serializer registered with the resolver.
+            _stringFormatter = serializerResolver.GetInputValueFormatter("String");
+            _systemInfoInputFormatter = serializerResolver.GetInputValueFormatter("SystemInfoInput");
+            _productRefInputFormatter = serializerResolver.GetInputValueFormatter("ProductRefInput");
+            _iDFormatter = serializerResolver.GetInputValueFormatter("ID");
+            
+        }
+
+        /// <inheritdoc />
+        public async global::System.Threading.Tasks.Task<global::StrawberryShake.IOperationResult<global::Dorbeza.BraveTo.IAskSupportResult>> ExecuteAsync(
+            string message,
+            global::Dorbeza.BraveTo.SystemInfoInput systemInfo,
+            global::Dorbeza.BraveTo.ProductRefInput? optionalProduct,
+            string? optionalLicense,
+            global::System.Collections.Generic.IReadOnlyList<string>? attachmentFilePaths,
+            global::System.Threading.CancellationToken cancellationToken = default)
+        {
+            // The arguments are validated and formatted here. Because this method is async, an
+            // ArgumentNullException from a null message or attachment path surfaces through the
+            // returned task, not at the call site.
+            global::StrawberryShake.OperationRequest request = CreateRequest(message, systemInfo, optionalProduct, optionalLicense, attachmentFilePaths);
+
+            return await _operationExecutor.ExecuteAsync(request, cancellationToken)
+                .ConfigureAwait(false);
+        }
+
+        /// <inheritdoc />
+        public global::System.IObservable<global::StrawberryShake.IOperationResult<global::Dorbeza.BraveTo.IAskSupportResult>> Watch(
+            string message,
+            global::Dorbeza.BraveTo.SystemInfoInput systemInfo,
+            global::Dorbeza.BraveTo.ProductRefInput? optionalProduct,
+            string? optionalLicense,
+            global::System.Collections.Generic.IReadOnlyList<string>? attachmentFilePaths,
+            global::StrawberryShake.ExecutionStrategy? strategy = null)
+        {
+            // Unlike ExecuteAsync, this is not async, so argument validation errors are thrown
+            // directly from Watch before any observable is returned.
+            global::StrawberryShake.OperationRequest request = CreateRequest(message, systemInfo, optionalProduct, optionalLicense, attachmentFilePaths);
+
+            return _operationExecutor.Watch(request, strategy);
+        }
+
+        private global::StrawberryShake.OperationRequest CreateRequest(
+            string message,
+            global::Dorbeza.BraveTo.SystemInfoInput systemInfo,
+            global::Dorbeza.BraveTo.ProductRefInput? optionalProduct,
+            string? optionalLicense,
+            global::System.Collections.Generic.IReadOnlyList<string>? attachmentFilePaths)
+        {
+            // Each key must match a variable name declared by the operation document.
+            // Dictionary.Add would throw on a duplicate key, so each variable is added exactly
+            // once.
+            var variables = new global::System.Collections.Generic.Dictionary<string, object?>();
+            variables.Add("message", FormatMessage(message));
+            variables.Add("systemInfo", FormatSystemInfo(systemInfo));
+            variables.Add("optionalProduct", FormatOptionalProduct(optionalProduct));
+            variables.Add("optionalLicense", FormatOptionalLicense(optionalLicense));
+            variables.Add("attachmentFilePaths", FormatAttachmentFilePaths(attachmentFilePaths));
+
+            return CreateRequest(variables);
+        }
+
+        private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
+        {
+            // The document hash serves as the request id, so requests built from the same document
+            // share an id whatever their variables.
+            return new global::StrawberryShake.OperationRequest(
+                global::Dorbeza.BraveTo.AskSupportMutationDocument.Instance.Hash.Value,
+                "AskSupport",
+                global::Dorbeza.BraveTo.AskSupportMutationDocument.Instance,
+                variables);
+        }
+
+        private object? FormatMessage(string value)
+        {
+            // The message is the only scalar argument that is rejected on null. Because this runs
+            // inside CreateRequest, a null message throws before anything is sent.
+            if (value is null)
+            {
+                throw new global::System.ArgumentNullException(nameof(value));
+            }
+
+            return _stringFormatter.Format(value);
+        }
+
+        private object? FormatSystemInfo(global::Dorbeza.BraveTo.SystemInfoInput value)
+        {
+            // Null is passed through rather than rejected, even though the parameter is not marked
+            // nullable. The variable is then sent as null, and the server decides whether to
+            // accept it.
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _systemInfoInputFormatter.Format(value);
+        }
+
+        private object? FormatOptionalProduct(global::Dorbeza.BraveTo.ProductRefInput? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _productRefInputFormatter.Format(value);
+        }
+
+        /// <summary>
+        /// The licence goes through the ID formatter, not the String formatter, so it is serialized
+        /// as the schema's ID type.
+        /// </summary>
+        private object? FormatOptionalLicense(string? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _iDFormatter.Format(value);
+        }
+
+        private object? FormatAttachmentFilePaths(global::System.Collections.Generic.IReadOnlyList<string>? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            // A new list is built so the caller's list is never stored in the request. An empty
+            // input list gives an empty list, not null, which the server can tell apart from an
+            // omitted argument.
+            var list = new global::System.Collections.Generic.List<object?>();
+
+            foreach (string inner in value)
+            {
+                if (inner is null)
+                {
+                    // A null element aborts the whole request rather than being skipped or sent as
+                    // null, so no partial list is ever built into a request.
+                    throw new global::System.ArgumentNullException("value_elm");
+                }
+
+                list.Add(_stringFormatter.Format(inner));
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// Here the executor rebuilds a request from variables it already holds. They go straight
+        /// through without the Format checks, so they must already be in formatted form.
+        /// </summary>
+        global::StrawberryShake.OperationRequest global::StrawberryShake.IOperationRequestFactory.Create(
+            global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
+        {
+            return CreateRequest(variables);
+        }
+
+        /// <summary>
+        /// This tells the executor which result type this factory produces, so it must stay in step
+        /// with the executor's generic argument.
+        /// </summary>
+        global::System.Type global::StrawberryShake.IOperationRequestFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAskSupportResult);
+    }
+}
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
+    public class ReportBugMutationDocument : global::StrawberryShake.IDocument
+    {
+        /// <summary>
+        /// The hash identifies this exact document body. If the body changes, the hash must be
+        /// regenerated with it, or any server-side lookup by hash would no longer match.
+        /// </summary>
+        public global::StrawberryShake.DocumentHash Hash { get; } = new global::StrawberryShake.DocumentHash("md5Hash", "349b9097868ed756a8f7cb9cb1615f38");
+
+        /// <summary>
+        /// The constructor is private, so Instance below is the only instance and it is shared by
+        /// every request.
+        /// </summary>
+        private ReportBugMutationDocument()
+        {
+        }
+        public global::StrawberryShake.OperationKind Kind => global::StrawberryShake.OperationKind.Mutation;
+
+        /// <summary>
+        /// Each read allocates a new array, so callers that read Body repeatedly get separate
+        /// copies.
+        /// </summary>
+        public global::System.ReadOnlySpan<byte> Body =>
+            new byte[]
+{
+109,117,116,97,116,105,111,110,32,82,101,112,111,114,116,66,117,103,40,36,109,101,115,115,97,103,101,58,32,83,116,114,105,110,103,33,44,32,36,115,121,115,116,101,109,73,110,102,111,58,32,83,121,115,116,101,109,73,110,102,111,73,110,112,117,116,44,32,36,111,112,116,105,111,110,97,108,80,114,111,100,117,99,116,58,32,80,114,111,100,117,99,116,82,101,102,73,110,112,117,116,44,32,36,111,112,116,105,111,110,97,108,76,105,99,101,110,115,101,58,32,73,68,44,32,36,97,116,116,97,99,104,109,101,110,116,70,105,108,101,80,97,116,104,115,58,32,91,83,116,114,105,110,103,33,93,41,32,123,32,104,101,108,112,95,114,101,112,111,114,116,66,117,103,40,109,101,115,115,97,103,101,58,32,36,109,101,115,115,97,103,101,44,32,99,117,115,116,111,109,101,114,76,105,99,101,110,115,101,73,100,58,32,36,111,112,116,105,111,110,97,108,76,105,99,101,110,115,101,44,32,112,114,111,100,117,99,116,82,101,102,58,32,36,111,112,116,105,111,110,97,108,80,114,111,100,117,99,116,44,32,115,121,115,116,101,109,73,110,102,111,58,32,36,115,121,115,116,101,109,73,110,102,111,44,32,97,116,116,97,99,104,109,101,110,116,70,105,108,101,80,97,116,104,115,58,32,36,97,116,116,97,99,104,109,101,110,116,70,105,108,101,80,97,116,104,115,41,32,123,32,95,95,116,121,112,101,110,97,109,101,32,115,116,97,116,117,115,32,125,32,125
+};
+        
+        /// <summary>
+        /// This decodes Body as UTF-8 so the document can be read as text when logging or
+        /// debugging.
+        /// </summary>
+        public override string ToString() => global::System.Text.Encoding.UTF8.GetString(Body);
+
+        public static ReportBugMutationDocument Instance { get; } = new ReportBugMutationDocument();
+    }
+}
+
+namespace Dorbeza.BraveTo
+{
+    /// <summary>
+    /// This is a typed client for the ReportBug mutation. It takes the same arguments and follows
+    /// the same formatting rules as AskSupportMutation, but uses a different document and result
+    /// type.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
+    public class ReportBugMutation
+        : global::Dorbeza.BraveTo.IReportBugMutation
+        , global::StrawberryShake.IOperationRequestFactory
+    {
+        private readonly global::StrawberryShake.IOperationExecutor<global::Dorbeza.BraveTo.IReportBugResult> _operationExecutor;
+        private readonly global::StrawberryShake.Serialization.IInputValueFormatter _stringFormatter;
+private readonly global::StrawberryShake.Serialization.IInputValueFormatter _systemInfoInputFormatter;
+private readonly global::StrawberryShake.Serialization.IInputValueFormatter _productRefInputFormatter;
+private readonly global::StrawberryShake.Serialization.IInputValueFormatter _iDFormatter;
+
+        public ReportBugMutation(
+            global::StrawberryShake.IOperationExecutor<global::Dorbeza.BraveTo.IReportBugResult> operationExecutor,
+            global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
+        {
+            _operationExecutor = operationExecutor ??
+                throw new global::System.ArgumentNullException(nameof(operationExecutor));
+            _stringFormatter = serializerResolver.GetInputValueFormatter("String");
+            _systemInfoInputFormatter = serializerResolver.GetInputValueFormatter("SystemInfoInput");
+            _productRefInputFormatter = serializerResolver.GetInputValueFormatter("ProductRefInput");
+            _iDFormatter = serializerResolver.GetInputValueFormatter("ID");
+            
+        }
+
+        /// <inheritdoc />
+        public async global::System.Threading.Tasks.Task<global::StrawberryShake.IOperationResult<global::Dorbeza.BraveTo.IReportBugResult>> ExecuteAsync(
+            string message,
+            global::Dorbeza.BraveTo.SystemInfoInput systemInfo,
+            global::Dorbeza.BraveTo.ProductRefInput? optionalProduct,
+            string? optionalLicense,
+            global::System.Collections.Generic.IReadOnlyList<string>? attachmentFilePaths,
+            global::System.Threading.CancellationToken cancellationToken = default)
+        {
+            global::StrawberryShake.OperationRequest request = CreateRequest(message, systemInfo, optionalProduct, optionalLicense, attachmentFilePaths);
+
+            return await _operationExecutor.ExecuteAsync(request, cancellationToken)
+                .ConfigureAwait(false);
+        }
+
+        /// <inheritdoc />
+        public global::System.IObservable<global::StrawberryShake.IOperationResult<global::Dorbeza.BraveTo.IReportBugResult>> Watch(
+            string message,
+            global::Dorbeza.BraveTo.SystemInfoInput systemInfo,
+            global::Dorbeza.BraveTo.ProductRefInput? optionalProduct,
+            string? optionalLicense,
+            global::System.Collections.Generic.IReadOnlyList<string>? attachmentFilePaths,
+            global::StrawberryShake.ExecutionStrategy? strategy = null)
+        {
+            global::StrawberryShake.OperationRequest request = CreateRequest(message, systemInfo, optionalProduct, optionalLicense, attachmentFilePaths);
+
+            return _operationExecutor.Watch(request, strategy);
+        }
+
+        private global::StrawberryShake.OperationRequest CreateRequest(
+            string message,
+            global::Dorbeza.BraveTo.SystemInfoInput systemInfo,
+            global::Dorbeza.BraveTo.ProductRefInput? optionalProduct,
+            string? optionalLicense,
+            global::System.Collections.Generic.IReadOnlyList<string>? attachmentFilePaths)
+        {
+            var variables = new global::System.Collections.Generic.Dictionary<string, object?>();
+            variables.Add("message", FormatMessage(message));
+            variables.Add("systemInfo", FormatSystemInfo(systemInfo));
+            variables.Add("optionalProduct", FormatOptionalProduct(optionalProduct));
+            variables.Add("optionalLicense", FormatOptionalLicense(optionalLicense));
+            variables.Add("attachmentFilePaths", FormatAttachmentFilePaths(attachmentFilePaths));
+
+            return CreateRequest(variables);
+        }
+
+        private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
+        {
+            // ReportBug requests are keyed by ReportBugMutationDocument's hash, so they never
+            // share an id with AskSupport requests.
+            return new global::StrawberryShake.OperationRequest(
+                global::Dorbeza.BraveTo.ReportBugMutationDocument.Instance.Hash.Value,
+                "ReportBug",
+                global::Dorbeza.BraveTo.ReportBugMutationDocument.Instance,
+                variables);
+        }
+
+        private object? FormatMessage(string value)
+        {
+            // A null message throws before the request exists, so nothing is sent.
+            if (value is null)
+            {
+                throw new global::System.ArgumentNullException(nameof(value));
+            }
+
+            return _stringFormatter.Format(value);
+        }
+
+        private object? FormatSystemInfo(global::Dorbeza.BraveTo.SystemInfoInput value)
+        {
+            // A null systemInfo is forwarded as null and is not rejected here.
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _systemInfoInputFormatter.Format(value);
+        }
+
+        private object? FormatOptionalProduct(global::Dorbeza.BraveTo.ProductRefInput? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _productRefInputFormatter.Format(value);
+        }
+
+        private object? FormatOptionalLicense(string? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _iDFormatter.Format(value);
+        }
+
+        private object? FormatAttachmentFilePaths(global::System.Collections.Generic.IReadOnlyList<string>? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            var list = new global::System.Collections.Generic.List<object?>();
+
+            // A null path throws an ArgumentNullException named value_elm. An empty list is sent
+            // as an empty list.
+            foreach (string inner in value)
+            {
+                if (inner is null)
+                {
+                    throw new global::System.ArgumentNullException("value_elm");
+                }
+
+                list.Add(_stringFormatter.Format(inner));
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// The variables given here are assumed to be already formatted, since they bypass the
+        /// Format methods.
+        /// </summary>
+        global::StrawberryShake.OperationRequest global::StrawberryShake.IOperationRequestFactory.Create(
+            global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
+        {
+            return CreateRequest(variables);
+        }
+
+        global::System.Type global::StrawberryShake.IOperationRequestFactory.ResultType => typeof(global::Dorbeza.BraveTo.IReportBugResult);
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Buffers;
+using System.Text.Json;
+using StrawberryShake;
+using StrawberryShake.Serialization;
+using StrawberryShake.Transport;
+using StrawberryShake.Transport.Http;
+using Dorbeza.BraveTo;
+
+namespace Dorbeza.BraveTo
+{
+    [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IDeleteProductReviewResult
+    {
+        global::System.Nullable<bool> ProductReviews_deleteCustomerReview { get; }
+    }
+}

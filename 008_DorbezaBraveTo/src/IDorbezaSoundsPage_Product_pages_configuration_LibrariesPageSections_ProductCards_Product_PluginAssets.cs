@@ -1,0 +1,30 @@
+using System;
+using System.Text.Json;
+using StrawberryShake;
+using StrawberryShake.Transport.Http;
+using Dorbeza;
+
+namespace Dorbeza.BraveTo
+{
+    /// <summary>
+    /// Plugin asset in a sounds page card.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
+    public interface IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections_ProductCards_Product_PluginAssets
+    {
+        /// <summary>
+        /// The type of asset
+        /// </summary>
+        global::Dorbeza.BraveTo.PluginAssetType AssetType { get; }
+
+        /// <summary>
+        /// The package file size
+        /// </summary>
+        double? PackageFileSize { get; }
+
+        /// <summary>
+        /// The version of the asset
+        /// </summary>
+        string Version { get; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Buffers;
+using System.Collections.Generic;
+using System.Text.Json;
+using StrawberryShake;
+using StrawberryShake.Serialization;
+using StrawberryShake.Transport;
+using StrawberryShake.Transport.Http;
+using Dorbeza.BraveTo;
+
+namespace Dorbeza.BraveTo
+{
+    [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IHomePage_Product_pages_configuration
+    {
+        global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections> HomePageSections { get; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Buffers;
+using System.Text.Json;
+using StrawberryShake;
+using StrawberryShake.Serialization;
+using StrawberryShake.Transport;
+using StrawberryShake.Transport.Http;
+using Dorbeza.BraveTo;
+
+namespace Dorbeza.BraveTo
+{
+    [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets
+    {
+        global::Dorbeza.BraveTo.PluginAssetType AssetType { get; }
+
+        global::System.Nullable<double> PackageFileSize { get; }
+
+        string Version { get; }
+    }
+}

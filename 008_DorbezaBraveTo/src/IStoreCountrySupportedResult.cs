@@ -1,0 +1,20 @@
+#pragma warning disable CS1591
+
+namespace Dorbeza.BraveTo
+{
+    using System = global::System;
+    using System.Text.Json;
+    using StrawberryShake;
+    using StrawberryShake.Json;
+    using StrawberryShake.Transport;
+    using StrawberryShake.Serialization;
+
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IStoreCountrySupportedResult
+    {
+        /// <summary>
+        /// True when the store supports the country.
+        /// </summary>
+        global::System.Boolean Store_isCountrySupported { get; }
+    }
+}

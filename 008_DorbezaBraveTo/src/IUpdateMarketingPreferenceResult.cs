@@ -1,0 +1,20 @@
+#pragma warning disable CS1591
+
+namespace Dorbeza.BraveTo
+{
+    using System = global::System;
+    using System.Text.Json;
+    using StrawberryShake;
+    using StrawberryShake.Json;
+    using StrawberryShake.Transport;
+    using StrawberryShake.Serialization;
+
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IUpdateMarketingPreferenceResult
+    {
+        /// <summary>
+        /// Null when no preferences object comes back.
+        /// </summary>
+        global::Dorbeza.BraveTo.IUpdateMarketingPreference_Customer_savePreferences? Customer_savePreferences { get; }
+    }
+}

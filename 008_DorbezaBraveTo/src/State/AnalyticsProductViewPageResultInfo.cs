@@ -1,0 +1,37 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using StrawberryShake;
+
+namespace Dorbeza.BraveTo.State
+{
+    [GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public class AnalyticsProductViewPageResultInfo : global::StrawberryShake.IOperationResultDataInfo
+    {
+        private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
+
+        private readonly ulong _version;
+    
+        // Basic constructor
+        public AnalyticsProductViewPageResultInfo(
+            bool? analyticsEvents_Track_ProductPageView, 
+            global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds,
+            ulong version)
+        {
+            AnalyticsEvents_track_productPageView = analyticsEvents_Track_ProductPageView;
+            _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
+            _version = version;
+        }
+        public bool? AnalyticsEvents_track_productPageView { get; }
+        
+        public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds { get { return _entityIds; } }
+
+        public ulong Version { get { return _version; } }
+        
+        // WithVersion
+        public global::StrawberryShake.IOperationResultDataInfo WithVersion(ulong version)
+        {
+            return new AnalyticsProductViewPageResultInfo(AnalyticsEvents_track_productPageView, _entityIds, version);
+        }
+    }
+}

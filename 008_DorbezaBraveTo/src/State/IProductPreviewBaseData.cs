@@ -1,0 +1,16 @@
+#pragma warning disable CS1591
+
+namespace Dorbeza.BraveTo.State
+{
+    using System = global::System;
+    using global::StrawberryShake;
+
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IProductPreviewBaseData
+    {
+        /// <summary>
+        /// GraphQL type name used to pick the preview type.
+        /// </summary>
+        global::System.String __typename { get; }
+    }
+}

@@ -1,0 +1,83 @@
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using StrawberryShake;
+using StrawberryShake.Serialization;
+
+namespace Dorbeza.BraveTo.State
+{
+    /// <summary>
+    /// Product type specific for tutorial products
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
+    public class ProductTutorialData 
+        : IProductData
+        , IProductBaseData
+    {
+        /// <summary>
+        /// Tutorial products have the same fields as projects; the concrete class is what tells the
+        /// two apart.
+        /// </summary>
+        public ProductTutorialData(
+            string __typename,
+            string? id = null,
+            global::Dorbeza.BraveTo.State.ProductType? productType = null,
+            global::Dorbeza.BraveTo.State.PartnerInfoData? partner = null,
+            string? subtitle = null,
+            IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? licenses = null,
+            global::Dorbeza.BraveTo.State.ProductVersionType? productVersionType = null,
+            string? iconImageUrl = null,
+            string? title = null,
+            string? coverImageUrl = null,
+            string? description = null,
+            global::Dorbeza.BraveTo.State.ProductRatingInfoData? ratingInfo = null,
+            global::Dorbeza.BraveTo.State.ProductReviewData? currentUserReview = null,
+            IReadOnlyList<global::Dorbeza.BraveTo.State.ProductReviewData>? latestReviews = null)
+        {
+            // A null __typename throws ArgumentNullException; every other field may be null.
+            this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
+            Id = id;
+            ProductType = productType;
+            Partner = partner;
+            Subtitle = subtitle;
+            Licenses = licenses;
+            ProductVersionType = productVersionType;
+            IconImageUrl = iconImageUrl;
+            Title = title;
+            CoverImageUrl = coverImageUrl;
+            Description = description;
+            RatingInfo = ratingInfo;
+            CurrentUserReview = currentUserReview;
+            // LatestReviews is stored as given; a null list means the field was absent, not that
+            // there are no reviews.
+            LatestReviews = latestReviews;
+        }
+
+        public string __typename { get; }
+
+        public string? Id { get; }
+
+        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+
+        public global::Dorbeza.BraveTo.State.PartnerInfoData? Partner { get; }
+
+        public string? Subtitle { get; }
+
+        public IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? Licenses { get; }
+
+        public global::Dorbeza.BraveTo.State.ProductVersionType? ProductVersionType { get; }
+
+        public string? IconImageUrl { get; }
+
+        public string? Title { get; }
+
+        public string? CoverImageUrl { get; }
+
+        public string? Description { get; }
+
+        public global::Dorbeza.BraveTo.State.ProductRatingInfoData? RatingInfo { get; }
+
+        public global::Dorbeza.BraveTo.State.ProductReviewData? CurrentUserReview { get; }
+
+        public IReadOnlyList<global::Dorbeza.BraveTo.State.ProductReviewData>? LatestReviews { get; }
+    }
+}
