@@ -220,7 +220,7 @@ namespace Dorbeza.Common.Interop
                 id: itemId,
                 name: itemName,
                 version: version,
-                percent: percent,
+                progress: percent,
                 state: mode,
                 bytesPerSecond: bytes_per_second,
                 secondsRemaining: seconds_remaining

@@ -14,9 +14,9 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<String, Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly ILeafValueParser<String, Dorbeza.BraveTo.State.PaymentMethod> _paymentMethodParser;
-        private readonly ILeafValueParser<String, Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
+        private readonly ILeafValueParser<String, Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly ILeafValueParser<String, Dorbeza.BraveTo.PaymentMethod> _paymentMethodParser;
+        private readonly ILeafValueParser<String, Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
         private readonly ILeafValueParser<String, String> _iDParser;
         private readonly ILeafValueParser<String, String> _stringParser;
 
@@ -34,15 +34,15 @@ namespace Dorbeza.BraveTo.State
                 ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
 
             _countryCodeParser = serializerResolver
-                .GetLeafValueParser<String, Dorbeza.BraveTo.State.CountryCode>("CountryCode")  ??
+                .GetLeafValueParser<String, Dorbeza.BraveTo.CountryCode>("CountryCode")  ??
                     throw new System.ArgumentException(
                         "No serializer for type `CountryCode` found.");
             _paymentMethodParser = serializerResolver
-                .GetLeafValueParser<String, Dorbeza.BraveTo.State.PaymentMethod>("PaymentMethod")  ??
+                .GetLeafValueParser<String, Dorbeza.BraveTo.PaymentMethod>("PaymentMethod")  ??
                     throw new System.ArgumentException(
                         "No serializer for type `PaymentMethod` found.");
             _operatingSystemParser = serializerResolver
-                .GetLeafValueParser<String, Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem")  ??
+                .GetLeafValueParser<String, Dorbeza.BraveTo.OperatingSystem>("OperatingSystem")  ??
                     throw new System.ArgumentException(
                         "No serializer for type `OperatingSystem` found.");
             _iDParser = serializerResolver

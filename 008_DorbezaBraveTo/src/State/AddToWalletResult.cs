@@ -6,7 +6,7 @@ namespace Dorbeza.BraveTo.State
 {
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AddToWalletResultFactory
-        : IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AddToWalletResult>
+        : IOperationResultDataFactory<global::Dorbeza.BraveTo.AddToWalletResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -16,9 +16,9 @@ namespace Dorbeza.BraveTo.State
                 throw new ArgumentNullException(nameof(entityStore));
         }
 
-        Type IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IAddToWalletResult);
+        Type IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAddToWalletResult);
 
-        public global::Dorbeza.BraveTo.State.AddToWalletResult Create(
+        public global::Dorbeza.BraveTo.AddToWalletResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot? snapshot = null)
         {
@@ -26,7 +26,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.AddToWalletResultInfo Store_OrderWalletTopUpResultInfoInfo)
             {
-                return new global::Dorbeza.BraveTo.State.AddToWalletResult(
+                return new global::Dorbeza.BraveTo.AddToWalletResult(
                     MapNonNullableIAddToWallet_Store_orderWalletTopUp(
                         Store_OrderWalletTopUpResultInfoInfo.Store_orderWalletTopUp, snapshot));
             }
@@ -34,15 +34,15 @@ namespace Dorbeza.BraveTo.State
             throw new ArgumentException("AddToWalletResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IAddToWallet_Store_orderWalletTopUp MapNonNullableIAddToWallet_Store_orderWalletTopUp(
+        private global::Dorbeza.BraveTo.IAddToWallet_Store_orderWalletTopUp MapNonNullableIAddToWallet_Store_orderWalletTopUp(
             global::Dorbeza.BraveTo.State.OrderResultData data,
             IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IAddToWallet_Store_orderWalletTopUp returnValue = null!;
+            global::Dorbeza.BraveTo.IAddToWallet_Store_orderWalletTopUp returnValue = null!;
 
             if (data.__typename.Equals("OrderResult", StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.AddToWallet_Store_orderWalletTopUp_OrderResult(
+                returnValue = new global::Dorbeza.BraveTo.AddToWallet_Store_orderWalletTopUp_OrderResult(
                     data.OrderId ?? throw new ArgumentNullException(), data.RedirectUrl);
             }
             else

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
+        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<int, int> _intParser;
         private readonly ILeafValueParser<bool, bool> _booleanParser;
@@ -20,7 +20,7 @@ namespace Dorbeza.BraveTo.State
         public AnalyticsAppBackgroundedBuilder(
             IEntityStore entityStore,
             IEntityIdSerializer idSerializer,
-            IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsAppBackgroundedResult> resultDataFactory,
+            IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsAppBackgroundedResult> resultDataFactory,
             ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ??
@@ -30,7 +30,7 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ??
                 throw new ArgumentNullException(nameof(resultDataFactory));
             _operatingSystemParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>(
                     "OperatingSystem") ??
                 throw new ArgumentException(
                     "No serializer for type `OperatingSystem` found.");
@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
                     "No serializer for type `Boolean` found.");
         }
 
-        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsAppBackgroundedResult> ResultDataFactory { get; }
+        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsAppBackgroundedResult> ResultDataFactory { get; }
 
         protected override IOperationResultDataInfo BuildData(
             JsonElement obj)

@@ -12,15 +12,15 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.State.AppPage> _appPageParser;
+        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.AppPage> _appPageParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<bool, bool> _booleanParser;
 
         public AnalyticsAppPageSwitchBuilder(
             IEntityStore entityStore,
             IEntityIdSerializer idSerializer,
-            IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsAppPageSwitchResult> resultDataFactory,
+            IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsAppPageSwitchResult> resultDataFactory,
             ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ??
@@ -30,12 +30,12 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ??
                 throw new ArgumentNullException(nameof(resultDataFactory));
             _operatingSystemParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>(
                     "OperatingSystem") ??
                 throw new ArgumentException(
                     "No serializer for type `OperatingSystem` found.");
             _appPageParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.AppPage>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.AppPage>(
                     "AppPage") ??
                 throw new ArgumentException(
                     "No serializer for type `AppPage` found.");
@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
                     "No serializer for type `Boolean` found.");
         }
 
-        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsAppPageSwitchResult> ResultDataFactory { get; }
+        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsAppPageSwitchResult> ResultDataFactory { get; }
 
         protected override IOperationResultDataInfo BuildData(
             JsonElement obj)

@@ -12,14 +12,14 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
+        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<bool, bool> _booleanParser;
 
         public AnalyticsAppSettingsChangeBuilder(
             IEntityStore entityStore,
             IEntityIdSerializer idSerializer,
-            IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsAppSettingsChangeResult> resultDataFactory,
+            IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsAppSettingsChangeResult> resultDataFactory,
             ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ??
@@ -29,7 +29,7 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ??
                 throw new ArgumentNullException(nameof(resultDataFactory));
             _operatingSystemParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>(
                     "OperatingSystem") ??
                 throw new ArgumentException(
                     "No serializer for type `OperatingSystem` found.");
@@ -45,7 +45,7 @@ namespace Dorbeza.BraveTo.State
                     "No serializer for type `Boolean` found.");
         }
 
-        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsAppSettingsChangeResult> ResultDataFactory { get; }
+        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsAppSettingsChangeResult> ResultDataFactory { get; }
 
         protected override IOperationResultDataInfo BuildData(
             JsonElement obj)

@@ -17,7 +17,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
         // The type of the result.
-        global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IAnalyticsAppSettingsChangeResult);
+        global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsAppSettingsChangeResult);
 
         public global::Dorbeza.BraveTo.State.AnalyticsAppSettingsChangeResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {

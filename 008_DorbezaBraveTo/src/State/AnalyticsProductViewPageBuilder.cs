@@ -12,15 +12,15 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
+        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<bool, bool> _booleanParser;
 
         public AnalyticsProductViewPageBuilder(
             IEntityStore entityStore,
             IEntityIdSerializer idSerializer,
-            IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsProductViewPageResult> resultDataFactory,
+            IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsProductViewPageResult> resultDataFactory,
             ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ??
@@ -30,12 +30,12 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ??
                 throw new ArgumentNullException(nameof(resultDataFactory));
             _operatingSystemParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>(
                     "OperatingSystem") ??
                 throw new ArgumentException(
                     "No serializer for type `OperatingSystem` found.");
             _productTypeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>(
                     "ProductType") ??
                 throw new ArgumentException(
                     "No serializer for type `ProductType` found.");
@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
                     "No serializer for type `Boolean` found.");
         }
 
-        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IAnalyticsProductViewPageResult> ResultDataFactory { get; }
+        protected override IOperationResultDataFactory<global::Dorbeza.BraveTo.IAnalyticsProductViewPageResult> ResultDataFactory { get; }
 
         protected override IOperationResultDataInfo BuildData(
             JsonElement obj)

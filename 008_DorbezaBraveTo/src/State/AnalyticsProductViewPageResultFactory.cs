@@ -17,7 +17,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
         // The type of the result.
-        global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IAnalyticsProductViewPageResult);
+        global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsProductViewPageResult);
 
         public global::Dorbeza.BraveTo.State.AnalyticsProductViewPageResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {

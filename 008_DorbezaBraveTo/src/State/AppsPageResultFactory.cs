@@ -13,7 +13,7 @@ using StrawberryShake.Transport.Http;
 namespace Dorbeza.BraveTo.State
 {
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public class AppsPageResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AppsPageResult>
+    public class AppsPageResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.AppsPageResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -23,9 +23,9 @@ namespace Dorbeza.BraveTo.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
-            typeof(global::Dorbeza.BraveTo.State.IAppsPageResult);
+            typeof(global::Dorbeza.BraveTo.IAppsPageResult);
 
-        public global::Dorbeza.BraveTo.State.AppsPageResult Create(
+        public global::Dorbeza.BraveTo.AppsPageResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -39,24 +39,24 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.State.AppsPageResultInfo resultInfo =
                 (global::Dorbeza.BraveTo.State.AppsPageResultInfo)dataInfo;
 
-            return new global::Dorbeza.BraveTo.State.AppsPageResult(
+            return new global::Dorbeza.BraveTo.AppsPageResult(
                 MapNonNullableIAppsPage_Product_pages_configuration(
                     resultInfo.Product_pages_configuration,
                     snapshot)
             );
         }
 
-        private global::Dorbeza.BraveTo.State.IAppsPage_Product_pages_configuration
+        private global::Dorbeza.BraveTo.IAppsPage_Product_pages_configuration
             MapNonNullableIAppsPage_Product_pages_configuration(
                 global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IAppsPage_Product_pages_configuration? entityInUnion = null;
+            global::Dorbeza.BraveTo.IAppsPage_Product_pages_configuration? entityInUnion = null;
 
             if (data.__typename.Equals("ProductPagesConfiguration", global::System.StringComparison.Ordinal))
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.AppsPage_Product_pages_configuration_ProductPagesConfiguration(
+                    new global::Dorbeza.BraveTo.AppsPage_Product_pages_configuration_ProductPagesConfiguration(
                         MapNonNullableIAppsPage_Product_pages_configuration_AppsPageSectionsNonNullableArray(
                             data.AppsPageSections ?? throw new global::System.ArgumentNullException(),
                             snapshot));
@@ -113,7 +113,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.AppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionDynamic(
+                    new global::Dorbeza.BraveTo.AppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionDynamic(
                         v1p2.Title ?? throw new global::System.ArgumentNullException(),
                         v1p2.DynamicCardStyle.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
@@ -134,7 +134,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.AppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionRegular(
+                    new global::Dorbeza.BraveTo.AppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionRegular(
                         v1p3.Title ?? throw new global::System.ArgumentNullException(),
                         v1p3.CardStyle.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
@@ -179,7 +179,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData v1p2)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(
                         v1p2.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p2.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p2.Title ?? throw new global::System.ArgumentNullException(),
@@ -191,7 +191,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData v1p3)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(
                         v1p3.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p3.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p3.Title ?? throw new global::System.ArgumentNullException(),
@@ -206,7 +206,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData v1p4)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(
                         v1p4.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p4.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p4.Title ?? throw new global::System.ArgumentNullException(),
@@ -221,7 +221,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData v1p5)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(
                         v1p5.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p5.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p5.Title ?? throw new global::System.ArgumentNullException(),
@@ -233,7 +233,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData v1p6)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(
                         v1p6.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p6.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p6.Title ?? throw new global::System.ArgumentNullException(),
@@ -260,7 +260,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(
                         v1p4.Id ?? throw new global::System.ArgumentNullException(),
                         v1p4.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -286,7 +286,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(
                         v1p5.Id ?? throw new global::System.ArgumentNullException(),
                         v1p5.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -310,7 +310,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(
                         v1p6.Id ?? throw new global::System.ArgumentNullException(),
                         v1p6.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -332,7 +332,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(
                         v1p7.Id ?? throw new global::System.ArgumentNullException(),
                         v1p7.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -358,7 +358,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(
                         v1p8.Id ?? throw new global::System.ArgumentNullException(),
                         v1p8.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -378,7 +378,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(
                         v1p9.Id ?? throw new global::System.ArgumentNullException(),
                         v1p9.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -393,12 +393,12 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
                 global::Dorbeza.BraveTo.State.PartnerInfoData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner? entityInUnion = null;
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
@@ -458,7 +458,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(
                         v1p3.Id ?? throw new global::System.ArgumentNullException(),
                         v1p3.BillingCycle.Value,
                         MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
@@ -484,7 +484,7 @@ namespace Dorbeza.BraveTo.State
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                             data.BasePrice ?? throw new global::System.ArgumentNullException(),
                             snapshot),
@@ -496,12 +496,12 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                 global::Dorbeza.BraveTo.State.LicensePriceData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice? entityInUnion = null;
 
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
@@ -516,7 +516,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
                         data.Amount.Value,
                         data.Currency.Value,
                         data.FormattedPrice,
@@ -526,7 +526,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
                 global::Dorbeza.BraveTo.State.LicensePriceData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -536,7 +536,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? entityInUnion = null;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
@@ -546,7 +546,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
                         data.Amount.Value,
                         data.FormattedPrice,
                         data.TrialDays);
@@ -570,7 +570,7 @@ namespace Dorbeza.BraveTo.State
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                             data.BasePrice ?? throw new global::System.ArgumentNullException(),
                             snapshot),
@@ -582,7 +582,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -592,7 +592,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.ApplicationAssetInfoData role in list)
             {
@@ -605,12 +605,12 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(
                 global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets? entityInUnion = null;
 
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -620,7 +620,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo(
                         data.AssetType.Value,
                         data.PackageFileSize,
                         data.Version);
@@ -629,7 +629,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(
                 global::Dorbeza.BraveTo.State.WinAppPropsData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -639,7 +639,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps? entityInUnion = null;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -705,7 +705,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -715,7 +715,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.PluginAssetInfoData role in list)
             {
@@ -728,12 +728,12 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(
                 global::Dorbeza.BraveTo.State.PluginAssetInfoData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets? entityInUnion = null;
 
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -743,7 +743,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(
                         data.AssetType.Value,
                         data.PackageFileSize,
                         data.Version);
@@ -752,7 +752,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(
                 global::Dorbeza.BraveTo.State.WinEffectPropsData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -762,7 +762,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1? entityInUnion = null;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -774,12 +774,12 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(
                 global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps? entityInUnion = null;
 
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
@@ -792,17 +792,17 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(
                 global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps? entityInUnion = null;
 
             if (data.__typename.Equals("ProductCardHeroProps", global::System.StringComparison.Ordinal))
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(
                         data.ImageFileUrl,
                         data.Text ?? throw new global::System.ArgumentNullException(),
                         data.VideoFileUrl);
@@ -844,7 +844,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData v1p2)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(
                         v1p2.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p2.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p2.Title ?? throw new global::System.ArgumentNullException(),
@@ -856,7 +856,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData v1p3)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(
                         v1p3.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p3.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p3.Title ?? throw new global::System.ArgumentNullException(),
@@ -871,7 +871,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData v1p4)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(
                         v1p4.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p4.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p4.Title ?? throw new global::System.ArgumentNullException(),
@@ -886,7 +886,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData v1p5)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(
                         v1p5.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p5.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p5.Title ?? throw new global::System.ArgumentNullException(),
@@ -898,7 +898,7 @@ namespace Dorbeza.BraveTo.State
             if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData v1p6)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(
                         v1p6.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p6.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         v1p6.Title ?? throw new global::System.ArgumentNullException(),

@@ -37,11 +37,11 @@ namespace Dorbeza.BraveTo.State
             // The ProductType, String and ID parsers must still resolve, or construction throws,
             // even though BuildData never uses them.
             _productTypeParser = serializerResolver
-                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>(
+                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>(
                     "ProductType") ?? throw new ArgumentException(
                     "No serializer for type `ProductType` found.");
             _helpStatusParser = serializerResolver
-                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.State.HelpStatus>(
+                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.HelpStatus>(
                     "HelpStatus") ?? throw new ArgumentException(
                     "No serializer for type `HelpStatus` found.");
             _stringParser = serializerResolver
@@ -108,7 +108,7 @@ namespace Dorbeza.BraveTo.State
         /// Unlike the required fields, a missing "status" and a JSON null both give a null status
         /// instead of throwing.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.HelpStatus? Deserialize_HelpStatus(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.HelpStatus? Deserialize_HelpStatus(System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

@@ -64,8 +64,8 @@ namespace Dorbeza.BraveTo.State
                 global::Dorbeza.BraveTo.State.AskSupportResultData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IAskSupport_Help_askSupport
-                 retVal = default(global::Dorbeza.BraveTo.State.IAskSupport_Help_askSupport)!;
+            global::Dorbeza.BraveTo.IAskSupport_Help_askSupport
+                 retVal = default(global::Dorbeza.BraveTo.IAskSupport_Help_askSupport)!;
 
             if (data.__typename.Equals("AskSupportResult", global::System.StringComparison.Ordinal))
             {

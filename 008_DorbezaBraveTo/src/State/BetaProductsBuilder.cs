@@ -18,7 +18,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class BetaProductsBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IBetaProductsResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IBetaProductsResult>
     {
         /// <summary>
         /// The store is only read here, to take the version of its current snapshot; no product is
@@ -29,14 +29,14 @@ namespace Dorbeza.BraveTo.State
         /// Kept for the shape of the builder; nothing in this class calls it.
         /// </summary>
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductVersionType> _productVersionTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductVersionType> _productVersionTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<double, double> _floatParser;
 
@@ -48,7 +48,7 @@ namespace Dorbeza.BraveTo.State
         public BetaProductsBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IBetaProductsResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IBetaProductsResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new ArgumentNullException(nameof(entityStore));
@@ -59,21 +59,21 @@ namespace Dorbeza.BraveTo.State
             // Each parser is looked up by its schema scalar or enum name, and a missing one stops
             // construction, so a bad serializer registration fails when the builder is created,
             // not on the first response.
-            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ?? throw new ArgumentException("No serializer for type `CountryCode` found.");
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ?? throw new ArgumentException("No serializer for type `OperatingSystem` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new ArgumentException("No serializer for type `ProductType` found.");
-            _productVersionTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductVersionType>("ProductVersionType") ?? throw new ArgumentException("No serializer for type `ProductVersionType` found.");
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ?? throw new ArgumentException("No serializer for type `CurrencyCode` found.");
-            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ?? throw new ArgumentException("No serializer for type `BillingCycle` found.");
-            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType") ?? throw new ArgumentException("No serializer for type `ApplicationAssetType` found.");
-            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType") ?? throw new ArgumentException("No serializer for type `PluginAssetType` found.");
+            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ?? throw new ArgumentException("No serializer for type `CountryCode` found.");
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ?? throw new ArgumentException("No serializer for type `OperatingSystem` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new ArgumentException("No serializer for type `ProductType` found.");
+            _productVersionTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductVersionType>("ProductVersionType") ?? throw new ArgumentException("No serializer for type `ProductVersionType` found.");
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ?? throw new ArgumentException("No serializer for type `CurrencyCode` found.");
+            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle") ?? throw new ArgumentException("No serializer for type `BillingCycle` found.");
+            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType") ?? throw new ArgumentException("No serializer for type `ApplicationAssetType` found.");
+            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType>("PluginAssetType") ?? throw new ArgumentException("No serializer for type `PluginAssetType` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new ArgumentException("No serializer for type `String` found.");
             // The schema "Float" maps to double for amounts, sizes and trial days alike, so a
             // whole number such as 30 trial days arrives as 30.0.
             _floatParser = serializerResolver.GetLeafValueParser<global::System.Double, global::System.Double>("Float") ?? throw new ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IBetaProductsResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IBetaProductsResult> ResultDataFactory { get; }
 
         /// <summary>
         /// Builds the data info from the "data" object of one response; the id set stays empty,
@@ -297,7 +297,7 @@ namespace Dorbeza.BraveTo.State
         /// The enum text goes through the registered ProductType parser; what an unknown value does
         /// is up to that parser.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -479,7 +479,7 @@ namespace Dorbeza.BraveTo.State
             return _floatParser.Parse(obj.Value.GetDouble());
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -562,7 +562,7 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -605,7 +605,7 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ProductVersionType Deserialize_NonNullableProductVersionType(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductVersionType Deserialize_NonNullableProductVersionType(System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -675,7 +675,7 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -771,7 +771,7 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {

@@ -22,7 +22,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.IBetaProductsResult);
+            typeof(global::Dorbeza.BraveTo.IBetaProductsResult);
 
         public global::Dorbeza.BraveTo.State.BetaProductsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -39,14 +39,14 @@ namespace Dorbeza.BraveTo.State
             throw new System.ArgumentException("BetaProductsResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IBetaProducts_Customer_betaProducts_search MapNonNullableIBetaProducts_Customer_betaProducts_search(
+        private global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search MapNonNullableIBetaProducts_Customer_betaProducts_search(
             global::Dorbeza.BraveTo.State.ProductsSearchResultData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IBetaProducts_Customer_betaProducts_search result_ = default !;
+            global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search result_ = default !;
 
             if (data.__typename.Equals("ProductsSearchResult", global::System.StringComparison.Ordinal))
             {
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_ProductsSearchResult(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_ProductsSearchResult(
                     MapNonNullableIBetaProducts_Customer_betaProducts_search_ItemsNonNullableArray(
                         data.Items ??
                         throw new System.ArgumentNullException(),
@@ -92,7 +92,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_Items_ProductApplication(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductApplication(
                     (data0.Id ??
                     throw new System.ArgumentNullException()),
                     data0.ProductType.Value,
@@ -126,7 +126,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_Items_ProductElementPack(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductElementPack(
                     (data1.Id ??
                     throw new System.ArgumentNullException()),
                     data1.ProductType.Value,
@@ -156,7 +156,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_Items_ProductLibrary(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductLibrary(
                     (data2.Id ??
                     throw new System.ArgumentNullException()),
                     data2.ProductType.Value,
@@ -187,7 +187,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_Items_ProductPlugin(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductPlugin(
                     (data3.Id ??
                     throw new System.ArgumentNullException()),
                     data3.ProductType.Value,
@@ -221,7 +221,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_Items_ProductProject(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductProject(
                     (data4.Id ??
                     throw new System.ArgumentNullException()),
                     data4.ProductType.Value,
@@ -249,7 +249,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.BetaProducts_Customer_betaProducts_search_Items_ProductTutorial(
+                result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductTutorial(
                     (data5.Id ??
                     throw new System.ArgumentNullException()),
                     data5.ProductType.Value,
@@ -272,10 +272,10 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner MapNonNullableIProductQuery_Products_Items_Partner(
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner MapNonNullableIProductQuery_Products_Items_Partner(
             global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner result_ = default !;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner result_ = default !;
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
@@ -327,7 +327,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(
                     (data1.Id ??
                     throw new System.ArgumentNullException()),
                     data1.BillingCycle.Value,
@@ -353,7 +353,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                result_ = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
+                result_ = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                         data.BasePrice ??
                         throw new System.ArgumentNullException(),
@@ -370,10 +370,10 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
             global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice result_ = default !;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice result_ = default !;
 
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
@@ -391,7 +391,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
+                result_ = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
                     amount_.Value,
                     currency_.Value,
                     data.FormattedPrice,
@@ -405,14 +405,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
             global::Dorbeza.BraveTo.State.LicensePriceData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice result_ = default !;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice result_ = default !;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
@@ -423,7 +423,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
+                result_ = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
                     amount_.Value,
                     data.FormattedPrice,
                     data.TrialDays);
@@ -447,7 +447,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                result_ = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
+                result_ = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                         data.BasePrice ??
                         throw new System.ArgumentNullException(),
@@ -464,14 +464,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets> MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets> MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new System.ArgumentNullException();
             }
-            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets>();
+            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets>();
             foreach (ApplicationAssetInfoData? item1_ in list)
             {
                 result_.Add(MapNonNullableIProductQuery_Products_Items_AppAssets(item1_, snapshot));
@@ -480,10 +480,10 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets MapNonNullableIProductQuery_Products_Items_AppAssets(
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets MapNonNullableIProductQuery_Products_Items_AppAssets(
             global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets result_ = default !;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets result_ = default !;
 
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -494,7 +494,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(
                     assetType_.Value,
                     data.PackageFileSize,
                     data.Version);
@@ -507,14 +507,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps? MapIProductQuery_Products_Items_WinProps(
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps? MapIProductQuery_Products_Items_WinProps(
             global::Dorbeza.BraveTo.State.WinAppPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps result_ = default !;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps result_ = default !;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -529,14 +529,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets> MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets> MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new System.ArgumentNullException();
             }
-            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets>();
+            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets>();
             foreach (PluginAssetInfoData? item1_ in list)
             {
                 result_.Add(MapNonNullableIProductQuery_Products_Items_PluginAssets(item1_, snapshot));
@@ -545,10 +545,10 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets MapNonNullableIProductQuery_Products_Items_PluginAssets(
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets MapNonNullableIProductQuery_Products_Items_PluginAssets(
             global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets result_ = default !;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets result_ = default !;
 
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -559,7 +559,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(
                     assetType_.Value,
                     data.PackageFileSize,
                     data.Version);
@@ -572,14 +572,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1? MapIProductQuery_Products_Items_WinProps_1(
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1? MapIProductQuery_Products_Items_WinProps_1(
             global::Dorbeza.BraveTo.State.WinEffectPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1 result_ = default !;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1 result_ = default !;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {

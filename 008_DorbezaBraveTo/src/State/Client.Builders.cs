@@ -32,31 +32,31 @@ namespace Dorbeza.BraveTo.State
 
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Double, global::System.Double> _floatParser;
 
         public ProductLicensesBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IProductLicensesResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IProductLicensesResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new System.ArgumentNullException(nameof(idSerializer));
             ResultDataFactory = resultDataFactory ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
-            _productTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
-            _countryCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
-            _billingCycleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
+            _countryCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
+            _billingCycleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle") ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new System.ArgumentException("No serializer for type `String` found.");
             _floatParser = serializerResolver.GetLeafValueParser<global::System.Double, global::System.Double>("Float") ?? throw new System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IProductLicensesResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IProductLicensesResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -87,32 +87,32 @@ namespace Dorbeza.BraveTo.State
             {
                 case  "ProductApplication":
                 {
-                    var deserializationResultIProductDataProductApplication = new Dorbeza.BraveTo.State.ProductApplicationData(__typename, null, null, null, default(global::Dorbeza.BraveTo.State.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), null, default(global::Dorbeza.BraveTo.State.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+                    var deserializationResultIProductDataProductApplication = new Dorbeza.BraveTo.State.ProductApplicationData(__typename, null, null, null, default(global::Dorbeza.BraveTo.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), null, default(global::Dorbeza.BraveTo.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
                     return deserializationResultIProductDataProductApplication;
                 }
                 case  "ProductElementPack":
                 {
-                    var deserializationResultIProductDataProductElementPack = new Dorbeza.BraveTo.State.ProductElementPackData(__typename, null, Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, default(global::Dorbeza.BraveTo.State.ProductType?), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), null, null, default(global::Dorbeza.BraveTo.State.ProductVersionType?), null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+                    var deserializationResultIProductDataProductElementPack = new Dorbeza.BraveTo.State.ProductElementPackData(__typename, null, Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, default(global::Dorbeza.BraveTo.ProductType?), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), null, null, default(global::Dorbeza.BraveTo.ProductVersionType?), null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
                     return deserializationResultIProductDataProductElementPack;
                 }
                 case  "ProductLibrary":
                 {
-                    var deserializationResultIProductDataProductLibrary = new Dorbeza.BraveTo.State.ProductLibraryData(__typename, null, null, null, default(global::Dorbeza.BraveTo.State.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), default(global::System.Double?), default(global::Dorbeza.BraveTo.State.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+                    var deserializationResultIProductDataProductLibrary = new Dorbeza.BraveTo.State.ProductLibraryData(__typename, null, null, null, default(global::Dorbeza.BraveTo.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), default(global::System.Double?), default(global::Dorbeza.BraveTo.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
                     return deserializationResultIProductDataProductLibrary;
                 }
                 case  "ProductPlugin":
                 {
-                    var deserializationResultIProductDataProductPlugin = new Dorbeza.BraveTo.State.ProductPluginData(__typename, null, null, null, default(global::Dorbeza.BraveTo.State.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), null, default(global::Dorbeza.BraveTo.State.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+                    var deserializationResultIProductDataProductPlugin = new Dorbeza.BraveTo.State.ProductPluginData(__typename, null, null, null, default(global::Dorbeza.BraveTo.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), null, default(global::Dorbeza.BraveTo.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
                     return deserializationResultIProductDataProductPlugin;
                 }
                 case  "ProductProject":
                 {
-                    var deserializationResultIProductDataProductProject = new Dorbeza.BraveTo.State.ProductProjectData(__typename, null, default(global::Dorbeza.BraveTo.State.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), default(global::Dorbeza.BraveTo.State.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null);
+                    var deserializationResultIProductDataProductProject = new Dorbeza.BraveTo.State.ProductProjectData(__typename, null, default(global::Dorbeza.BraveTo.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), default(global::Dorbeza.BraveTo.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null);
                     return deserializationResultIProductDataProductProject;
                 }
                 case  "ProductTutorial":
                 {
-                    var deserializationResultIProductDataProductTutorial = new Dorbeza.BraveTo.State.ProductTutorialData(__typename, null, default(global::Dorbeza.BraveTo.State.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), default(global::Dorbeza.BraveTo.State.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null);
+                    var deserializationResultIProductDataProductTutorial = new Dorbeza.BraveTo.State.ProductTutorialData(__typename, null, default(global::Dorbeza.BraveTo.ProductType?), Deserialize_NonNullableIProductLicenses_Product_Partner(obj.GetPropertyOrNull("partner")), null, Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses")), default(global::Dorbeza.BraveTo.ProductVersionType?), Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl")), Deserialize_NonNullableString(obj.GetPropertyOrNull("title")), null, null, null, null, null);
                     return deserializationResultIProductDataProductTutorial;
                 }
                 default:
@@ -283,7 +283,7 @@ namespace Dorbeza.BraveTo.State
             return _floatParser.Parse(obj.Value.GetDouble());
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
         {
             if(obj is null)
             {
@@ -346,7 +346,7 @@ namespace Dorbeza.BraveTo.State
             {
                 case  "LicensePrice":
                 {
-                    var deserializationResultIProductDataLicensesProductPurchaseLicensePriceActivePriceLicensePrice = new Dorbeza.BraveTo.State.LicensePriceData(__typename, Deserialize_NonNullableDouble(obj.GetPropertyOrNull("amount")), default(global::Dorbeza.BraveTo.State.CurrencyCode?), Deserialize_String(obj.GetPropertyOrNull("formattedPrice")), Deserialize_Double(obj.GetPropertyOrNull("trialDays")));
+                    var deserializationResultIProductDataLicensesProductPurchaseLicensePriceActivePriceLicensePrice = new Dorbeza.BraveTo.State.LicensePriceData(__typename, Deserialize_NonNullableDouble(obj.GetPropertyOrNull("amount")), default(global::Dorbeza.BraveTo.CurrencyCode?), Deserialize_String(obj.GetPropertyOrNull("formattedPrice")), Deserialize_Double(obj.GetPropertyOrNull("trialDays")));
                     return deserializationResultIProductDataLicensesProductPurchaseLicensePriceActivePriceLicensePrice;
                 }
                 default:
@@ -354,7 +354,7 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
         {
             if(obj is null)
             {
@@ -380,27 +380,27 @@ namespace Dorbeza.BraveTo.State
 
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.RefundType> _refundTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.RefundResultStatus> _refundResultStatusParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.RefundType> _refundTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.BraveTo.RefundResultStatus> _refundResultStatusParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _iDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
 
         public RefundCustomerLicenseBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IRefundCustomerLicenseResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IRefundCustomerLicenseResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new System.ArgumentNullException(nameof(idSerializer));
             ResultDataFactory = resultDataFactory ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
-            _refundTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.RefundType>("RefundType") ?? throw new System.ArgumentException("No serializer for type `RefundType` found.");
-            _refundResultStatusParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.RefundResultStatus>("RefundResultStatus") ?? throw new System.ArgumentException("No serializer for type `RefundResultStatus` found.");
+            _refundTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.RefundType>("RefundType") ?? throw new System.ArgumentException("No serializer for type `RefundType` found.");
+            _refundResultStatusParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.RefundResultStatus>("RefundResultStatus") ?? throw new System.ArgumentException("No serializer for type `RefundResultStatus` found.");
             _iDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("ID") ?? throw new System.ArgumentException("No serializer for type `ID` found.");
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new System.ArgumentException("No serializer for type `String` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IRefundCustomerLicenseResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IRefundCustomerLicenseResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -439,7 +439,7 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.RefundType Deserialize_NonNullableRefundType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.RefundType Deserialize_NonNullableRefundType(global::System.Text.Json.JsonElement? obj)
         {
             if(obj is null)
             {
@@ -454,7 +454,7 @@ namespace Dorbeza.BraveTo.State
             return _refundTypeParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Dorbeza.BraveTo.State.RefundResultStatus Deserialize_NonNullableRefundResultStatus(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.RefundResultStatus Deserialize_NonNullableRefundResultStatus(global::System.Text.Json.JsonElement? obj)
         {
             if(obj is null)
             {
@@ -487,7 +487,7 @@ namespace Dorbeza.BraveTo.State
         public CancelCustomerLicenseBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ICancelCustomerLicenseResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ICancelCustomerLicenseResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new System.ArgumentNullException(nameof(entityStore));
@@ -498,7 +498,7 @@ namespace Dorbeza.BraveTo.State
             _booleanParser = serializerResolver.GetLeafValueParser<global::System.Boolean, global::System.Boolean>("Boolean") ?? throw new System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ICancelCustomerLicenseResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ICancelCustomerLicenseResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {

@@ -14,7 +14,7 @@ namespace Dorbeza.BraveTo.State
         public CountryPriceData(
             string __typename,
             double? amount = null,
-            global::Dorbeza.BraveTo.State.CurrencyCode? currency = null,
+            global::Dorbeza.BraveTo.CurrencyCode? currency = null,
             string? formattedPrice = null)
         {
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
@@ -31,7 +31,7 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         public double? Amount { get; }
 
-        public global::Dorbeza.BraveTo.State.CurrencyCode? Currency { get; }
+        public global::Dorbeza.BraveTo.CurrencyCode? Currency { get; }
 
         public string? FormattedPrice { get; }
     }

@@ -11,7 +11,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class CustomerLicensesResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.CustomerLicensesResult
+            global::Dorbeza.BraveTo.CustomerLicensesResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -22,9 +22,9 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.ICustomerLicensesResult);
+            typeof(global::Dorbeza.BraveTo.ICustomerLicensesResult);
 
-        public global::Dorbeza.BraveTo.State.CustomerLicensesResult Create(
+        public global::Dorbeza.BraveTo.CustomerLicensesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -36,7 +36,7 @@ namespace Dorbeza.BraveTo.State
                 dataInfo is global::Dorbeza.BraveTo.State.CustomerLicensesResultInfo customerLicenses
             )
             {
-                return new global::Dorbeza.BraveTo.State.CustomerLicensesResult(
+                return new global::Dorbeza.BraveTo.CustomerLicensesResult(
                     MapICustomerLicenses_Customer_licensesNonNullableArray(
                         customerLicenses.Customer_licenses,
                         snapshot
@@ -49,7 +49,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<
-            global::Dorbeza.BraveTo.State.ICustomerLicenses_Customer_licenses
+            global::Dorbeza.BraveTo.ICustomerLicenses_Customer_licenses
         > MapICustomerLicenses_Customer_licensesNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<
                 global::Dorbeza.BraveTo.State.CustomerLicenseData
@@ -66,7 +66,7 @@ namespace Dorbeza.BraveTo.State
 
             var destList =
                 new global::System.Collections.Generic.List<
-                    global::Dorbeza.BraveTo.State.ICustomerLicenses_Customer_licenses
+                    global::Dorbeza.BraveTo.ICustomerLicenses_Customer_licenses
                 >();
 
             // One malformed licence throws and fails the whole list. No partial list is returned.
@@ -78,12 +78,12 @@ namespace Dorbeza.BraveTo.State
             return destList;
         }
 
-        private global::Dorbeza.BraveTo.State.ICustomerLicenses_Customer_licenses MapNonNullableICustomerLicenses_Customer_licenses(
+        private global::Dorbeza.BraveTo.ICustomerLicenses_Customer_licenses MapNonNullableICustomerLicenses_Customer_licenses(
             global::Dorbeza.BraveTo.State.CustomerLicenseData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
         {
-            global::Dorbeza.BraveTo.State.ICustomerLicenses_Customer_licenses entity;
+            global::Dorbeza.BraveTo.ICustomerLicenses_Customer_licenses entity;
             // The type name must be exactly CustomerLicense. Anything else throws
             // NotSupportedException.
             if (data.__typename.Equals("CustomerLicense", StringComparison.Ordinal))
@@ -91,18 +91,18 @@ namespace Dorbeza.BraveTo.State
                 // ProductId, ProductType, Id, CreatedDate, Type and Status are required and throw
                 // when null. ExpiryDate and IsSubscription may be null.
                 string productId = data.ProductId ?? throw new ArgumentNullException();
-                global::Dorbeza.BraveTo.State.ProductType productType =
+                global::Dorbeza.BraveTo.ProductType productType =
                     data.ProductType ?? throw new ArgumentNullException();
                 string id = data.Id ?? throw new ArgumentNullException();
                 // Dates stay as strings here and are not parsed.
                 string createdDate = data.CreatedDate ?? throw new ArgumentNullException();
-                global::Dorbeza.BraveTo.State.CustomerLicenseType type =
+                global::Dorbeza.BraveTo.CustomerLicenseType type =
                     data.Type ?? throw new ArgumentNullException();
                 string? expiryDate = data.ExpiryDate;
-                global::Dorbeza.BraveTo.State.CustomerLicenseStatus status =
+                global::Dorbeza.BraveTo.CustomerLicenseStatus status =
                     data.Status ?? throw new ArgumentNullException();
                 bool? isSubscription = data.IsSubscription;
-                entity = new global::Dorbeza.BraveTo.State.CustomerLicenses_Customer_licenses_CustomerLicense(
+                entity = new global::Dorbeza.BraveTo.CustomerLicenses_Customer_licenses_CustomerLicense(
                     productId,
                     productType,
                     id,

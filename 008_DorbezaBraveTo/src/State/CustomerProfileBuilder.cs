@@ -9,13 +9,13 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class CustomerProfileBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.ICustomerProfileResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.ICustomerProfileResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Dorbeza.BraveTo.State.CountryCode
+            global::Dorbeza.BraveTo.CountryCode
         > _countryCodeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.ICustomerProfileResult
+                global::Dorbeza.BraveTo.ICustomerProfileResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -38,7 +38,7 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(
                 nameof(resultDataFactory)
             );
-            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode")
+            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode")
                 ?? throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String")
                 ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
@@ -47,7 +47,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.ICustomerProfileResult
+            global::Dorbeza.BraveTo.ICustomerProfileResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
@@ -264,7 +264,7 @@ namespace Dorbeza.BraveTo.State
         /// The country string goes through the CountryCode parser, which rejects values it does not
         /// know.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.CountryCode Deserialize_NonNullableCountryCode(
+        private global::Dorbeza.BraveTo.CountryCode Deserialize_NonNullableCountryCode(
             global::System.Text.Json.JsonElement? obj
         )
         {

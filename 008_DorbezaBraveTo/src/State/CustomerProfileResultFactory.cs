@@ -10,7 +10,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class CustomerProfileResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.CustomerProfileResult
+            global::Dorbeza.BraveTo.CustomerProfileResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -21,9 +21,9 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.ICustomerProfileResult);
+            typeof(global::Dorbeza.BraveTo.ICustomerProfileResult);
 
-        public global::Dorbeza.BraveTo.State.CustomerProfileResult Create(
+        public global::Dorbeza.BraveTo.CustomerProfileResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -35,7 +35,7 @@ namespace Dorbeza.BraveTo.State
                 dataInfo is global::Dorbeza.BraveTo.State.CustomerProfileResultInfo customerProfile
             )
             {
-                return new global::Dorbeza.BraveTo.State.CustomerProfileResult(
+                return new global::Dorbeza.BraveTo.CustomerProfileResult(
                     MapICustomerProfile_Customer_profile(
                         customerProfile.Customer_profile,
                         snapshot
@@ -55,7 +55,7 @@ namespace Dorbeza.BraveTo.State
             throw new ArgumentException("CustomerProfileResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_profile? MapICustomerProfile_Customer_profile(
+        private global::Dorbeza.BraveTo.ICustomerProfile_Customer_profile? MapICustomerProfile_Customer_profile(
             global::Dorbeza.BraveTo.State.CustomerProfileData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
@@ -67,7 +67,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_profile entity;
+            global::Dorbeza.BraveTo.ICustomerProfile_Customer_profile entity;
             // The type name must match exactly, with case sensitivity. An unknown type throws
             // NotSupportedException.
             if (
@@ -76,7 +76,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // Roles and Email are required and throw when null. FirstName, LastName and
                 // Nickname may stay null.
-                entity = new global::Dorbeza.BraveTo.State.CustomerProfile_Customer_profile_CustomerProfile(
+                entity = new global::Dorbeza.BraveTo.CustomerProfile_Customer_profile_CustomerProfile(
                     MapNonNullableICustomerProfile_Customer_profile_CosmosPlatformRoles(
                         data.CosmosPlatformRoles ?? throw new ArgumentNullException(),
                         snapshot
@@ -98,12 +98,12 @@ namespace Dorbeza.BraveTo.State
         /// Maps the roles object. It is non-nullable because the caller has already rejected a null
         /// value.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_profile_CosmosPlatformRoles MapNonNullableICustomerProfile_Customer_profile_CosmosPlatformRoles(
+        private global::Dorbeza.BraveTo.ICustomerProfile_Customer_profile_CosmosPlatformRoles MapNonNullableICustomerProfile_Customer_profile_CosmosPlatformRoles(
             global::Dorbeza.BraveTo.State.CustomerCosmosPlatformRolesData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
         {
-            global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_profile_CosmosPlatformRoles
+            global::Dorbeza.BraveTo.ICustomerProfile_Customer_profile_CosmosPlatformRoles
                 entity;
             if (
                 data.__typename.Equals(
@@ -125,7 +125,7 @@ namespace Dorbeza.BraveTo.State
             return entity;
         }
 
-        private global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_storeSettings? MapICustomerProfile_Customer_storeSettings(
+        private global::Dorbeza.BraveTo.ICustomerProfile_Customer_storeSettings? MapICustomerProfile_Customer_storeSettings(
             global::Dorbeza.BraveTo.State.CustomerStoreSettingsData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
@@ -135,14 +135,14 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_storeSettings entity;
+            global::Dorbeza.BraveTo.ICustomerProfile_Customer_storeSettings entity;
             if (
                 (data?.__typename.Equals("CustomerStoreSettings", StringComparison.Ordinal) ?? false)
             )
             {
                 // Country is required. A settings object without one throws instead of yielding an
                 // unknown country.
-                global::Dorbeza.BraveTo.State.CountryCode country =
+                global::Dorbeza.BraveTo.CountryCode country =
                     data.Country ?? throw new ArgumentNullException();
                 entity = new global::Dorbeza.BraveTo.State.CustomerProfile_Customer_storeSettings_CustomerStoreSettings(
                     country
@@ -155,7 +155,7 @@ namespace Dorbeza.BraveTo.State
             return entity;
         }
 
-        private global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_preferences? MapICustomerProfile_Customer_preferences(
+        private global::Dorbeza.BraveTo.ICustomerProfile_Customer_preferences? MapICustomerProfile_Customer_preferences(
             global::Dorbeza.BraveTo.State.CustomerPreferencesData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
@@ -165,13 +165,13 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.ICustomerProfile_Customer_preferences entity;
+            global::Dorbeza.BraveTo.ICustomerProfile_Customer_preferences entity;
             if (
                 (data?.__typename.Equals("CustomerPreferences", StringComparison.Ordinal) ?? false)
             )
             {
                 // Both preference flags are passed through as they are, including null.
-                entity = new global::Dorbeza.BraveTo.State.CustomerProfile_Customer_preferences_CustomerPreferences(
+                entity = new global::Dorbeza.BraveTo.CustomerProfile_Customer_preferences_CustomerPreferences(
                     data.IsMarketingOptedIn,
                     data.IsSharingProfileWithPartners
                 );

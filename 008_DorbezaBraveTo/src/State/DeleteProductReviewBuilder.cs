@@ -9,7 +9,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class DeleteProductReviewBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IDeleteProductReviewResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IDeleteProductReviewResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -20,7 +20,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IDeleteProductReviewResult
+                global::Dorbeza.BraveTo.IDeleteProductReviewResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -41,7 +41,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.IDeleteProductReviewResult
+            global::Dorbeza.BraveTo.IDeleteProductReviewResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(

@@ -23,7 +23,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.IDeleteProductReviewResult);
+            typeof(global::Dorbeza.BraveTo.IDeleteProductReviewResult);
 
         public global::Dorbeza.BraveTo.State.DeleteProductReviewResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,

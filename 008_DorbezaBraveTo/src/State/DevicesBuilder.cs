@@ -9,7 +9,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class DevicesBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IDevicesResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IDevicesResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -20,7 +20,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IDevicesResult
+                global::Dorbeza.BraveTo.IDevicesResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -41,7 +41,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.IDevicesResult
+            global::Dorbeza.BraveTo.IDevicesResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(

@@ -11,7 +11,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class DevicesResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.DevicesResult
+            global::Dorbeza.BraveTo.DevicesResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -22,9 +22,9 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.IDevicesResult);
+            typeof(global::Dorbeza.BraveTo.IDevicesResult);
 
-        public global::Dorbeza.BraveTo.State.DevicesResult Create(
+        public global::Dorbeza.BraveTo.DevicesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -34,7 +34,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.DevicesResultInfo devicesResult)
             {
-                return new global::Dorbeza.BraveTo.State.DevicesResult(
+                return new global::Dorbeza.BraveTo.DevicesResult(
                     MapIDevices_Customer_getDevicesNonNullableArray(
                         devicesResult.Customer_getDevices,
                         snapshot
@@ -47,7 +47,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<
-            global::Dorbeza.BraveTo.State.IDevices_Customer_getDevices
+            global::Dorbeza.BraveTo.IDevices_Customer_getDevices
         > MapIDevices_Customer_getDevicesNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<
                 global::Dorbeza.BraveTo.State.CustomerDeviceData
@@ -64,7 +64,7 @@ namespace Dorbeza.BraveTo.State
 
             var destList =
                 new global::System.Collections.Generic.List<
-                    global::Dorbeza.BraveTo.State.IDevices_Customer_getDevices
+                    global::Dorbeza.BraveTo.IDevices_Customer_getDevices
                 >();
 
             // Maps entries one by one in their original order. A single bad entry aborts the whole
@@ -77,12 +77,12 @@ namespace Dorbeza.BraveTo.State
             return destList;
         }
 
-        private global::Dorbeza.BraveTo.State.IDevices_Customer_getDevices MapNonNullableIDevices_Customer_getDevices(
+        private global::Dorbeza.BraveTo.IDevices_Customer_getDevices MapNonNullableIDevices_Customer_getDevices(
             global::Dorbeza.BraveTo.State.CustomerDeviceData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
         {
-            global::Dorbeza.BraveTo.State.IDevices_Customer_getDevices entity;
+            global::Dorbeza.BraveTo.IDevices_Customer_getDevices entity;
             // The type name is compared with an ordinal, case-sensitive match. Any other concrete
             // type is unsupported.
             if (data.__typename.Equals("CustomerDevice", StringComparison.Ordinal))

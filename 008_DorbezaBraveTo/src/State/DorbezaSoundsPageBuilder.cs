@@ -14,21 +14,21 @@ namespace Dorbeza.BraveTo.State
     /// ArgumentNullException, so one bad item fails the whole result instead of being skipped.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
-    public class DorbezaSoundsPageBuilder : StrawberryShake.OperationResultBuilder<Dorbeza.BraveTo.State.IDorbezaSoundsPageResult>
+    public class DorbezaSoundsPageBuilder : StrawberryShake.OperationResultBuilder<Dorbeza.BraveTo.IDorbezaSoundsPageResult>
     {
         private readonly StrawberryShake.IEntityStore _entityStore;
         private readonly StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.ProductCardStyle> _productCardStyleParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle> _productPageDynamicSectionCardStyleParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.ProductSearchOrdering> _productSearchOrderingParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.State.ProductSearchPriceFilter> _productSearchPriceFilterParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.ProductCardStyle> _productCardStyleParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.ProductType> _productTypeParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle> _productPageDynamicSectionCardStyleParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.ProductSearchOrdering> _productSearchOrderingParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, Dorbeza.BraveTo.ProductSearchPriceFilter> _productSearchPriceFilterParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<System.String, System.String> _stringParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<System.Boolean, System.Boolean> _booleanParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<System.Double, System.Double> _floatParser;
@@ -41,7 +41,7 @@ namespace Dorbeza.BraveTo.State
         public DorbezaSoundsPageBuilder(
             StrawberryShake.IEntityStore entityStore,
             StrawberryShake.IEntityIdSerializer idSerializer,
-            StrawberryShake.IOperationResultDataFactory<Dorbeza.BraveTo.State.IDorbezaSoundsPageResult> resultDataFactory,
+            StrawberryShake.IOperationResultDataFactory<Dorbeza.BraveTo.IDorbezaSoundsPageResult> resultDataFactory,
             StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             // Null checks come before parser lookups, but serializerResolver itself is not
@@ -52,24 +52,24 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
             // The name passed to the resolver must match the registered serializer name exactly;
             // the generic type arguments alone do not select the parser.
-            _countryCodeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.CountryCode>("CountryCode") ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ?? throw new System.ArgumentException("No serializer for type `OperatingSystem` found.");
-            _productCardStyleParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.ProductCardStyle>("ProductCardStyle") ?? throw new System.ArgumentException("No serializer for type `ProductCardStyle` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
-            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType") ?? throw new System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
-            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType") ?? throw new System.ArgumentException("No serializer for type `PluginAssetType` found.");
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
-            _billingCycleParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
-            _productPageDynamicSectionCardStyleParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle>("ProductPageDynamicSectionCardStyle") ?? throw new System.ArgumentException("No serializer for type `ProductPageDynamicSectionCardStyle` found.");
-            _productSearchOrderingParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.ProductSearchOrdering>("ProductSearchOrdering") ?? throw new System.ArgumentException("No serializer for type `ProductSearchOrdering` found.");
-            _productSearchPriceFilterParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.State.ProductSearchPriceFilter>("ProductSearchPriceFilter") ?? throw new System.ArgumentException("No serializer for type `ProductSearchPriceFilter` found.");
+            _countryCodeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.CountryCode>("CountryCode") ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ?? throw new System.ArgumentException("No serializer for type `OperatingSystem` found.");
+            _productCardStyleParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.ProductCardStyle>("ProductCardStyle") ?? throw new System.ArgumentException("No serializer for type `ProductCardStyle` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
+            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType") ?? throw new System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
+            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.PluginAssetType>("PluginAssetType") ?? throw new System.ArgumentException("No serializer for type `PluginAssetType` found.");
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
+            _billingCycleParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.BillingCycle>("BillingCycle") ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
+            _productPageDynamicSectionCardStyleParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle>("ProductPageDynamicSectionCardStyle") ?? throw new System.ArgumentException("No serializer for type `ProductPageDynamicSectionCardStyle` found.");
+            _productSearchOrderingParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.ProductSearchOrdering>("ProductSearchOrdering") ?? throw new System.ArgumentException("No serializer for type `ProductSearchOrdering` found.");
+            _productSearchPriceFilterParser = serializerResolver.GetLeafValueParser<System.String, Dorbeza.BraveTo.ProductSearchPriceFilter>("ProductSearchPriceFilter") ?? throw new System.ArgumentException("No serializer for type `ProductSearchPriceFilter` found.");
             _stringParser = serializerResolver.GetLeafValueParser<System.String, System.String>("String") ?? throw new System.ArgumentException("No serializer for type `String` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<System.Boolean, System.Boolean>("Boolean") ?? throw new System.ArgumentException("No serializer for type `Boolean` found.");
             // The GraphQL "Float" scalar is carried as a double both in JSON and in .NET.
             _floatParser = serializerResolver.GetLeafValueParser<System.Double, System.Double>("Float") ?? throw new System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override StrawberryShake.IOperationResultDataFactory<Dorbeza.BraveTo.State.IDorbezaSoundsPageResult> ResultDataFactory { get; }
+        protected override StrawberryShake.IOperationResultDataFactory<Dorbeza.BraveTo.IDorbezaSoundsPageResult> ResultDataFactory { get; }
 
         protected override StrawberryShake.IOperationResultDataInfo BuildData(System.Text.Json.JsonElement obj)
         {
@@ -181,7 +181,7 @@ namespace Dorbeza.BraveTo.State
             return (string)_stringParser.Parse(obj.Value.GetString()!)!;
         }
 
-        private Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle Deserialize_NonNullableProductPageDynamicSectionCardStyle(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle Deserialize_NonNullableProductPageDynamicSectionCardStyle(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
@@ -190,7 +190,7 @@ namespace Dorbeza.BraveTo.State
 
             // The enum value's text is mapped by the registered parser; how unknown text is
             // handled depends on that parser.
-            return (Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle)_productPageDynamicSectionCardStyleParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle)_productPageDynamicSectionCardStyleParser.Parse(obj.Value.GetString()!)!;
         }
 
         private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.IProductCardData> Deserialize_NonNullableIProductCardDataNonNullableArray(global::System.Text.Json.JsonElement? obj)
@@ -299,14 +299,14 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.ProductType)_productTypeParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ProductType)_productTypeParser.Parse(obj.Value.GetString()!)!;
         }
 
         /// <summary>
@@ -443,14 +443,14 @@ namespace Dorbeza.BraveTo.State
             return (double)_floatParser.Parse(obj.Value.GetDouble()!)!;
         }
 
-        private Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.CurrencyCode)_currencyCodeParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.CurrencyCode)_currencyCodeParser.Parse(obj.Value.GetString()!)!;
         }
 
         /// <summary>
@@ -486,14 +486,14 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.BillingCycle)_billingCycleParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.BillingCycle)_billingCycleParser.Parse(obj.Value.GetString()!)!;
         }
 
         /// <summary>
@@ -558,14 +558,14 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.ApplicationAssetType)_applicationAssetTypeParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ApplicationAssetType)_applicationAssetTypeParser.Parse(obj.Value.GetString()!)!;
         }
 
         private Dorbeza.BraveTo.State.WinAppPropsData? Deserialize_IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(global::System.Text.Json.JsonElement? obj)
@@ -669,14 +669,14 @@ namespace Dorbeza.BraveTo.State
             throw new System.NotSupportedException();
         }
 
-        private Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.PluginAssetType)_pluginAssetTypeParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.PluginAssetType)_pluginAssetTypeParser.Parse(obj.Value.GetString()!)!;
         }
 
         private Dorbeza.BraveTo.State.WinEffectPropsData? Deserialize_IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(global::System.Text.Json.JsonElement? obj)
@@ -749,48 +749,48 @@ namespace Dorbeza.BraveTo.State
             return (bool)_booleanParser.Parse(obj.Value.GetBoolean()!)!;
         }
 
-        private Dorbeza.BraveTo.State.ProductSearchOrdering Deserialize_NonNullableProductSearchOrdering(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ProductSearchOrdering Deserialize_NonNullableProductSearchOrdering(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.ProductSearchOrdering)_productSearchOrderingParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ProductSearchOrdering)_productSearchOrderingParser.Parse(obj.Value.GetString()!)!;
         }
 
-        private Dorbeza.BraveTo.State.ProductSearchPriceFilter Deserialize_NonNullableProductSearchPriceFilter(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ProductSearchPriceFilter Deserialize_NonNullableProductSearchPriceFilter(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.ProductSearchPriceFilter)_productSearchPriceFilterParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ProductSearchPriceFilter)_productSearchPriceFilterParser.Parse(obj.Value.GetString()!)!;
         }
 
         /// <summary>
         /// Nullable form used by dynamic sections, where the product type filter is optional;
         /// products themselves use the non-nullable reader.
         /// </summary>
-        private Dorbeza.BraveTo.State.ProductType? Deserialize_ProductType(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ProductType? Deserialize_ProductType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 return default;
             }
 
-            return (Dorbeza.BraveTo.State.ProductType)_productTypeParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ProductType)_productTypeParser.Parse(obj.Value.GetString()!)!;
         }
 
-        private Dorbeza.BraveTo.State.ProductCardStyle Deserialize_NonNullableProductCardStyle(global::System.Text.Json.JsonElement? obj)
+        private Dorbeza.BraveTo.ProductCardStyle Deserialize_NonNullableProductCardStyle(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            return (Dorbeza.BraveTo.State.ProductCardStyle)_productCardStyleParser.Parse(obj.Value.GetString()!)!;
+            return (Dorbeza.BraveTo.ProductCardStyle)_productCardStyleParser.Parse(obj.Value.GetString()!)!;
         }
     }
 }

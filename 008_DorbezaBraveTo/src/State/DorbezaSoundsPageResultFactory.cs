@@ -9,7 +9,7 @@ namespace Dorbeza.BraveTo.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class DorbezaSoundsPageResultFactory
-        : IOperationResultDataFactory<global::Dorbeza.BraveTo.State.DorbezaSoundsPageResult>
+        : IOperationResultDataFactory<global::Dorbeza.BraveTo.DorbezaSoundsPageResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -19,9 +19,9 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-          => typeof(global::Dorbeza.BraveTo.State.IDorbezaSoundsPageResult);
+          => typeof(global::Dorbeza.BraveTo.IDorbezaSoundsPageResult);
 
-        public global::Dorbeza.BraveTo.State.DorbezaSoundsPageResult Create(
+        public global::Dorbeza.BraveTo.DorbezaSoundsPageResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot? snapshot = default)
         {
@@ -33,20 +33,20 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.DorbezaSoundsPageResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.DorbezaSoundsPageResult(MapNonNullableIDorbezaSoundsPage_Product_pages_configuration(resultInfo.Product_pages_configuration, snapshot));
+                return new global::Dorbeza.BraveTo.DorbezaSoundsPageResult(MapNonNullableIDorbezaSoundsPage_Product_pages_configuration(resultInfo.Product_pages_configuration, snapshot));
             }
 
 
             throw new ArgumentException("DorbezaSoundsPageResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IDorbezaSoundsPage_Product_pages_configuration MapNonNullableIDorbezaSoundsPage_Product_pages_configuration(global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IDorbezaSoundsPage_Product_pages_configuration MapNonNullableIDorbezaSoundsPage_Product_pages_configuration(global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IDorbezaSoundsPage_Product_pages_configuration entityData = null!;
+            global::Dorbeza.BraveTo.IDorbezaSoundsPage_Product_pages_configuration entityData = null!;
                   
             if (data.__typename.Equals("ProductPagesConfiguration", global::System.StringComparison.Ordinal))
             {
-                entityData = new global::Dorbeza.BraveTo.State.DorbezaSoundsPage_Product_pages_configuration_ProductPagesConfiguration
+                entityData = new global::Dorbeza.BraveTo.DorbezaSoundsPage_Product_pages_configuration_ProductPagesConfiguration
                 (MapNonNullableIDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSectionsNonNullableArray(data.LibrariesPageSections ?? throw new ArgumentNullException(), snapshot)
                 );
             }
@@ -95,7 +95,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.DorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections_ProductPageSectionDynamic
+                entityData = new global::Dorbeza.BraveTo.DorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections_ProductPageSectionDynamic
                 (dynamicData.Title ?? throw new ArgumentNullException(), dynamicData.DynamicCardStyle.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(dynamicData.ProductCards, snapshot),dynamicData.IsShuffled, dynamicData.Ordering.Value!, dynamicData.PartnerId, dynamicData.PriceFilter.Value!, dynamicData.ProductType);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPageSectionRegularData regularData)
@@ -105,7 +105,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.DorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections_ProductPageSectionRegular
+                entityData = new global::Dorbeza.BraveTo.DorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections_ProductPageSectionRegular
                 (regularData.Title ?? throw new ArgumentNullException(), regularData.CardStyle.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(regularData.ProductCards, snapshot),regularData.IsShuffled);
             }
             else
@@ -138,31 +138,31 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData productCardCompactData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact
                 (productCardCompactData.CoverImageUrl ?? throw new ArgumentNullException(), productCardCompactData.IconImageUrl ?? throw new ArgumentNullException(), productCardCompactData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardCompactData.Product, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData productCardElementPackData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack
                 (productCardElementPackData.CoverImageUrl ?? throw new ArgumentNullException(), productCardElementPackData.IconImageUrl ?? throw new ArgumentNullException(), productCardElementPackData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardElementPackData.Product, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(productCardElementPackData.ElementPackProps, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData productCardHeroData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero
                 (productCardHeroData.CoverImageUrl ?? throw new ArgumentNullException(), productCardHeroData.IconImageUrl ?? throw new ArgumentNullException(), productCardHeroData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardHeroData.Product, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(productCardHeroData.HeroProps, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData productCardLargeData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge
                 (productCardLargeData.CoverImageUrl ?? throw new ArgumentNullException(), productCardLargeData.IconImageUrl ?? throw new ArgumentNullException(), productCardLargeData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardLargeData.Product, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData productCardRegularData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular
                 (productCardRegularData.CoverImageUrl ?? throw new ArgumentNullException(), productCardRegularData.IconImageUrl ?? throw new ArgumentNullException(), productCardRegularData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardRegularData.Product, snapshot)
                 );
             }
@@ -185,7 +185,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication
                 (productApplicationData.Id ?? throw new ArgumentNullException(), productApplicationData.ProductType.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(productApplicationData.Partner, snapshot),productApplicationData.Subtitle,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(productApplicationData.Licenses, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(productApplicationData.AppAssets, snapshot),MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(productApplicationData.WinProps, snapshot)
                 );
             }
@@ -196,7 +196,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack
                 (productElementPackData.Id ?? throw new ArgumentNullException(), productElementPackData.ProductType.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(productElementPackData.Partner, snapshot), productElementPackData.Subtitle,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(productElementPackData.Licenses, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(productElementPackData.Previews, snapshot), productElementPackData.LatestVersion ?? throw new ArgumentNullException()
                 );
             }
@@ -207,7 +207,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary
                 (productLibraryData.Id ?? throw new ArgumentNullException(), productLibraryData.ProductType.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(productLibraryData.Partner, snapshot), productLibraryData.Subtitle,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(productLibraryData.Licenses, snapshot), productLibraryData.LatestVersion ?? throw new ArgumentNullException(), productLibraryData.DownloadSize
                 );
             }
@@ -218,7 +218,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin
                 (productPluginData.Id ?? throw new ArgumentNullException(), productPluginData.ProductType.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(productPluginData.Partner, snapshot), productPluginData.Subtitle,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(productPluginData.Licenses, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(productPluginData.PluginAssets, snapshot),MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(productPluginData.WinProps, snapshot)
                 );
             }
@@ -229,7 +229,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject
                 (productProjectData.Id ?? throw new ArgumentNullException(), productProjectData.ProductType.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(productProjectData.Partner, snapshot), productProjectData.Subtitle,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(productProjectData.Licenses, snapshot)
                 );
             }
@@ -240,7 +240,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial
                 (productTutorialData.Id ?? throw new ArgumentNullException(), productTutorialData.ProductType.Value!, MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(productTutorialData.Partner, snapshot), productTutorialData.Subtitle,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(productTutorialData.Licenses, snapshot)
                 );
             }
@@ -252,9 +252,9 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner entityData = null!;
                   
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
@@ -303,7 +303,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense
                 (productSubscriptionLicenseData.Id ?? throw new ArgumentNullException(), productSubscriptionLicenseData.BillingCycle.Value!,MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(productSubscriptionLicenseData.Price, snapshot)
                 );
             }
@@ -326,7 +326,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices
                 (MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new ArgumentNullException(), snapshot),MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot)
                 );
             }
@@ -338,9 +338,9 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice entityData = null!;
                   
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
@@ -354,7 +354,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice
                 (data.Amount.Value!, data.Currency.Value!, data.FormattedPrice, data.TrialDays
                 );
             }
@@ -366,14 +366,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice entityData = null!;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
@@ -382,7 +382,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice
                 (data.Amount.Value!, data.FormattedPrice, data.TrialDays
                 );
             }
@@ -405,7 +405,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1
                 (MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new ArgumentNullException(), snapshot),MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot)
                 );
             }
@@ -417,14 +417,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new ArgumentNullException();
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
             foreach (global::Dorbeza.BraveTo.State.ApplicationAssetInfoData entityData in list)
             {
                 entityList.Add(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(entityData, snapshot));
@@ -433,9 +433,9 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets entityData = null!;
                   
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -444,7 +444,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo
                 (data.AssetType.Value!, data.PackageFileSize, data.Version
                 );
             }
@@ -456,14 +456,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps entityData = null!;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -525,14 +525,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new ArgumentNullException();
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
             foreach (global::Dorbeza.BraveTo.State.PluginAssetInfoData entityData in list)
             {
                 entityList.Add(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(entityData, snapshot));
@@ -541,9 +541,9 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets entityData = null!;
                   
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -552,7 +552,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo
                 (data.AssetType.Value!, data.PackageFileSize, data.Version
                 );
             }
@@ -564,14 +564,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 entityData = null!;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -587,9 +587,9 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps entityData = null!;
                   
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
@@ -605,13 +605,13 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps entityData = null!;
                   
             if (data.__typename.Equals("ProductCardHeroProps", global::System.StringComparison.Ordinal))
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps
                 (data.ImageFileUrl, data.Text ?? throw new ArgumentNullException(), data.VideoFileUrl
                 );
             }
@@ -645,31 +645,31 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData productCardCompactData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1
                 (productCardCompactData.CoverImageUrl ?? throw new ArgumentNullException(), productCardCompactData.IconImageUrl ?? throw new ArgumentNullException(), productCardCompactData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardCompactData.Product, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData productCardElementPackData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1
                 (productCardElementPackData.CoverImageUrl ?? throw new ArgumentNullException(), productCardElementPackData.IconImageUrl ?? throw new ArgumentNullException(), productCardElementPackData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardElementPackData.Product, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(productCardElementPackData.ElementPackProps, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData productCardHeroData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1
                 (productCardHeroData.CoverImageUrl ?? throw new ArgumentNullException(), productCardHeroData.IconImageUrl ?? throw new ArgumentNullException(), productCardHeroData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardHeroData.Product, snapshot),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(productCardHeroData.HeroProps, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData productCardLargeData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1
                 (productCardLargeData.CoverImageUrl ?? throw new ArgumentNullException(), productCardLargeData.IconImageUrl ?? throw new ArgumentNullException(), productCardLargeData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardLargeData.Product, snapshot)
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData productCardRegularData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1
                 (productCardRegularData.CoverImageUrl ?? throw new ArgumentNullException(), productCardRegularData.IconImageUrl ?? throw new ArgumentNullException(), productCardRegularData.Title ?? throw new ArgumentNullException(),MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(productCardRegularData.Product, snapshot)
                 );
             }

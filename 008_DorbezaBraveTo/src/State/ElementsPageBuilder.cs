@@ -12,21 +12,21 @@ namespace Dorbeza.BraveTo.State
     /// __typename throws NotSupportedException, so one bad card or section fails the whole page.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
-    public class ElementsPageBuilder : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IElementsPageResult>
+    public class ElementsPageBuilder : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IElementsPageResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductCardStyle> _productCardStyleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle> _productPageDynamicSectionCardStyleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductSearchOrdering> _productSearchOrderingParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductSearchPriceFilter> _productSearchPriceFilterParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductCardStyle> _productCardStyleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle> _productPageDynamicSectionCardStyleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductSearchOrdering> _productSearchOrderingParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductSearchPriceFilter> _productSearchPriceFilterParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<double, double> _floatParser;
@@ -39,7 +39,7 @@ namespace Dorbeza.BraveTo.State
         public ElementsPageBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IElementsPageResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IElementsPageResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -47,25 +47,25 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
             // Resolved and kept but not used by any method below. It is still required, so
             // removing the registration would break construction.
-            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ?? throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
+            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ?? throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
             // Like _countryCodeParser, this parser is required at construction but never called
             // below. Every OperatingSystem value in this result is filled with default.
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
-            _productCardStyleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductCardStyle>("ProductCardStyle") ?? throw new global::System.ArgumentException("No serializer for type `ProductCardStyle` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
-            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType") ?? throw new global::System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
-            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType") ?? throw new global::System.ArgumentException("No serializer for type `PluginAssetType` found.");
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ?? throw new global::System.ArgumentException("No serializer for type `CurrencyCode` found.");
-            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ?? throw new global::System.ArgumentException("No serializer for type `BillingCycle` found.");
-            _productPageDynamicSectionCardStyleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle>("ProductPageDynamicSectionCardStyle") ?? throw new global::System.ArgumentException("No serializer for type `ProductPageDynamicSectionCardStyle` found.");
-            _productSearchOrderingParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductSearchOrdering>("ProductSearchOrdering") ?? throw new global::System.ArgumentException("No serializer for type `ProductSearchOrdering` found.");
-            _productSearchPriceFilterParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductSearchPriceFilter>("ProductSearchPriceFilter") ?? throw new global::System.ArgumentException("No serializer for type `ProductSearchPriceFilter` found.");
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
+            _productCardStyleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductCardStyle>("ProductCardStyle") ?? throw new global::System.ArgumentException("No serializer for type `ProductCardStyle` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
+            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType") ?? throw new global::System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
+            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType>("PluginAssetType") ?? throw new global::System.ArgumentException("No serializer for type `PluginAssetType` found.");
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ?? throw new global::System.ArgumentException("No serializer for type `CurrencyCode` found.");
+            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle") ?? throw new global::System.ArgumentException("No serializer for type `BillingCycle` found.");
+            _productPageDynamicSectionCardStyleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle>("ProductPageDynamicSectionCardStyle") ?? throw new global::System.ArgumentException("No serializer for type `ProductPageDynamicSectionCardStyle` found.");
+            _productSearchOrderingParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductSearchOrdering>("ProductSearchOrdering") ?? throw new global::System.ArgumentException("No serializer for type `ProductSearchOrdering` found.");
+            _productSearchPriceFilterParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductSearchPriceFilter>("ProductSearchPriceFilter") ?? throw new global::System.ArgumentException("No serializer for type `ProductSearchPriceFilter` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<bool, bool>("Boolean") ?? throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
             _floatParser = serializerResolver.GetLeafValueParser<double, double>("Float") ?? throw new global::System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IElementsPageResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IElementsPageResult> ResultDataFactory { get; }
 
         /// <summary>
         /// Builds the typed result for one response. The entity store is opened only to read its
@@ -195,7 +195,7 @@ namespace Dorbeza.BraveTo.State
             return _stringParser.Parse(obj.Value.GetString());
         }
 
-        private global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle Deserialize_NonNullableProductPageDynamicSectionCardStyle(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle Deserialize_NonNullableProductPageDynamicSectionCardStyle(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -329,7 +329,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -506,7 +506,7 @@ namespace Dorbeza.BraveTo.State
             return _floatParser.Parse(obj.Value.GetDouble());
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -557,12 +557,12 @@ namespace Dorbeza.BraveTo.State
                 // Unlike the base price, the discount price never reads currency, so it always
                 // leaves currency null. Callers that need the currency must take it from
                 // basePrice.
-                return new global::Dorbeza.BraveTo.State.LicensePriceData(__typename, Deserialize_NonNullableDouble(obj.GetPropertyOrNull("amount")), default(global::Dorbeza.BraveTo.State.CurrencyCode?), Deserialize_String(obj.GetPropertyOrNull("formattedPrice")), Deserialize_Double(obj.GetPropertyOrNull("trialDays")));
+                return new global::Dorbeza.BraveTo.State.LicensePriceData(__typename, Deserialize_NonNullableDouble(obj.GetPropertyOrNull("amount")), default(global::Dorbeza.BraveTo.CurrencyCode?), Deserialize_String(obj.GetPropertyOrNull("formattedPrice")), Deserialize_Double(obj.GetPropertyOrNull("trialDays")));
             }
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -636,12 +636,12 @@ namespace Dorbeza.BraveTo.State
                 // assetType is required, while version and packageFileSize are optional. The third
                 // argument (a double?) and the operating system are always null, because they are
                 // not read from the response.
-                return new ApplicationAssetInfoData(__typename, Deserialize_NonNullableApplicationAssetType(obj.GetPropertyOrNull("assetType")), default(double?), Deserialize_String(obj.GetPropertyOrNull("version")), Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), default(global::Dorbeza.BraveTo.State.OperatingSystem?));
+                return new ApplicationAssetInfoData(__typename, Deserialize_NonNullableApplicationAssetType(obj.GetPropertyOrNull("assetType")), default(double?), Deserialize_String(obj.GetPropertyOrNull("version")), Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), default(global::Dorbeza.BraveTo.OperatingSystem?));
             }
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -767,12 +767,12 @@ namespace Dorbeza.BraveTo.State
                 // Same shape as the application asset: assetType is required, version and
                 // packageFileSize are optional, and the third argument and operating system are
                 // always null.
-                return new PluginAssetInfoData(__typename, Deserialize_NonNullablePluginAssetType(obj.GetPropertyOrNull("assetType")), default(double?), Deserialize_String(obj.GetPropertyOrNull("version")), Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), default(global::Dorbeza.BraveTo.State.OperatingSystem?));
+                return new PluginAssetInfoData(__typename, Deserialize_NonNullablePluginAssetType(obj.GetPropertyOrNull("assetType")), default(double?), Deserialize_String(obj.GetPropertyOrNull("version")), Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), default(global::Dorbeza.BraveTo.OperatingSystem?));
             }
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -869,7 +869,7 @@ namespace Dorbeza.BraveTo.State
             return _booleanParser.Parse(obj.Value.GetBoolean());
         }
 
-        private global::Dorbeza.BraveTo.State.ProductSearchOrdering Deserialize_NonNullableProductSearchOrdering(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductSearchOrdering Deserialize_NonNullableProductSearchOrdering(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -884,7 +884,7 @@ namespace Dorbeza.BraveTo.State
             return _productSearchOrderingParser.Parse(obj.Value.GetString());
         }
 
-        private global::Dorbeza.BraveTo.State.ProductSearchPriceFilter Deserialize_NonNullableProductSearchPriceFilter(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductSearchPriceFilter Deserialize_NonNullableProductSearchPriceFilter(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -899,7 +899,7 @@ namespace Dorbeza.BraveTo.State
             return _productSearchPriceFilterParser.Parse(obj.Value.GetString());
         }
 
-        private global::Dorbeza.BraveTo.State.ProductType? Deserialize_ProductType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductType? Deserialize_ProductType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {
@@ -917,7 +917,7 @@ namespace Dorbeza.BraveTo.State
             return _productTypeParser.Parse(obj.Value.GetString());
         }
 
-        private global::Dorbeza.BraveTo.State.ProductCardStyle Deserialize_NonNullableProductCardStyle(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductCardStyle Deserialize_NonNullableProductCardStyle(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {

@@ -27,10 +27,10 @@ namespace Dorbeza.BraveTo.State
 
         /// <inheritdoc />
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
-            typeof(global::Dorbeza.BraveTo.State.IElementsPageResult);
+            typeof(global::Dorbeza.BraveTo.IElementsPageResult);
 
         /// <inheritdoc />
-        public global::Dorbeza.BraveTo.State.ElementsPageResult Create(
+        public global::Dorbeza.BraveTo.ElementsPageResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -40,7 +40,7 @@ namespace Dorbeza.BraveTo.State
             snapshot ??= _entityStore.CurrentSnapshot;
             if (dataInfo is global::Dorbeza.BraveTo.State.ElementsPageResultInfo Info)
             {
-                return new global::Dorbeza.BraveTo.State.ElementsPageResult(
+                return new global::Dorbeza.BraveTo.ElementsPageResult(
                     MapNonNullableIElementsPage_Product_pages_configuration(
                         Info.Product_pages_configuration, snapshot)
                 );
@@ -50,17 +50,17 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.ArgumentException("ElementsPageResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IElementsPage_Product_pages_configuration MapNonNullableIElementsPage_Product_pages_configuration(
+        private global::Dorbeza.BraveTo.IElementsPage_Product_pages_configuration MapNonNullableIElementsPage_Product_pages_configuration(
             global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IElementsPage_Product_pages_configuration Instance = null!;
+            global::Dorbeza.BraveTo.IElementsPage_Product_pages_configuration Instance = null!;
 
             // The __typename check is ordinal and case-sensitive; any other name, including a
             // differently cased one, throws NotSupportedException.
             if (data.__typename.Equals("ProductPagesConfiguration", global::System.StringComparison.Ordinal))
             {
-                Instance = new global::Dorbeza.BraveTo.State.ElementsPage_Product_pages_configuration_ProductPagesConfiguration(
+                Instance = new global::Dorbeza.BraveTo.ElementsPage_Product_pages_configuration_ProductPagesConfiguration(
                     MapNonNullableIElementsPage_Product_pages_configuration_ElementsPageSectionsNonNullableArray(
                         data.ElementsPageSections ?? throw new global::System.ArgumentNullException(), snapshot
                     )
@@ -120,7 +120,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.ElementsPage_Product_pages_configuration_ElementsPageSections_ProductPageSectionDynamic(
+                    Instance = new global::Dorbeza.BraveTo.ElementsPage_Product_pages_configuration_ElementsPageSections_ProductPageSectionDynamic(
                         DynamicData.Title ?? throw new global::System.ArgumentNullException(),
                         DynamicData.DynamicCardStyle.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
@@ -137,7 +137,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.ElementsPage_Product_pages_configuration_ElementsPageSections_ProductPageSectionRegular(
+                    Instance = new global::Dorbeza.BraveTo.ElementsPage_Product_pages_configuration_ElementsPageSections_ProductPageSectionRegular(
                         RegularData.Title ?? throw new global::System.ArgumentNullException(),
                         RegularData.CardStyle.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
@@ -185,7 +185,7 @@ namespace Dorbeza.BraveTo.State
             switch (data)
             {
                 case global::Dorbeza.BraveTo.State.ProductCardCompactData CompactData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(
                         CompactData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         CompactData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         CompactData.Title ?? throw new global::System.ArgumentNullException(),
@@ -195,7 +195,7 @@ namespace Dorbeza.BraveTo.State
                     );
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardElementPackData ElementPackData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(
                         ElementPackData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         ElementPackData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         ElementPackData.Title ?? throw new global::System.ArgumentNullException(),
@@ -206,7 +206,7 @@ namespace Dorbeza.BraveTo.State
                         ));
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardHeroData HeroData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(
                         HeroData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         HeroData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         HeroData.Title ?? throw new global::System.ArgumentNullException(),
@@ -217,7 +217,7 @@ namespace Dorbeza.BraveTo.State
                         ));
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardLargeData LargeData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(
                         LargeData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         LargeData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         LargeData.Title ?? throw new global::System.ArgumentNullException(),
@@ -226,7 +226,7 @@ namespace Dorbeza.BraveTo.State
                         ));
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardRegularData RegularData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(
                         RegularData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         RegularData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         RegularData.Title ?? throw new global::System.ArgumentNullException(),
@@ -255,7 +255,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(
                         ApplicationData.Id ?? throw new global::System.ArgumentNullException(),
                         ApplicationData.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -277,7 +277,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(
                         ElementPackData.Id ?? throw new global::System.ArgumentNullException(),
                         ElementPackData.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -297,7 +297,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(
                         LibraryData.Id ?? throw new global::System.ArgumentNullException(),
                         LibraryData.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -314,7 +314,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(
                         PluginData.Id ?? throw new global::System.ArgumentNullException(),
                         PluginData.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -336,7 +336,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(
                         ProjectData.Id ?? throw new global::System.ArgumentNullException(),
                         ProjectData.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -352,7 +352,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(
                         TutorialData.Id ?? throw new global::System.ArgumentNullException(),
                         TutorialData.ProductType.Value,
                         MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -370,11 +370,11 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
             global::Dorbeza.BraveTo.State.PartnerInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner Instance = null!;
 
             // A partner must be of type "PartnerInfo" and have a name; there is no null check on
             // the partner itself, so a product without a partner fails when __typename is read.
@@ -437,7 +437,7 @@ namespace Dorbeza.BraveTo.State
                     {
                         throw new global::System.ArgumentNullException();
                     }
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(
                         SubscriptionLicenseData.Id ?? throw new global::System.ArgumentNullException(), SubscriptionLicenseData.BillingCycle.Value,
                         MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
                             SubscriptionLicenseData.Price, snapshot
@@ -465,7 +465,7 @@ namespace Dorbeza.BraveTo.State
             // data; the check is on the __typename only, and any name but "LicensePrices" throws.
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(),
                         snapshot
                     ), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
@@ -481,17 +481,17 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
             global::Dorbeza.BraveTo.State.LicensePriceData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice Instance = null!;
 
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
                 // Base prices require amount and currency; the formatted price and trial days may
                 // be null.
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
                     data.Amount ?? throw new global::System.ArgumentNullException(),
                     data.Currency ?? throw new global::System.ArgumentNullException(), data.FormattedPrice,
                     data.TrialDays);
@@ -504,7 +504,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
             global::Dorbeza.BraveTo.State.LicensePriceData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -513,13 +513,13 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice Instance = null!;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
                 // Discount prices carry no currency of their own, only amount, formatted price and
                 // trial days, so display code takes the currency from the base price.
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
                     data.Amount ?? throw new global::System.ArgumentNullException(), data.FormattedPrice,
                     data.TrialDays);
             }
@@ -544,7 +544,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(),
                         snapshot
                     ), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
@@ -560,7 +560,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -569,7 +569,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.ApplicationAssetInfoData item in list)
             {
@@ -581,16 +581,16 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(
             global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets Instance = null!;
 
             // Asset entries need an asset type; package file size and version may be null.
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo(
                     data.AssetType ?? throw new global::System.ArgumentNullException(),
                     data.PackageFileSize, data.Version
                 );
@@ -603,7 +603,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(
             global::Dorbeza.BraveTo.State.WinAppPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -614,7 +614,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps Instance = null!;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -679,7 +679,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -688,7 +688,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.PluginAssetInfoData item in list)
             {
@@ -700,15 +700,15 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(
             global::Dorbeza.BraveTo.State.PluginAssetInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets Instance = null!;
 
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(
                     data.AssetType ?? throw new global::System.ArgumentNullException(),
                     data.PackageFileSize, data.Version
                 );
@@ -721,7 +721,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(
             global::Dorbeza.BraveTo.State.WinEffectPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -732,7 +732,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 Instance = null!;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -747,11 +747,11 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(
             global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps Instance = null!;
 
             // Element pack cards must supply both a card image and a card video URL.
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
@@ -768,16 +768,16 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(
             global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps Instance = null!;
 
             if (data.__typename.Equals("ProductCardHeroProps", global::System.StringComparison.Ordinal))
             {
                 // Hero props require text only; the image and video URLs may both be null.
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(
                     data.ImageFileUrl, data.Text ?? throw new global::System.ArgumentNullException(),
                     data.VideoFileUrl
                 );
@@ -819,7 +819,7 @@ namespace Dorbeza.BraveTo.State
             switch (data)
             {
                 case global::Dorbeza.BraveTo.State.ProductCardCompactData CompactData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(
                         CompactData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         CompactData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         CompactData.Title ?? throw new global::System.ArgumentNullException(),
@@ -829,7 +829,7 @@ namespace Dorbeza.BraveTo.State
                     );
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardElementPackData ElementPackData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(
                         ElementPackData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         ElementPackData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         ElementPackData.Title ?? throw new global::System.ArgumentNullException(),
@@ -840,7 +840,7 @@ namespace Dorbeza.BraveTo.State
                         ));
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardHeroData HeroData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(
                         HeroData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         HeroData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         HeroData.Title ?? throw new global::System.ArgumentNullException(),
@@ -851,7 +851,7 @@ namespace Dorbeza.BraveTo.State
                         ));
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardLargeData LargeData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(
                         LargeData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         LargeData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         LargeData.Title ?? throw new global::System.ArgumentNullException(),
@@ -860,7 +860,7 @@ namespace Dorbeza.BraveTo.State
                         ));
                     break;
                 case global::Dorbeza.BraveTo.State.ProductCardRegularData RegularData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(
                         RegularData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                         RegularData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                         RegularData.Title ?? throw new global::System.ArgumentNullException(),

@@ -41,7 +41,7 @@ namespace Dorbeza.BraveTo.State
         /// The explicit interface reports the IHomePageResult interface type, while the public
         /// Create returns the concrete HomePageResult class.
         /// </summary>
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IHomePageResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IHomePageResult);
 
         /// <inheritdoc />
         public global::Dorbeza.BraveTo.State.HomePageResult Create(
@@ -74,15 +74,15 @@ namespace Dorbeza.BraveTo.State
         /// a NullReferenceException here, because the caller passes the object straight through and
         /// only HomePageSections is null-checked.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration MapNonNullableIHomePage_Product_pages_configuration(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration MapNonNullableIHomePage_Product_pages_configuration(
             global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration retVal = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration retVal = null;
 
             if (data.__typename.Equals("ProductPagesConfiguration", global::System.StringComparison.Ordinal))
             {
-                retVal = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_ProductPagesConfiguration(
+                retVal = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_ProductPagesConfiguration(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSectionsNonNullableArray(data.HomePageSections ?? throw new global::System.ArgumentNullException(), snapshot));
             }
             else
@@ -149,7 +149,7 @@ namespace Dorbeza.BraveTo.State
                 // Argument order must match the result constructor exactly. Title, the three
                 // checked enums and ProductCards are required. PartnerId and ProductType pass
                 // through even when null, and IsShuffled is forwarded without a check.
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductPageSectionDynamic(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductPageSectionDynamic(
                     ProductPageSectionDynamicData.Title ?? throw new global::System.ArgumentNullException(),
                     ProductPageSectionDynamicData.DynamicCardStyle!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
@@ -170,7 +170,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductPageSectionRegular(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductPageSectionRegular(
                     ProductPageSectionRegularData.Title ?? throw new global::System.ArgumentNullException(),
                     ProductPageSectionRegularData.CardStyle!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
@@ -221,7 +221,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData ProductCardCompactData)
             {
-                retVal5 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(
+                retVal5 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(
                     ProductCardCompactData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardCompactData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardCompactData.Title ?? throw new global::System.ArgumentNullException(),
@@ -230,7 +230,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData ProductCardElementPackData)
             {
-                retVal5 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(
+                retVal5 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(
                     ProductCardElementPackData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardElementPackData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardElementPackData.Title ?? throw new global::System.ArgumentNullException(),
@@ -241,7 +241,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData ProductCardHeroData)
             {
-                retVal5 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(
+                retVal5 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(
                     ProductCardHeroData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardHeroData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardHeroData.Title ?? throw new global::System.ArgumentNullException(),
@@ -252,7 +252,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData ProductCardLargeData)
             {
-                retVal5 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(
+                retVal5 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(
                     ProductCardLargeData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardLargeData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardLargeData.Title ?? throw new global::System.ArgumentNullException(),
@@ -261,7 +261,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData ProductCardRegularData)
             {
-                retVal5 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(
+                retVal5 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(
                     ProductCardRegularData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardRegularData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardRegularData.Title ?? throw new global::System.ArgumentNullException(),
@@ -298,7 +298,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal6 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(
+                retVal6 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(
                     ProductApplicationData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductApplicationData.ProductType!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -319,7 +319,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal6 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(
+                retVal6 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(
                     ProductElementPackData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductElementPackData.ProductType!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -340,7 +340,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal6 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(
+                retVal6 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(
                     ProductLibraryData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductLibraryData.ProductType!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -360,7 +360,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal6 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(
+                retVal6 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(
                     ProductPluginData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductPluginData.ProductType!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -381,7 +381,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal6 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(
+                retVal6 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(
                     ProductProjectData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductProjectData.ProductType!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -397,7 +397,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal6 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(
+                retVal6 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(
                     ProductTutorialData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductTutorialData.ProductType!.Value,
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
@@ -418,11 +418,11 @@ namespace Dorbeza.BraveTo.State
         /// Partner is required. The data object itself is dereferenced without a null check, so a
         /// missing partner throws NullReferenceException rather than ArgumentNullException.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(
             global::Dorbeza.BraveTo.State.PartnerInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner retVal7 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner retVal7 = null;
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
@@ -485,7 +485,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(
                     ProductSubscriptionLicenseData.Id ?? throw new global::System.ArgumentNullException(),
                     ProductSubscriptionLicenseData.BillingCycle!.Value,
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
@@ -516,7 +516,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                retVal3 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
+                retVal3 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                         data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot),
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
@@ -534,11 +534,11 @@ namespace Dorbeza.BraveTo.State
         /// The base price requires both Amount and Currency. Amount is cast to double and Currency
         /// to CurrencyCode after the null checks. FormattedPrice and TrialDays may be null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
             global::Dorbeza.BraveTo.State.LicensePriceData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice retVal4 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice retVal4 = null;
 
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
@@ -553,9 +553,9 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal4 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
+                retVal4 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
                     (double)retVal5!,
-                    (global::Dorbeza.BraveTo.State.CurrencyCode)retVal6!,
+                    (global::Dorbeza.BraveTo.CurrencyCode)retVal6!,
                     data.FormattedPrice,
                     data.TrialDays);
             }
@@ -571,7 +571,7 @@ namespace Dorbeza.BraveTo.State
         /// A discount price may be absent. When present, it requires only Amount and carries no
         /// currency.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
             global::Dorbeza.BraveTo.State.LicensePriceData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -580,7 +580,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice retVal7 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice retVal7 = null;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
@@ -590,7 +590,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal7 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
+                retVal7 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
                     (double)retVal8!,
                     data.FormattedPrice,
                     data.TrialDays);
@@ -620,7 +620,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                retVal9 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
+                retVal9 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                         data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot),
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
@@ -637,7 +637,7 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Application assets are required: a null list throws, while an empty list is allowed.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -646,7 +646,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
+            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.ApplicationAssetInfoData retVal1 in list)
             {
@@ -661,11 +661,11 @@ namespace Dorbeza.BraveTo.State
         /// Only AssetType is required, cast to ApplicationAssetType. PackageFileSize and Version
         /// may be null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(
             global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets retVal10 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets retVal10 = null;
 
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -675,8 +675,8 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal10 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo(
-                    (global::Dorbeza.BraveTo.State.ApplicationAssetType)retVal11!,
+                retVal10 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets_ApplicationAssetInfo(
+                    (global::Dorbeza.BraveTo.ApplicationAssetType)retVal11!,
                     data.PackageFileSize,
                     data.Version);
             }
@@ -692,7 +692,7 @@ namespace Dorbeza.BraveTo.State
         /// WinProps is optional for applications. Null data yields null, and ApplicationId passes
         /// through unchecked.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(
             global::Dorbeza.BraveTo.State.WinAppPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -701,7 +701,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps retVal12 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps retVal12 = null;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -775,7 +775,7 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Plugin assets are required: a null list throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -784,7 +784,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
+            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.PluginAssetInfoData retVal1 in list)
             {
@@ -798,11 +798,11 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// AssetType is required and cast to PluginAssetType. Size and Version may be null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(
             global::Dorbeza.BraveTo.State.PluginAssetInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets retVal13 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets retVal13 = null;
 
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -812,8 +812,8 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                retVal13 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(
-                    (global::Dorbeza.BraveTo.State.PluginAssetType)retVal14!,
+                retVal13 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(
+                    (global::Dorbeza.BraveTo.PluginAssetType)retVal14!,
                     data.PackageFileSize,
                     data.Version);
             }
@@ -828,7 +828,7 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Effect WinProps are optional. Null data yields null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(
             global::Dorbeza.BraveTo.State.WinEffectPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -837,7 +837,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 retVal12 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 retVal12 = null;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -856,11 +856,11 @@ namespace Dorbeza.BraveTo.State
         /// Both CardImageUrl and CardVideoUrl are required. The props object itself is not
         /// null-checked before __typename is read.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(
             global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps retVal15 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps retVal15 = null;
 
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
@@ -879,15 +879,15 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Text is required. ImageFileUrl and VideoFileUrl may each be null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(
             global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps retVal16 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps retVal16 = null;
 
             if (data.__typename.Equals("ProductCardHeroProps", global::System.StringComparison.Ordinal))
             {
-                retVal16 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(
+                retVal16 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(
                     data.ImageFileUrl,
                     data.Text ?? throw new global::System.ArgumentNullException(),
                     data.VideoFileUrl);
@@ -935,7 +935,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData ProductCardCompactData)
             {
-                retVal19 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(
+                retVal19 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(
                     ProductCardCompactData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardCompactData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardCompactData.Title ?? throw new global::System.ArgumentNullException(),
@@ -944,7 +944,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData ProductCardElementPackData)
             {
-                retVal19 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(
+                retVal19 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(
                     ProductCardElementPackData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardElementPackData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardElementPackData.Title ?? throw new global::System.ArgumentNullException(),
@@ -955,7 +955,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData ProductCardHeroData)
             {
-                retVal19 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(
+                retVal19 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(
                     ProductCardHeroData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardHeroData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardHeroData.Title ?? throw new global::System.ArgumentNullException(),
@@ -966,7 +966,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData ProductCardLargeData)
             {
-                retVal19 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(
+                retVal19 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(
                     ProductCardLargeData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardLargeData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardLargeData.Title ?? throw new global::System.ArgumentNullException(),
@@ -975,7 +975,7 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData ProductCardRegularData)
             {
-                retVal19 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(
+                retVal19 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(
                     ProductCardRegularData.CoverImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardRegularData.IconImageUrl ?? throw new global::System.ArgumentNullException(),
                     ProductCardRegularData.Title ?? throw new global::System.ArgumentNullException(),

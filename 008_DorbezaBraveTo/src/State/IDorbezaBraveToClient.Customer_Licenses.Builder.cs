@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// <inheritdoc/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class CustomerLicensesBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.ICustomerLicensesResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.ICustomerLicensesResult>
     {
         /// <summary>
         /// The store only supplies the snapshot version; licences are built as plain data, not
@@ -29,7 +29,7 @@ namespace Dorbeza.BraveTo.State
         public CustomerLicensesBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ICustomerLicensesResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ICustomerLicensesResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         ) : base()
         {
@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ICustomerLicensesResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ICustomerLicensesResult> ResultDataFactory { get; }
             
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// <inheritdoc/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class StoreCountrySupportedBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IStoreCountrySupportedResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IStoreCountrySupportedResult>
     {
         /// <summary>
         /// The store is only read here to take its current snapshot; this builder writes no
@@ -30,7 +30,7 @@ namespace Dorbeza.BraveTo.State
         public StoreCountrySupportedBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IStoreCountrySupportedResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IStoreCountrySupportedResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         ) : base()
         {
@@ -48,7 +48,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IStoreCountrySupportedResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IStoreCountrySupportedResult> ResultDataFactory { get; }
             
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(JsonElement obj)

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// <inheritdoc/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class UpdateMarketingPreferenceBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IUpdateMarketingPreferenceResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IUpdateMarketingPreferenceResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
         public UpdateMarketingPreferenceBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IUpdateMarketingPreferenceResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IUpdateMarketingPreferenceResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         ) : base()
         {
@@ -38,7 +38,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IUpdateMarketingPreferenceResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IUpdateMarketingPreferenceResult> ResultDataFactory { get; }
             
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// <inheritdoc/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class UpdateSharingWithPartnersPreferenceBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IUpdateSharingWithPartnersPreferenceResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreferenceResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         public UpdateSharingWithPartnersPreferenceBuilder(
             global::StrawberryShake.IEntityStore entityStore
             , global::StrawberryShake.IEntityIdSerializer idSerializer
-            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IUpdateSharingWithPartnersPreferenceResult> resultDataFactory
+            , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreferenceResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         ) : base()
         {
@@ -39,7 +39,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IUpdateSharingWithPartnersPreferenceResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreferenceResult> ResultDataFactory { get; }
             
 
         /// <summary>

@@ -10,42 +10,42 @@ using System;
 namespace Dorbeza.BraveTo.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public class InReviewProductsBuilder : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IInReviewProductsResult>
+    public class InReviewProductsBuilder : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IInReviewProductsResult>
     {
         private readonly global::StrawberryShake.IEntityStore? _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer? _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductVersionType> _productVersionTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductVersionType> _productVersionTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string?> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<double, double> _floatParser;
 
         public InReviewProductsBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IInReviewProductsResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IInReviewProductsResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)  {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new global::System.ArgumentNullException(nameof(idSerializer));
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ?? throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
-            _productVersionTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductVersionType>("ProductVersionType") ?? throw new global::System.ArgumentException("No serializer for type `ProductVersionType` found.");
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ?? throw new global::System.ArgumentException("No serializer for type `CurrencyCode` found.");
-            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ?? throw new global::System.ArgumentException("No serializer for type `BillingCycle` found.");
-            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType") ?? throw new global::System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
-            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType") ?? throw new global::System.ArgumentException("No serializer for type `PluginAssetType` found.");
+            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ?? throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
+            _productVersionTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductVersionType>("ProductVersionType") ?? throw new global::System.ArgumentException("No serializer for type `ProductVersionType` found.");
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ?? throw new global::System.ArgumentException("No serializer for type `CurrencyCode` found.");
+            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle") ?? throw new global::System.ArgumentException("No serializer for type `BillingCycle` found.");
+            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType") ?? throw new global::System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
+            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType>("PluginAssetType") ?? throw new global::System.ArgumentException("No serializer for type `PluginAssetType` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string?>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _floatParser = serializerResolver.GetLeafValueParser<double, double>("Float") ?? throw new global::System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IInReviewProductsResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IInReviewProductsResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -339,7 +339,7 @@ namespace Dorbeza.BraveTo.State
             return _stringParser.Parse(obj.Value.GetString())!;
         }
 
-        private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -533,7 +533,7 @@ namespace Dorbeza.BraveTo.State
             return _floatParser.Parse(obj.Value.GetDouble());
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -610,7 +610,7 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -656,7 +656,7 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.ProductVersionType Deserialize_NonNullableProductVersionType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductVersionType Deserialize_NonNullableProductVersionType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -726,7 +726,7 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -825,7 +825,7 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

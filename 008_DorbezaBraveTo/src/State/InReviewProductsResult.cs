@@ -22,7 +22,7 @@ namespace Dorbeza.BraveTo.State
         /// The interface type is reported here, not the concrete InReviewProductsResult class that
         /// Create returns, so consumers should resolve results by the interface.
         /// </summary>
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IInReviewProductsResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IInReviewProductsResult);
 
         public global::Dorbeza.BraveTo.State.InReviewProductsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -43,9 +43,9 @@ namespace Dorbeza.BraveTo.State
             }
         }
 
-        private global::Dorbeza.BraveTo.State.IInReviewProducts_Customer_inReviewProducts_search MapNonNullableIInReviewProducts_Customer_inReviewProducts_search(global::Dorbeza.BraveTo.State.ProductsSearchResultData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IInReviewProducts_Customer_inReviewProducts_search MapNonNullableIInReviewProducts_Customer_inReviewProducts_search(global::Dorbeza.BraveTo.State.ProductsSearchResultData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IInReviewProducts_Customer_inReviewProducts_search entity = default!;
+            global::Dorbeza.BraveTo.IInReviewProducts_Customer_inReviewProducts_search entity = default!;
             // Only the "ProductsSearchResult" __typename is accepted. A different or missing
             // typename throws NotSupportedException.
             switch (data.__typename)
@@ -55,7 +55,7 @@ namespace Dorbeza.BraveTo.State
                         // The search result must contain an Items list. If it is null, the
                         // response is rejected. An empty list is valid and yields a result with no
                         // products.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_ProductsSearchResult(MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot));
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_ProductsSearchResult(MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot));
                         break;
                     }
                 default:
@@ -112,7 +112,7 @@ namespace Dorbeza.BraveTo.State
                         // title, then the kind-specific fields. Applications add their assets and
                         // WinAppProps. Partner, icon URL, title and assets are required, while
                         // licences and WinProps may be null.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_Items_ProductApplication(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(localdata.AppAssets, snapshot), MapIProductQuery_Products_Items_WinProps(localdata.WinProps, snapshot));
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_Items_ProductApplication(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(localdata.AppAssets, snapshot), MapIProductQuery_Products_Items_WinProps(localdata.WinProps, snapshot));
                         break;
                     }
                 case global::Dorbeza.BraveTo.State.ProductElementPackData localdata:
@@ -127,7 +127,7 @@ namespace Dorbeza.BraveTo.State
                         }
                         // Element packs also require LatestVersion, so a pack without one rejects
                         // the entire response.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_Items_ProductElementPack(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), localdata.LatestVersion ?? throw new global::System.ArgumentNullException());
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_Items_ProductElementPack(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), localdata.LatestVersion ?? throw new global::System.ArgumentNullException());
                         break;
                     }
                 case global::Dorbeza.BraveTo.State.ProductLibraryData localdata:
@@ -142,7 +142,7 @@ namespace Dorbeza.BraveTo.State
                         }
                         // Libraries require LatestVersion like element packs, but DownloadSize is
                         // passed through as-is and may be absent.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_Items_ProductLibrary(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), localdata.LatestVersion ?? throw new global::System.ArgumentNullException(), localdata.DownloadSize);
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_Items_ProductLibrary(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), localdata.LatestVersion ?? throw new global::System.ArgumentNullException(), localdata.DownloadSize);
                         break;
                     }
                 case global::Dorbeza.BraveTo.State.ProductPluginData localdata:
@@ -158,7 +158,7 @@ namespace Dorbeza.BraveTo.State
                         // Plugins map WinProps through the _1 mapper because their data is
                         // WinEffectPropsData, not the WinAppPropsData that applications use.
                         // Swapping the two mappers would not compile.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_Items_ProductPlugin(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(localdata.PluginAssets, snapshot), MapIProductQuery_Products_Items_WinProps_1(localdata.WinProps, snapshot));
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_Items_ProductPlugin(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(localdata.PluginAssets, snapshot), MapIProductQuery_Products_Items_WinProps_1(localdata.WinProps, snapshot));
                         break;
                     }
                 case global::Dorbeza.BraveTo.State.ProductProjectData localdata:
@@ -173,7 +173,7 @@ namespace Dorbeza.BraveTo.State
                         }
                         // Projects carry only the shared fields, with nothing kind-specific after
                         // the title.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_Items_ProductProject(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException());
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_Items_ProductProject(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException());
                         break;
                     }
                 case global::Dorbeza.BraveTo.State.ProductTutorialData localdata:
@@ -187,7 +187,7 @@ namespace Dorbeza.BraveTo.State
                             throw new global::System.ArgumentNullException();
                         }
                         // Tutorials have the same shape as projects, with only the shared fields.
-                        entity = new global::Dorbeza.BraveTo.State.InReviewProducts_Customer_inReviewProducts_search_Items_ProductTutorial(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException());
+                        entity = new global::Dorbeza.BraveTo.InReviewProducts_Customer_inReviewProducts_search_Items_ProductTutorial(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(localdata.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(localdata.Licenses, snapshot), localdata.ProductVersionType.Value, localdata.IconImageUrl ?? throw new global::System.ArgumentNullException(), localdata.Title ?? throw new global::System.ArgumentNullException());
                         break;
                     }
                 default:
@@ -200,9 +200,9 @@ namespace Dorbeza.BraveTo.State
         /// The partner is mandatory for every product and must have the __typename "PartnerInfo"
         /// with a non-null Name. Any other partner type throws.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner MapNonNullableIProductQuery_Products_Items_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner MapNonNullableIProductQuery_Products_Items_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner entity = default!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner entity = default!;
             switch (data.__typename)
             {
                 case "PartnerInfo":
@@ -262,7 +262,7 @@ namespace Dorbeza.BraveTo.State
                         // Subscription prices use the _1 mapper so the result type matches the
                         // subscription licence's constructor. Both mappers build the same base and
                         // discount parts.
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.BillingCycle.Value, MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(localdata.Price, snapshot));
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(localdata.Id ?? throw new global::System.ArgumentNullException(), localdata.BillingCycle.Value, MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(localdata.Price, snapshot));
                         break;
                     }
                 default:
@@ -286,7 +286,7 @@ namespace Dorbeza.BraveTo.State
             {
                 case "LicensePrices":
                     {
-                        entity = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
+                        entity = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
                         break;
                     }
                 default:
@@ -295,9 +295,9 @@ namespace Dorbeza.BraveTo.State
             return entity;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice entity = default!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice entity = default!;
             switch (data.__typename)
             {
                 // A base price must have both Amount and Currency. FormattedPrice and TrialDays
@@ -312,7 +312,7 @@ namespace Dorbeza.BraveTo.State
                         {
                             throw new global::System.ArgumentNullException();
                         }
-                        entity = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.Value, data.Currency.Value, data.FormattedPrice, data.TrialDays);
+                        entity = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.Value, data.Currency.Value, data.FormattedPrice, data.TrialDays);
                         break;
                     }
                 default:
@@ -325,13 +325,13 @@ namespace Dorbeza.BraveTo.State
         /// A discount price is optional and, unlike the base price, takes no currency. It only
         /// requires Amount, so it is shown in the base price's currency.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice entity = default!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice entity = default!;
             switch (data?.__typename)
             {
                 case "LicensePrice":
@@ -340,7 +340,7 @@ namespace Dorbeza.BraveTo.State
                         {
                             throw new global::System.ArgumentNullException();
                         }
-                        entity = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.Value, data.FormattedPrice, data.TrialDays);
+                        entity = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.Value, data.FormattedPrice, data.TrialDays);
                         break;
                     }
                 default:
@@ -364,7 +364,7 @@ namespace Dorbeza.BraveTo.State
             {
                 case "LicensePrices":
                     {
-                        entity = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
+                        entity = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
                         break;
                     }
                 default:
@@ -377,13 +377,13 @@ namespace Dorbeza.BraveTo.State
         /// Application assets are required as a list, so null throws, but an empty list is
         /// accepted. Order and count follow the input.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets> MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets> MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets>();
             foreach (var item in list)
             {
                 items.Add(MapNonNullableIProductQuery_Products_Items_AppAssets(item, snapshot));
@@ -391,9 +391,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets MapNonNullableIProductQuery_Products_Items_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets MapNonNullableIProductQuery_Products_Items_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets entity = default!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets entity = default!;
             switch (data.__typename)
             {
                 // An asset's AssetType is mandatory. PackageFileSize and Version are optional and
@@ -404,7 +404,7 @@ namespace Dorbeza.BraveTo.State
                         {
                             throw new global::System.ArgumentNullException();
                         }
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(data.AssetType.Value, data.PackageFileSize, data.Version);
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(data.AssetType.Value, data.PackageFileSize, data.Version);
                         break;
                     }
                 default:
@@ -417,13 +417,13 @@ namespace Dorbeza.BraveTo.State
         /// WinProps is optional for applications. When present, its __typename must be
         /// "WinAppProps", and ApplicationId is forwarded even if null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps? MapIProductQuery_Products_Items_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps? MapIProductQuery_Products_Items_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps entity = default!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps entity = default!;
             switch (data?.__typename)
             {
                 case "WinAppProps":
@@ -441,13 +441,13 @@ namespace Dorbeza.BraveTo.State
         /// Plugin assets follow the same rules as application assets: the list is required, may be
         /// empty, and each entry needs an AssetType.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets> MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets> MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets>();
             foreach (var item in list)
             {
                 items.Add(MapNonNullableIProductQuery_Products_Items_PluginAssets(item, snapshot));
@@ -455,9 +455,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets MapNonNullableIProductQuery_Products_Items_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets MapNonNullableIProductQuery_Products_Items_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets entity = default!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets entity = default!;
             switch (data.__typename)
             {
                 case "PluginAssetInfo":
@@ -466,7 +466,7 @@ namespace Dorbeza.BraveTo.State
                         {
                             throw new global::System.ArgumentNullException();
                         }
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(data.AssetType.Value, data.PackageFileSize, data.Version);
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(data.AssetType.Value, data.PackageFileSize, data.Version);
                         break;
                     }
                 default:
@@ -479,13 +479,13 @@ namespace Dorbeza.BraveTo.State
         /// Plugin WinProps is optional. When present, it must have the __typename "WinEffectProps",
         /// and ApplicationId may be null.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1? MapIProductQuery_Products_Items_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1? MapIProductQuery_Products_Items_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1 entity = default!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1 entity = default!;
             switch (data?.__typename)
             {
                 case "WinEffectProps":

@@ -150,8 +150,8 @@ namespace Dorbeza.BraveTo.State
     {
         public ElementMusicalKeyData(
             global::System.String __typename,
-            global::Dorbeza.BraveTo.State.MusicalKeyMode? mode = default,
-            global::Dorbeza.BraveTo.State.MusicalKeyRoot? root = default)
+            global::Dorbeza.BraveTo.MusicalKeyMode? mode = default,
+            global::Dorbeza.BraveTo.MusicalKeyRoot? root = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Mode = mode;
@@ -160,8 +160,8 @@ namespace Dorbeza.BraveTo.State
 
         public global::System.String __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.MusicalKeyMode? Mode { get; }
+        public global::Dorbeza.BraveTo.MusicalKeyMode? Mode { get; }
         
-        public global::Dorbeza.BraveTo.State.MusicalKeyRoot? Root { get; }
+        public global::Dorbeza.BraveTo.MusicalKeyRoot? Root { get; }
     }
 }

@@ -14,14 +14,14 @@ namespace Dorbeza.BraveTo.State
 
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.OrderStatus> _orderStatusParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.OrderStatus> _orderStatusParser;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _iDParser;
 
         public OrderStatusBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IOrderStatusResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IOrderStatusResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -29,14 +29,14 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
 
             _orderStatusParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OrderStatus>("OrderStatus") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OrderStatus>("OrderStatus") ??
                 throw new global::System.ArgumentException("No serializer for type `OrderStatus` found.");
             _iDParser =
                 serializerResolver.GetLeafValueParser<string, string>("ID") ??
                 throw new global::System.ArgumentException("No serializer for type `ID` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IOrderStatusResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IOrderStatusResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -78,7 +78,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.OrderStatus Deserialize_NonNullableOrderStatus(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.OrderStatus Deserialize_NonNullableOrderStatus(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

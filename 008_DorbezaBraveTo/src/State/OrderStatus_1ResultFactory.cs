@@ -52,7 +52,7 @@ namespace Dorbeza.BraveTo.State
         /// name Order and a Status, or it throws.
         /// </summary>
         private global::Dorbeza.BraveTo.IOrderStatus_Store_getOrder? MapIOrderStatus_Store_getOrder(
-            global::Dorbeza.BraveTo.OrderData? data,
+            global::Dorbeza.BraveTo.State.OrderData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)

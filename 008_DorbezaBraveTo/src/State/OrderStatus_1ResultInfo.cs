@@ -14,14 +14,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public OrderStatus_1ResultInfo(global::Dorbeza.BraveTo.OrderData? store_GetOrder, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public OrderStatus_1ResultInfo(global::Dorbeza.BraveTo.State.OrderData? store_GetOrder, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Store_getOrder = store_GetOrder;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.OrderData? Store_getOrder { get; }
+        public global::Dorbeza.BraveTo.State.OrderData? Store_getOrder { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

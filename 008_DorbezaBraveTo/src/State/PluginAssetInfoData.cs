@@ -13,11 +13,11 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         public PluginAssetInfoData(
             string __typename,
-            global::Dorbeza.BraveTo.State.PluginAssetType? assetType = null,
+            global::Dorbeza.BraveTo.PluginAssetType? assetType = null,
             string? packageFileRefreshUrl = null,
             string? version = null,
             double? packageFileSize = null,
-            global::Dorbeza.BraveTo.State.OperatingSystem? os = null)
+            global::Dorbeza.BraveTo.OperatingSystem? os = null)
         {
             // Only __typename is validated; a null value throws ArgumentNullException.
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
@@ -30,7 +30,7 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.PluginAssetType? AssetType { get; }
+        public global::Dorbeza.BraveTo.PluginAssetType? AssetType { get; }
 
         public string? PackageFileRefreshUrl { get; }
 
@@ -42,6 +42,6 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         public double? PackageFileSize { get; }
 
-        public global::Dorbeza.BraveTo.State.OperatingSystem? Os { get; }
+        public global::Dorbeza.BraveTo.OperatingSystem? Os { get; }
     }
 }

@@ -73,7 +73,7 @@ namespace Dorbeza.BraveTo.State
         /// The product must be present and not JSON null. Either gap throws ArgumentNullException,
         /// because a missing property and an explicit null are treated the same way.
         /// </summary>
-        private global::Dorbeza.BraveTo.IProductData Deserialize_NonNullableIProductData(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.State.IProductData Deserialize_NonNullableIProductData(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

@@ -11,22 +11,22 @@ namespace Dorbeza.BraveTo.State;
 
 [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
 public class PluginsPageBuilder
-    : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IPluginsPageResult>
+    : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IPluginsPageResult>
 {
     private readonly global::StrawberryShake.IEntityStore _entityStore;
     private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
 
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductCardStyle> _productCardStyleParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle> _productPageDynamicSectionCardStyleParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductSearchOrdering> _productSearchOrderingParser;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductSearchPriceFilter> _productSearchPriceFilterParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.ProductCardStyle> _productCardStyleParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle> _productPageDynamicSectionCardStyleParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.ProductSearchOrdering> _productSearchOrderingParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.BraveTo.ProductSearchPriceFilter> _productSearchPriceFilterParser;
     private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, System.String> _stringParser;
     private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.Boolean, System.Boolean> _booleanParser;
     private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.Double, System.Double> _floatParser;
@@ -34,7 +34,7 @@ public class PluginsPageBuilder
     public PluginsPageBuilder(
         global::StrawberryShake.IEntityStore entityStore,
         global::StrawberryShake.IEntityIdSerializer idSerializer,
-        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPluginsPageResult> resultDataFactory,
+        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPluginsPageResult> resultDataFactory,
         global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
     {
         // The store and id serializer are checked once here, so a missing registration fails at
@@ -46,27 +46,27 @@ public class PluginsPageBuilder
         // Each parser is looked up by its GraphQL type name, and the name must match the
         // registered serializer exactly. A missing serializer throws ArgumentException now rather
         // than at parse time.
-        _countryCodeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode")
+        _countryCodeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.CountryCode>("CountryCode")
             ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
-        _operatingSystemParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem")
+        _operatingSystemParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem")
             ?? throw new System.ArgumentException("No serializer for type `OperatingSystem` found.");
-        _productCardStyleParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductCardStyle>("ProductCardStyle")
+        _productCardStyleParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.ProductCardStyle>("ProductCardStyle")
             ?? throw new System.ArgumentException("No serializer for type `ProductCardStyle` found.");
-        _productTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductType>("ProductType")
+        _productTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.ProductType>("ProductType")
             ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
-        _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType")
+        _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType")
             ?? throw new System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
-        _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType")
+        _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.PluginAssetType>("PluginAssetType")
             ?? throw new System.ArgumentException("No serializer for type `PluginAssetType` found.");
-        _currencyCodeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode")
+        _currencyCodeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode")
             ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
-        _billingCycleParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle")
+        _billingCycleParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle")
             ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
-        _productPageDynamicSectionCardStyleParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle>("ProductPageDynamicSectionCardStyle")
+        _productPageDynamicSectionCardStyleParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle>("ProductPageDynamicSectionCardStyle")
             ?? throw new System.ArgumentException("No serializer for type `ProductPageDynamicSectionCardStyle` found.");
-        _productSearchOrderingParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductSearchOrdering>("ProductSearchOrdering")
+        _productSearchOrderingParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.ProductSearchOrdering>("ProductSearchOrdering")
             ?? throw new System.ArgumentException("No serializer for type `ProductSearchOrdering` found.");
-        _productSearchPriceFilterParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.State.ProductSearchPriceFilter>("ProductSearchPriceFilter")
+        _productSearchPriceFilterParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.BraveTo.ProductSearchPriceFilter>("ProductSearchPriceFilter")
             ?? throw new System.ArgumentException("No serializer for type `ProductSearchPriceFilter` found.");
         // String, Boolean and Float are the built-in scalar names. Float is parsed into a double.
         _stringParser = serializerResolver.GetLeafValueParser<System.String, System.String>("String")
@@ -77,7 +77,7 @@ public class PluginsPageBuilder
             ?? throw new System.ArgumentException("No serializer for type `Float` found.");
     }
 
-    protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPluginsPageResult>
+    protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPluginsPageResult>
         ResultDataFactory { get; }
 
     protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
@@ -250,7 +250,7 @@ public class PluginsPageBuilder
         return _stringParser.Parse(obj.Value.GetString()!)!;
     }
 
-    private global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle Deserialize_NonNullableProductPageDynamicSectionCardStyle(
+    private global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle Deserialize_NonNullableProductPageDynamicSectionCardStyle(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -477,7 +477,7 @@ public class PluginsPageBuilder
         }
     }
 
-    private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(
+    private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -703,7 +703,7 @@ public class PluginsPageBuilder
         return _floatParser.Parse(obj.Value.GetDouble())!;
     }
 
-    private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(
+    private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -779,7 +779,7 @@ public class PluginsPageBuilder
     /// Reads the billing cycle of a subscription. It is required, and its text is mapped by the
     /// BillingCycle parser.
     /// </summary>
-    private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(
+    private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -878,7 +878,7 @@ public class PluginsPageBuilder
         }
     }
 
-    private global::Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(
+    private global::Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -1048,7 +1048,7 @@ public class PluginsPageBuilder
         }
     }
 
-    private global::Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(
+    private global::Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -1181,7 +1181,7 @@ public class PluginsPageBuilder
         return _booleanParser.Parse(obj.Value.GetBoolean())!;
     }
 
-    private global::Dorbeza.BraveTo.State.ProductSearchOrdering Deserialize_NonNullableProductSearchOrdering(
+    private global::Dorbeza.BraveTo.ProductSearchOrdering Deserialize_NonNullableProductSearchOrdering(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -1195,7 +1195,7 @@ public class PluginsPageBuilder
         return _productSearchOrderingParser.Parse(obj.Value.GetString()!)!;
     }
 
-    private global::Dorbeza.BraveTo.State.ProductSearchPriceFilter Deserialize_NonNullableProductSearchPriceFilter(
+    private global::Dorbeza.BraveTo.ProductSearchPriceFilter Deserialize_NonNullableProductSearchPriceFilter(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -1213,7 +1213,7 @@ public class PluginsPageBuilder
     /// Reads the optional product type filter of a dynamic section. Absent or null gives null,
     /// meaning no type is set.
     /// </summary>
-    private global::Dorbeza.BraveTo.State.ProductType? Deserialize_ProductType(
+    private global::Dorbeza.BraveTo.ProductType? Deserialize_ProductType(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)
@@ -1231,7 +1231,7 @@ public class PluginsPageBuilder
     /// Reads the card style of a regular section. It is required, and its text is mapped by the
     /// ProductCardStyle parser.
     /// </summary>
-    private global::Dorbeza.BraveTo.State.ProductCardStyle Deserialize_NonNullableProductCardStyle(
+    private global::Dorbeza.BraveTo.ProductCardStyle Deserialize_NonNullableProductCardStyle(
         global::System.Nullable<global::System.Text.Json.JsonElement> obj)
     {
         if (!obj.HasValue)

@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class PluginsPageResultFactory
-      : IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PluginsPageResult>
+      : IOperationResultDataFactory<global::Dorbeza.BraveTo.PluginsPageResult>
       , IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -17,9 +17,9 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IPluginsPageResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IPluginsPageResult);
 
-        public global::Dorbeza.BraveTo.State.PluginsPageResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.BraveTo.PluginsPageResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
@@ -29,18 +29,18 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.PluginsPageResultInfo pluginsPageResultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PluginsPageResult(MapNonNullableIPluginsPage_Product_pages_configuration(pluginsPageResultInfo.Product_pages_configuration, snapshot));
+                return new global::Dorbeza.BraveTo.PluginsPageResult(MapNonNullableIPluginsPage_Product_pages_configuration(pluginsPageResultInfo.Product_pages_configuration, snapshot));
             }
 
             throw new global::System.ArgumentException("PluginsPageResultInfo expected.");
         }
-        private global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration MapNonNullableIPluginsPage_Product_pages_configuration(global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration MapNonNullableIPluginsPage_Product_pages_configuration(global::Dorbeza.BraveTo.State.ProductPagesConfigurationData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration returnValue = null;
+            global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration returnValue = null;
 
             if (data.__typename.Equals("ProductPagesConfiguration", global::System.StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.PluginsPage_Product_pages_configuration_ProductPagesConfiguration(MapNonNullableIPluginsPage_Product_pages_configuration_PluginsPageSectionsNonNullableArray(data.PluginsPageSections ?? throw new System.ArgumentNullException(), snapshot));
+                returnValue = new global::Dorbeza.BraveTo.PluginsPage_Product_pages_configuration_ProductPagesConfiguration(MapNonNullableIPluginsPage_Product_pages_configuration_PluginsPageSectionsNonNullableArray(data.PluginsPageSections ?? throw new System.ArgumentNullException(), snapshot));
             }
             else
             {
@@ -89,7 +89,7 @@ namespace Dorbeza.BraveTo.State
                     throw new System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.PluginsPage_Product_pages_configuration_PluginsPageSections_ProductPageSectionDynamic(specificData.Title ?? throw new System.ArgumentNullException() , specificData.DynamicCardStyle.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(specificData.ProductCards , snapshot) , specificData.IsShuffled , specificData.Ordering.Value , specificData.PartnerId , specificData.PriceFilter.Value , specificData.ProductType);
+                returnValue = new global::Dorbeza.BraveTo.PluginsPage_Product_pages_configuration_PluginsPageSections_ProductPageSectionDynamic(specificData.Title ?? throw new System.ArgumentNullException() , specificData.DynamicCardStyle.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(specificData.ProductCards , snapshot) , specificData.IsShuffled , specificData.Ordering.Value , specificData.PartnerId , specificData.PriceFilter.Value , specificData.ProductType);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPageSectionRegularData specificData1)
             {
@@ -98,7 +98,7 @@ namespace Dorbeza.BraveTo.State
                     throw new System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.PluginsPage_Product_pages_configuration_PluginsPageSections_ProductPageSectionRegular(specificData1.Title ?? throw new System.ArgumentNullException() , specificData1.CardStyle.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(specificData1.ProductCards , snapshot) , specificData1.IsShuffled);
+                returnValue = new global::Dorbeza.BraveTo.PluginsPage_Product_pages_configuration_PluginsPageSections_ProductPageSectionRegular(specificData1.Title ?? throw new System.ArgumentNullException() , specificData1.CardStyle.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(specificData1.ProductCards , snapshot) , specificData1.IsShuffled);
             }
             else
             {
@@ -132,23 +132,23 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData specificData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(specificData.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData.IconImageUrl ?? throw new System.ArgumentNullException() , specificData.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData.Product , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(specificData.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData.IconImageUrl ?? throw new System.ArgumentNullException() , specificData.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData.Product , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData specificData1)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(specificData1.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData1.IconImageUrl ?? throw new System.ArgumentNullException() , specificData1.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData1.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(specificData1.ElementPackProps , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack(specificData1.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData1.IconImageUrl ?? throw new System.ArgumentNullException() , specificData1.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData1.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(specificData1.ElementPackProps , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData specificData2)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(specificData2.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData2.IconImageUrl ?? throw new System.ArgumentNullException() , specificData2.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData2.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(specificData2.HeroProps , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero(specificData2.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData2.IconImageUrl ?? throw new System.ArgumentNullException() , specificData2.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData2.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(specificData2.HeroProps , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData specificData3)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(specificData3.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData3.IconImageUrl ?? throw new System.ArgumentNullException() , specificData3.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData3.Product , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge(specificData3.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData3.IconImageUrl ?? throw new System.ArgumentNullException() , specificData3.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData3.Product , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData specificData4)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(specificData4.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData4.IconImageUrl ?? throw new System.ArgumentNullException() , specificData4.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData4.Product , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular(specificData4.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData4.IconImageUrl ?? throw new System.ArgumentNullException() , specificData4.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData4.Product , snapshot));
             }
             else
             {
@@ -167,7 +167,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(specificData.Id ?? throw new System.ArgumentNullException() , specificData.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData.Partner , snapshot) , specificData.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData.Licenses , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(specificData.AppAssets , snapshot) , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(specificData.WinProps , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductApplication(specificData.Id ?? throw new System.ArgumentNullException() , specificData.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData.Partner , snapshot) , specificData.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData.Licenses , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(specificData.AppAssets , snapshot) , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(specificData.WinProps , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData specificData1)
             {
@@ -175,7 +175,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(specificData1.Id ?? throw new System.ArgumentNullException() , specificData1.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData1.Partner , snapshot) , specificData1.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData1.Licenses , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(specificData1.Previews , snapshot) , specificData1.LatestVersion ?? throw new System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack(specificData1.Id ?? throw new System.ArgumentNullException() , specificData1.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData1.Partner , snapshot) , specificData1.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData1.Licenses , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(specificData1.Previews , snapshot) , specificData1.LatestVersion ?? throw new System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData specificData2)
             {
@@ -183,7 +183,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(specificData2.Id ?? throw new System.ArgumentNullException() , specificData2.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData2.Partner , snapshot) , specificData2.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData2.Licenses , snapshot) , specificData2.LatestVersion ?? throw new System.ArgumentNullException() , specificData2.DownloadSize);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductLibrary(specificData2.Id ?? throw new System.ArgumentNullException() , specificData2.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData2.Partner , snapshot) , specificData2.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData2.Licenses , snapshot) , specificData2.LatestVersion ?? throw new System.ArgumentNullException() , specificData2.DownloadSize);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPluginData specificData3)
             {
@@ -191,7 +191,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(specificData3.Id ?? throw new System.ArgumentNullException() , specificData3.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData3.Partner , snapshot) , specificData3.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData3.Licenses , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(specificData3.PluginAssets , snapshot) , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(specificData3.WinProps , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductPlugin(specificData3.Id ?? throw new System.ArgumentNullException() , specificData3.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData3.Partner , snapshot) , specificData3.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData3.Licenses , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(specificData3.PluginAssets , snapshot) , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(specificData3.WinProps , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductProjectData specificData4)
             {
@@ -199,7 +199,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(specificData4.Id ?? throw new System.ArgumentNullException() , specificData4.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData4.Partner , snapshot) , specificData4.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData4.Licenses , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductProject(specificData4.Id ?? throw new System.ArgumentNullException() , specificData4.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData4.Partner , snapshot) , specificData4.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData4.Licenses , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData specificData5)
             {
@@ -207,7 +207,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(specificData5.Id ?? throw new System.ArgumentNullException() , specificData5.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData5.Partner , snapshot) , specificData5.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData5.Licenses , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductTutorial(specificData5.Id ?? throw new System.ArgumentNullException() , specificData5.ProductType.Value , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(specificData5.Partner , snapshot) , specificData5.Subtitle , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(specificData5.Licenses , snapshot));
             }
             else
             {
@@ -217,9 +217,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner returnValue = null;
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
@@ -265,7 +265,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(specificData1.Id ?? throw new System.ArgumentNullException() , specificData1.BillingCycle.Value , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(specificData1.Price , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense(specificData1.Id ?? throw new System.ArgumentNullException() , specificData1.BillingCycle.Value , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(specificData1.Price , snapshot));
             }
             else
             {
@@ -286,7 +286,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice , snapshot));
             }
             else
             {
@@ -296,9 +296,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice returnValue = null;
 
             if (data.__typename.Equals("LicensePrice", StringComparison.Ordinal))
             {
@@ -312,7 +312,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.GetValueOrDefault(), data.Currency.GetValueOrDefault(), data.FormattedPrice , data.TrialDays);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.GetValueOrDefault(), data.Currency.GetValueOrDefault(), data.FormattedPrice , data.TrialDays);
             }
             else
             {
@@ -322,14 +322,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice returnValue = null;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
@@ -338,7 +338,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.GetValueOrDefault() , data.FormattedPrice , data.TrialDays);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.GetValueOrDefault() , data.FormattedPrice , data.TrialDays);
             }
             else
             {
@@ -359,7 +359,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice , snapshot));
             }
             else
             {
@@ -369,14 +369,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> nodes = new List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
+            List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets> nodes = new List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.ApplicationAssetInfoData child in list)
             {
@@ -388,9 +388,9 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_AppAssets returnValue = null;
 
             if (data.__typename.Equals("ApplicationAssetInfo", StringComparison.Ordinal))
             {
@@ -409,14 +409,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps returnValue = null;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -472,14 +472,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> nodes = new List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
+            List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets> nodes = new List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets>();
 
             foreach (global::Dorbeza.BraveTo.State.PluginAssetInfoData child in list)
             {
@@ -491,9 +491,9 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets returnValue = null;
 
             if (data.__typename.Equals("PluginAssetInfo", StringComparison.Ordinal))
             {
@@ -502,7 +502,7 @@ namespace Dorbeza.BraveTo.State
                     throw new ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Version);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PluginAssets_PluginAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Version);
             }
             else
             {
@@ -512,14 +512,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_1 returnValue = null;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -533,9 +533,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(global::Dorbeza.BraveTo.State.ProductCardElementPackPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps returnValue = null;
 
             if (data.__typename.Equals("ProductCardElementPackProps", StringComparison.Ordinal))
             {
@@ -549,13 +549,13 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(global::Dorbeza.BraveTo.State.ProductCardHeroPropsData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps returnValue = null;
 
             if (data.__typename.Equals("ProductCardHeroProps", StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(data.ImageFileUrl, data.Text ?? throw new System.ArgumentNullException(), data.VideoFileUrl);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps_ProductCardHeroProps(data.ImageFileUrl, data.Text ?? throw new System.ArgumentNullException(), data.VideoFileUrl);
             }
             else
             {
@@ -589,23 +589,23 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData specificData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(specificData.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData.IconImageUrl ?? throw new System.ArgumentNullException() , specificData.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData.Product , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(specificData.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData.IconImageUrl ?? throw new System.ArgumentNullException() , specificData.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData.Product , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardElementPackData specificData1)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(specificData1.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData1.IconImageUrl ?? throw new System.ArgumentNullException() , specificData1.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData1.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(specificData1.ElementPackProps , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardElementPack_1(specificData1.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData1.IconImageUrl ?? throw new System.ArgumentNullException() , specificData1.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData1.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps(specificData1.ElementPackProps , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardHeroData specificData2)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(specificData2.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData2.IconImageUrl ?? throw new System.ArgumentNullException() , specificData2.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData2.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(specificData2.HeroProps , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardHero_1(specificData2.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData2.IconImageUrl ?? throw new System.ArgumentNullException() , specificData2.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData2.Product , snapshot) , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_HeroProps(specificData2.HeroProps , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardLargeData specificData3)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(specificData3.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData3.IconImageUrl ?? throw new System.ArgumentNullException() , specificData3.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData3.Product , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardLarge_1(specificData3.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData3.IconImageUrl ?? throw new System.ArgumentNullException() , specificData3.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData3.Product , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductCardRegularData specificData4)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(specificData4.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData4.IconImageUrl ?? throw new System.ArgumentNullException() , specificData4.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData4.Product , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardRegular_1(specificData4.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData4.IconImageUrl ?? throw new System.ArgumentNullException() , specificData4.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData4.Product , snapshot));
             }
             else
             {

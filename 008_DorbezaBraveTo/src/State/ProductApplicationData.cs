@@ -22,12 +22,12 @@ namespace Dorbeza.BraveTo.State
             IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData>? assets = null,
             global::Dorbeza.BraveTo.State.WinAppPropsData? winProps = null,
             string? id = null,
-            global::Dorbeza.BraveTo.State.ProductType? productType = null,
+            global::Dorbeza.BraveTo.ProductType? productType = null,
             global::Dorbeza.BraveTo.State.PartnerInfoData? partner = null,
             string? subtitle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? licenses = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData>? appAssets = null,
-            global::Dorbeza.BraveTo.State.ProductVersionType? productVersionType = null,
+            global::Dorbeza.BraveTo.ProductVersionType? productVersionType = null,
             string? iconImageUrl = null,
             string? title = null,
             string? coverImageUrl = null,
@@ -89,7 +89,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Id { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
 
         public global::Dorbeza.BraveTo.State.PartnerInfoData? Partner { get; }
 
@@ -99,7 +99,7 @@ namespace Dorbeza.BraveTo.State
 
         public IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData>? AppAssets { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductVersionType? ProductVersionType { get; }
+        public global::Dorbeza.BraveTo.ProductVersionType? ProductVersionType { get; }
 
         public string? IconImageUrl { get; }
 

@@ -24,12 +24,12 @@ namespace Dorbeza.BraveTo.State
             string? title = null,
             global::Dorbeza.BraveTo.State.PartnerInfoData? partner = null,
             global::Dorbeza.BraveTo.State.CountryPriceData? singleElementPrice = null,
-            global::Dorbeza.BraveTo.State.ProductType? productType = null,
+            global::Dorbeza.BraveTo.ProductType? productType = null,
             string? subtitle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? licenses = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData>? previews = null,
             string? latestVersion = null,
-            global::Dorbeza.BraveTo.State.ProductVersionType? productVersionType = null,
+            global::Dorbeza.BraveTo.ProductVersionType? productVersionType = null,
             string? coverImageUrl = null,
             string? cardImageUrl = null,
             string? whatIsNew = null,
@@ -94,7 +94,7 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         public global::Dorbeza.BraveTo.State.CountryPriceData? SingleElementPrice { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
 
         public string? Subtitle { get; }
 
@@ -104,7 +104,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? LatestVersion { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductVersionType? ProductVersionType { get; }
+        public global::Dorbeza.BraveTo.ProductVersionType? ProductVersionType { get; }
 
         public string? CoverImageUrl { get; }
 

@@ -22,12 +22,12 @@ namespace Dorbeza.BraveTo.State
             string? latestVersion = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.LibraryInstrumentData>? instruments = null,
             string? id = null,
-            global::Dorbeza.BraveTo.State.ProductType? productType = null,
+            global::Dorbeza.BraveTo.ProductType? productType = null,
             global::Dorbeza.BraveTo.State.PartnerInfoData? partner = null,
             string? subtitle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? licenses = null,
             double? downloadSize = null,
-            global::Dorbeza.BraveTo.State.ProductVersionType? productVersionType = null,
+            global::Dorbeza.BraveTo.ProductVersionType? productVersionType = null,
             string? iconImageUrl = null,
             string? title = null,
             string? coverImageUrl = null,
@@ -89,7 +89,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Id { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
 
         public global::Dorbeza.BraveTo.State.PartnerInfoData? Partner { get; }
 
@@ -99,7 +99,7 @@ namespace Dorbeza.BraveTo.State
 
         public double? DownloadSize { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductVersionType? ProductVersionType { get; }
+        public global::Dorbeza.BraveTo.ProductVersionType? ProductVersionType { get; }
 
         public string? IconImageUrl { get; }
 

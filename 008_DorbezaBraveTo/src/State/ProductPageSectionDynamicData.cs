@@ -17,13 +17,13 @@ namespace Dorbeza.BraveTo.State
         public ProductPageSectionDynamicData(
             string __typename,
             string? title = null,
-            global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle? dynamicCardStyle = null,
+            global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle? dynamicCardStyle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData>? productCards = null,
             bool? isShuffled = null,
-            global::Dorbeza.BraveTo.State.ProductSearchOrdering? ordering = null,
+            global::Dorbeza.BraveTo.ProductSearchOrdering? ordering = null,
             string? partnerId = null,
-            global::Dorbeza.BraveTo.State.ProductSearchPriceFilter? priceFilter = null,
-            global::Dorbeza.BraveTo.State.ProductType? productType = null)
+            global::Dorbeza.BraveTo.ProductSearchPriceFilter? priceFilter = null,
+            global::Dorbeza.BraveTo.ProductType? productType = null)
         {
             // A null __typename throws ArgumentNullException.
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
@@ -43,7 +43,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Title { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductPageDynamicSectionCardStyle? DynamicCardStyle { get; }
+        public global::Dorbeza.BraveTo.ProductPageDynamicSectionCardStyle? DynamicCardStyle { get; }
 
         public IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData>? ProductCards { get; }
 
@@ -52,12 +52,12 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         public bool? IsShuffled { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductSearchOrdering? Ordering { get; }
+        public global::Dorbeza.BraveTo.ProductSearchOrdering? Ordering { get; }
 
         public string? PartnerId { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductSearchPriceFilter? PriceFilter { get; }
+        public global::Dorbeza.BraveTo.ProductSearchPriceFilter? PriceFilter { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
     }
 }

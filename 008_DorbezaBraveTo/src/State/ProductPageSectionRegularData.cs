@@ -17,7 +17,7 @@ namespace Dorbeza.BraveTo.State
         public ProductPageSectionRegularData(
             string __typename,
             string? title = null,
-            global::Dorbeza.BraveTo.State.ProductCardStyle? cardStyle = null,
+            global::Dorbeza.BraveTo.ProductCardStyle? cardStyle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData>? productCards = null,
             bool? isShuffled = null)
         {
@@ -33,7 +33,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Title { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductCardStyle? CardStyle { get; }
+        public global::Dorbeza.BraveTo.ProductCardStyle? CardStyle { get; }
 
         public IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData>? ProductCards { get; }
 

@@ -22,12 +22,12 @@ namespace Dorbeza.BraveTo.State
             IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData>? assets = null,
             global::Dorbeza.BraveTo.State.WinEffectPropsData? winProps = null,
             string? id = null,
-            global::Dorbeza.BraveTo.State.ProductType? productType = null,
+            global::Dorbeza.BraveTo.ProductType? productType = null,
             global::Dorbeza.BraveTo.State.PartnerInfoData? partner = null,
             string? subtitle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? licenses = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData>? pluginAssets = null,
-            global::Dorbeza.BraveTo.State.ProductVersionType? productVersionType = null,
+            global::Dorbeza.BraveTo.ProductVersionType? productVersionType = null,
             string? iconImageUrl = null,
             string? title = null,
             string? coverImageUrl = null,
@@ -84,7 +84,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Id { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
 
         public global::Dorbeza.BraveTo.State.PartnerInfoData? Partner { get; }
 
@@ -97,7 +97,7 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         public IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData>? PluginAssets { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductVersionType? ProductVersionType { get; }
+        public global::Dorbeza.BraveTo.ProductVersionType? ProductVersionType { get; }
 
         public string? IconImageUrl { get; }
 

@@ -20,11 +20,11 @@ namespace Dorbeza.BraveTo.State
         public ProductProjectData(
             string __typename,
             string? id = null,
-            global::Dorbeza.BraveTo.State.ProductType? productType = null,
+            global::Dorbeza.BraveTo.ProductType? productType = null,
             global::Dorbeza.BraveTo.State.PartnerInfoData? partner = null,
             string? subtitle = null,
             IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? licenses = null,
-            global::Dorbeza.BraveTo.State.ProductVersionType? productVersionType = null,
+            global::Dorbeza.BraveTo.ProductVersionType? productVersionType = null,
             string? iconImageUrl = null,
             string? title = null,
             string? coverImageUrl = null,
@@ -56,7 +56,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Id { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
 
         public global::Dorbeza.BraveTo.State.PartnerInfoData? Partner { get; }
 
@@ -64,7 +64,7 @@ namespace Dorbeza.BraveTo.State
 
         public IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? Licenses { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductVersionType? ProductVersionType { get; }
+        public global::Dorbeza.BraveTo.ProductVersionType? ProductVersionType { get; }
 
         public string? IconImageUrl { get; }
 

@@ -38,21 +38,21 @@ namespace Dorbeza.BraveTo.State
         /// Each parser below is resolved once, by its GraphQL scalar or enum name. Those names must
         /// match the registrations in the serializer resolver exactly.
         /// </summary>
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductVersionType> _productVersionTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductVersionType> _productVersionTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
 
         /// <summary>
         /// "String" scalar parser. It is shared by every string field, required or optional.
@@ -87,28 +87,28 @@ namespace Dorbeza.BraveTo.State
             // A missing registration fails here, when the builder is constructed. It does not wait
             // until the first reply containing that type. Adding a new scalar or enum to the query
             // needs a matching lookup here and a registration in the resolver.
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ??
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ??
                 throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
 
-            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ??
+            _countryCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ??
                 throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
 
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ??
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ??
                 throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
 
-            _productVersionTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductVersionType>("ProductVersionType") ??
+            _productVersionTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductVersionType>("ProductVersionType") ??
                 throw new global::System.ArgumentException("No serializer for type `ProductVersionType` found.");
 
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ??
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ??
                 throw new global::System.ArgumentException("No serializer for type `CurrencyCode` found.");
 
-            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ??
+            _billingCycleParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle") ??
                 throw new global::System.ArgumentException("No serializer for type `BillingCycle` found.");
 
-            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType") ??
+            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType") ??
                 throw new global::System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
 
-            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType") ??
+            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.PluginAssetType>("PluginAssetType") ??
                 throw new global::System.ArgumentException("No serializer for type `PluginAssetType` found.");
 
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ??
@@ -378,7 +378,7 @@ namespace Dorbeza.BraveTo.State
         /// The text is mapped to ProductType by the registered parser. What an unknown enum value
         /// does depends on that parser.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(
+        private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
@@ -596,7 +596,7 @@ namespace Dorbeza.BraveTo.State
             return _floatParser.Parse(((global::System.Text.Json.JsonElement)obj).GetDouble());
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
@@ -693,7 +693,7 @@ namespace Dorbeza.BraveTo.State
         /// A subscription must state its billing cycle. A missing or null value fails that licence,
         /// which fails the whole reply.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(
+        private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
@@ -748,7 +748,7 @@ namespace Dorbeza.BraveTo.State
         /// Required on every product kind. A null or absent value throws even for projects and
         /// tutorials.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ProductVersionType Deserialize_NonNullableProductVersionType(
+        private global::Dorbeza.BraveTo.ProductVersionType Deserialize_NonNullableProductVersionType(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
@@ -826,7 +826,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(
+        private global::Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
@@ -937,7 +937,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(
+        private global::Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)

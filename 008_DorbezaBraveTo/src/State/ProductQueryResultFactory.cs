@@ -21,7 +21,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IProductQueryResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IProductQueryResult);
 
         /// <summary>
         /// When no snapshot is passed, the store's current snapshot is used, so callers that omit
@@ -44,16 +44,16 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.ArgumentException("ProductQueryResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products MapNonNullableIProductQuery_Products(global::Dorbeza.BraveTo.State.ProductsResponseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products MapNonNullableIProductQuery_Products(global::Dorbeza.BraveTo.State.ProductsResponseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products returnValue = null;
             // The typename is compared ordinally, so a case difference from the server counts as
             // an unknown type and throws.
             if (data.__typename.Equals("ProductsResponse", global::System.StringComparison.Ordinal))
             {
                 // Both the item list and the invalid-ref list must be present; an empty list is
                 // accepted, a missing one throws.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_ProductsResponse(MapNonNullableIProductQuery_Products_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot), MapNonNullableIProductQuery_Products_InvalidProductRefsNonNullableArray(data.InvalidProductRefs ?? throw new global::System.ArgumentNullException(), snapshot));
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_ProductsResponse(MapNonNullableIProductQuery_Products_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot), MapNonNullableIProductQuery_Products_InvalidProductRefsNonNullableArray(data.InvalidProductRefs ?? throw new global::System.ArgumentNullException(), snapshot));
             }
             else
             {
@@ -110,7 +110,7 @@ namespace Dorbeza.BraveTo.State
 
                 // Applications require an AppAssets list, but their WinProps may be absent and
                 // then map to null.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_ProductApplication(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(casted.AppAssets, snapshot), MapIProductQuery_Products_Items_WinProps(casted.WinProps, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_ProductApplication(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(casted.AppAssets, snapshot), MapIProductQuery_Products_Items_WinProps(casted.WinProps, snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData)
             {
@@ -126,7 +126,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 // Element packs additionally require LatestVersion.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_ProductElementPack(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), casted.LatestVersion ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_ProductElementPack(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), casted.LatestVersion ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData)
             {
@@ -143,7 +143,7 @@ namespace Dorbeza.BraveTo.State
 
                 // Libraries require LatestVersion, while DownloadSize is passed through as is and
                 // may be missing.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_ProductLibrary(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), casted.LatestVersion ?? throw new global::System.ArgumentNullException(), casted.DownloadSize);
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_ProductLibrary(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), casted.LatestVersion ?? throw new global::System.ArgumentNullException(), casted.DownloadSize);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPluginData)
             {
@@ -160,7 +160,7 @@ namespace Dorbeza.BraveTo.State
 
                 // Plugins use the plugin asset mapper and the WinEffectProps variant of WinProps,
                 // not the application ones.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_ProductPlugin(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(casted.PluginAssets, snapshot), MapIProductQuery_Products_Items_WinProps_1(casted.WinProps, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_ProductPlugin(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException(), MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(casted.PluginAssets, snapshot), MapIProductQuery_Products_Items_WinProps_1(casted.WinProps, snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductProjectData)
             {
@@ -176,7 +176,7 @@ namespace Dorbeza.BraveTo.State
                 }
 
                 // Projects and tutorials carry only the common fields.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_ProductProject(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_ProductProject(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData)
             {
@@ -191,7 +191,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_ProductTutorial(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_ProductTutorial(casted.Id ?? throw new global::System.ArgumentNullException(), casted.ProductType.Value, MapNonNullableIProductQuery_Products_Items_Partner(casted.Partner, snapshot), MapIProductQuery_Products_Items_LicensesNonNullableArray(casted.Licenses, snapshot), casted.ProductVersionType.Value, casted.IconImageUrl ?? throw new global::System.ArgumentNullException(), casted.Title ?? throw new global::System.ArgumentNullException());
             }
             else
             {
@@ -206,9 +206,9 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// A partner is required on every product; Name must be set.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner MapNonNullableIProductQuery_Products_Items_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner MapNonNullableIProductQuery_Products_Items_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner returnValue = null;
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
                 returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Partner_PartnerInfo(data.Name ?? throw new global::System.ArgumentNullException());
@@ -262,7 +262,7 @@ namespace Dorbeza.BraveTo.State
 
                 // Subscriptions go through the _1 price mapper, which builds the _1 result type;
                 // its rules match the purchase price mapper.
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(casted.Id ?? throw new global::System.ArgumentNullException(), casted.BillingCycle.Value, MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(casted.Price, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(casted.Id ?? throw new global::System.ArgumentNullException(), casted.BillingCycle.Value, MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(casted.Price, snapshot));
             }
             else
             {
@@ -285,7 +285,7 @@ namespace Dorbeza.BraveTo.State
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
                 // BasePrice is required whenever a price object exists; DiscountPrice is optional.
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
             }
             else
             {
@@ -295,9 +295,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice returnValue = null;
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
                 // A base price needs both Amount and Currency; FormattedPrice and TrialDays are
@@ -313,7 +313,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.GetValueOrDefault(), data.Currency.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.GetValueOrDefault(), data.Currency.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
             }
             else
             {
@@ -323,14 +323,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice returnValue = null;
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
                 // A discount price needs only Amount and carries no currency.
@@ -339,7 +339,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
             }
             else
             {
@@ -359,7 +359,7 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
             }
             else
             {
@@ -372,14 +372,14 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// A null asset list throws, but an empty one yields an application with no assets.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets> MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets> MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets>();
 
             foreach (var item in list)
             {
@@ -389,9 +389,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets MapNonNullableIProductQuery_Products_Items_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets MapNonNullableIProductQuery_Products_Items_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets returnValue = null;
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
                 // AssetType is required; PackageFileSize and Version may be missing.
@@ -400,7 +400,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Version);
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Version);
             }
             else
             {
@@ -410,14 +410,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps MapIProductQuery_Products_Items_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps MapIProductQuery_Products_Items_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps returnValue = null;
             // Only the typename is checked; ApplicationId is passed through and may be null.
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -431,14 +431,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets> MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets> MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets>();
 
             foreach (var item in list)
             {
@@ -448,9 +448,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets MapNonNullableIProductQuery_Products_Items_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets MapNonNullableIProductQuery_Products_Items_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets returnValue = null;
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
                 if (!data.AssetType.HasValue)
@@ -458,7 +458,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Version);
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Version);
             }
             else
             {
@@ -468,14 +468,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1 MapIProductQuery_Products_Items_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1 MapIProductQuery_Products_Items_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1 returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1 returnValue = null;
             // Plugins expect WinEffectProps; a WinAppProps typename here would throw.
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -493,14 +493,14 @@ namespace Dorbeza.BraveTo.State
         /// Refs the server could not resolve; each must still carry a ProductId and ProductType, or
         /// the whole result fails.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_InvalidProductRefs> MapNonNullableIProductQuery_Products_InvalidProductRefsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ProductRefData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_InvalidProductRefs> MapNonNullableIProductQuery_Products_InvalidProductRefsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ProductRefData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_InvalidProductRefs>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_InvalidProductRefs>();
 
             foreach (var item in list)
             {
@@ -510,9 +510,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_InvalidProductRefs MapNonNullableIProductQuery_Products_InvalidProductRefs(global::Dorbeza.BraveTo.State.ProductRefData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_InvalidProductRefs MapNonNullableIProductQuery_Products_InvalidProductRefs(global::Dorbeza.BraveTo.State.ProductRefData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_InvalidProductRefs returnValue = null;
+            global::Dorbeza.BraveTo.IProductQuery_Products_InvalidProductRefs returnValue = null;
             if (data.__typename.Equals("ProductRef", global::System.StringComparison.Ordinal))
             {
                 // ProductId is read before the ProductType check, so a ref missing both reports

@@ -17,7 +17,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IProductResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IProductResult);
 
         public global::Dorbeza.BraveTo.State.ProductResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -45,7 +45,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_ProductApplication(ProductApplicationData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductApplicationData.Description ?? throw new global::System.ArgumentNullException(), ProductApplicationData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductApplicationData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductApplicationData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductApplicationData.Licenses, snapshot), ProductApplicationData.ProductVersionType.Value, ProductApplicationData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductApplicationData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductApplicationData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductApplicationData.LatestReviews, snapshot), MapNonNullableIProduct_Product_AppAssetsNonNullableArray(ProductApplicationData.AppAssets, snapshot), MapIProduct_Product_WinProps(ProductApplicationData.WinProps, snapshot), MapIProduct_Product_MacProps(ProductApplicationData.MacProps, snapshot), ProductApplicationData.Eula, ProductApplicationData.Features ?? throw new global::System.ArgumentNullException(), ProductApplicationData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductApplicationData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductApplicationData.UserGuideUrl, ProductApplicationData.Website, MapNonNullableIProduct_Product_PreviewsNonNullableArray(ProductApplicationData.Previews, snapshot), ProductApplicationData.WhatIsNew);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_ProductApplication(ProductApplicationData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductApplicationData.Description ?? throw new global::System.ArgumentNullException(), ProductApplicationData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductApplicationData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductApplicationData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductApplicationData.Licenses, snapshot), ProductApplicationData.ProductVersionType.Value, ProductApplicationData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductApplicationData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductApplicationData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductApplicationData.LatestReviews, snapshot), MapNonNullableIProduct_Product_AppAssetsNonNullableArray(ProductApplicationData.AppAssets, snapshot), MapIProduct_Product_WinProps(ProductApplicationData.WinProps, snapshot), MapIProduct_Product_MacProps(ProductApplicationData.MacProps, snapshot), ProductApplicationData.Eula, ProductApplicationData.Features ?? throw new global::System.ArgumentNullException(), ProductApplicationData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductApplicationData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductApplicationData.UserGuideUrl, ProductApplicationData.Website, MapNonNullableIProduct_Product_PreviewsNonNullableArray(ProductApplicationData.Previews, snapshot), ProductApplicationData.WhatIsNew);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData ProductElementPackData)
             {
@@ -53,7 +53,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_ProductElementPack(ProductElementPackData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductElementPackData.Description ?? throw new global::System.ArgumentNullException(), ProductElementPackData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductElementPackData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductElementPackData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductElementPackData.Licenses, snapshot), ProductElementPackData.ProductVersionType.Value, ProductElementPackData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductElementPackData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductElementPackData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductElementPackData.LatestReviews, snapshot), ProductElementPackData.Eula, ProductElementPackData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductElementPackData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductElementPackData.UserGuideUrl, ProductElementPackData.Website, ProductElementPackData.CardImageUrl, ProductElementPackData.CardVideoUrl, ProductElementPackData.CoverVideoUrl, ProductElementPackData.Tags ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Previews_1NonNullableArray(ProductElementPackData.Previews, snapshot), ProductElementPackData.LatestVersion ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_ProductElementPack(ProductElementPackData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductElementPackData.Description ?? throw new global::System.ArgumentNullException(), ProductElementPackData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductElementPackData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductElementPackData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductElementPackData.Licenses, snapshot), ProductElementPackData.ProductVersionType.Value, ProductElementPackData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductElementPackData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductElementPackData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductElementPackData.LatestReviews, snapshot), ProductElementPackData.Eula, ProductElementPackData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductElementPackData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductElementPackData.UserGuideUrl, ProductElementPackData.Website, ProductElementPackData.CardImageUrl, ProductElementPackData.CardVideoUrl, ProductElementPackData.CoverVideoUrl, ProductElementPackData.Tags ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Previews_1NonNullableArray(ProductElementPackData.Previews, snapshot), ProductElementPackData.LatestVersion ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData ProductLibraryData)
             {
@@ -61,7 +61,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_ProductLibrary(ProductLibraryData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductLibraryData.Description ?? throw new global::System.ArgumentNullException(), ProductLibraryData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductLibraryData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductLibraryData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductLibraryData.Licenses, snapshot), ProductLibraryData.ProductVersionType.Value, ProductLibraryData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductLibraryData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductLibraryData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductLibraryData.LatestReviews, snapshot), ProductLibraryData.Eula, ProductLibraryData.Features ?? throw new global::System.ArgumentNullException(), ProductLibraryData.LatestVersion ?? throw new global::System.ArgumentNullException(), ProductLibraryData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductLibraryData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductLibraryData.UserGuideUrl, ProductLibraryData.Website, ProductLibraryData.DownloadSize, MapNonNullableIProduct_Product_CompatibleWith(ProductLibraryData.CompatibleWith, snapshot), MapNonNullableIProduct_Product_Previews_2NonNullableArray(ProductLibraryData.Previews, snapshot), ProductLibraryData.WhatIsNew);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_ProductLibrary(ProductLibraryData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductLibraryData.Description ?? throw new global::System.ArgumentNullException(), ProductLibraryData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductLibraryData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductLibraryData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductLibraryData.Licenses, snapshot), ProductLibraryData.ProductVersionType.Value, ProductLibraryData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductLibraryData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductLibraryData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductLibraryData.LatestReviews, snapshot), ProductLibraryData.Eula, ProductLibraryData.Features ?? throw new global::System.ArgumentNullException(), ProductLibraryData.LatestVersion ?? throw new global::System.ArgumentNullException(), ProductLibraryData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductLibraryData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductLibraryData.UserGuideUrl, ProductLibraryData.Website, ProductLibraryData.DownloadSize, MapNonNullableIProduct_Product_CompatibleWith(ProductLibraryData.CompatibleWith, snapshot), MapNonNullableIProduct_Product_Previews_2NonNullableArray(ProductLibraryData.Previews, snapshot), ProductLibraryData.WhatIsNew);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPluginData ProductPluginData)
             {
@@ -69,7 +69,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_ProductPlugin(ProductPluginData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductPluginData.Description ?? throw new global::System.ArgumentNullException(), ProductPluginData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductPluginData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductPluginData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductPluginData.Licenses, snapshot), ProductPluginData.ProductVersionType.Value, ProductPluginData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductPluginData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductPluginData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductPluginData.LatestReviews, snapshot), MapNonNullableIProduct_Product_PluginAssetsNonNullableArray(ProductPluginData.PluginAssets, snapshot), MapIProduct_Product_WinProps_1(ProductPluginData.WinProps, snapshot), MapIProduct_Product_MacProps_1(ProductPluginData.MacProps, snapshot), ProductPluginData.Eula, ProductPluginData.Features ?? throw new global::System.ArgumentNullException(), ProductPluginData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductPluginData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductPluginData.UserGuideUrl, ProductPluginData.Website, MapNonNullableIProduct_Product_Previews_3NonNullableArray(ProductPluginData.Previews, snapshot), ProductPluginData.WhatIsNew);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_ProductPlugin(ProductPluginData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductPluginData.Description ?? throw new global::System.ArgumentNullException(), ProductPluginData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductPluginData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductPluginData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductPluginData.Licenses, snapshot), ProductPluginData.ProductVersionType.Value, ProductPluginData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductPluginData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductPluginData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductPluginData.LatestReviews, snapshot), MapNonNullableIProduct_Product_PluginAssetsNonNullableArray(ProductPluginData.PluginAssets, snapshot), MapIProduct_Product_WinProps_1(ProductPluginData.WinProps, snapshot), MapIProduct_Product_MacProps_1(ProductPluginData.MacProps, snapshot), ProductPluginData.Eula, ProductPluginData.Features ?? throw new global::System.ArgumentNullException(), ProductPluginData.ReleaseDate ?? throw new global::System.ArgumentNullException(), ProductPluginData.ShortDescription ?? throw new global::System.ArgumentNullException(), ProductPluginData.UserGuideUrl, ProductPluginData.Website, MapNonNullableIProduct_Product_Previews_3NonNullableArray(ProductPluginData.Previews, snapshot), ProductPluginData.WhatIsNew);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductProjectData ProductProjectData)
             {
@@ -77,7 +77,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_ProductProject(ProductProjectData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductProjectData.Description ?? throw new global::System.ArgumentNullException(), ProductProjectData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductProjectData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductProjectData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductProjectData.Licenses, snapshot), ProductProjectData.ProductVersionType.Value, ProductProjectData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductProjectData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductProjectData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductProjectData.LatestReviews, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_ProductProject(ProductProjectData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductProjectData.Description ?? throw new global::System.ArgumentNullException(), ProductProjectData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductProjectData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductProjectData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductProjectData.Licenses, snapshot), ProductProjectData.ProductVersionType.Value, ProductProjectData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductProjectData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductProjectData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductProjectData.LatestReviews, snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData ProductTutorialData)
             {
@@ -85,7 +85,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_ProductTutorial(ProductTutorialData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductTutorialData.Description ?? throw new global::System.ArgumentNullException(), ProductTutorialData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductTutorialData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductTutorialData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductTutorialData.Licenses, snapshot), ProductTutorialData.ProductVersionType.Value, ProductTutorialData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductTutorialData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductTutorialData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductTutorialData.LatestReviews, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_ProductTutorial(ProductTutorialData.CoverImageUrl ?? throw new global::System.ArgumentNullException(), ProductTutorialData.Description ?? throw new global::System.ArgumentNullException(), ProductTutorialData.IconImageUrl ?? throw new global::System.ArgumentNullException(), ProductTutorialData.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIProduct_Product_Partner(ProductTutorialData.Partner, snapshot), MapIProduct_Product_LicensesNonNullableArray(ProductTutorialData.Licenses, snapshot), ProductTutorialData.ProductVersionType.Value, ProductTutorialData.Title ?? throw new global::System.ArgumentNullException(), MapIProduct_Product_RatingInfo(ProductTutorialData.RatingInfo, snapshot), MapIProduct_Product_CurrentUserReview(ProductTutorialData.CurrentUserReview, snapshot), MapIProduct_Product_LatestReviewsNonNullableArray(ProductTutorialData.LatestReviews, snapshot));
             }
             else
             {
@@ -95,9 +95,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_Partner MapNonNullableIProduct_Product_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_Partner MapNonNullableIProduct_Product_Partner(global::Dorbeza.BraveTo.State.PartnerInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_Partner returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_Partner returnValue = null;
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
                 returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Partner_PartnerInfo(data.Id ?? throw new global::System.ArgumentNullException(), data.Name ?? throw new global::System.ArgumentNullException(), data.SupportEmail);
@@ -140,7 +140,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Licenses_ProductSubscriptionLicense(ProductSubscriptionLicenseData.Id ?? throw new global::System.ArgumentNullException(), ProductSubscriptionLicenseData.BillingCycle.Value, MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(ProductSubscriptionLicenseData.Price, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Licenses_ProductSubscriptionLicense(ProductSubscriptionLicenseData.Id ?? throw new global::System.ArgumentNullException(), ProductSubscriptionLicenseData.BillingCycle.Value, MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(ProductSubscriptionLicenseData.Price, snapshot));
             }
             else
             {
@@ -161,7 +161,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
             }
             else
             {
@@ -171,9 +171,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice returnValue = null;
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
                 if (!data.Amount.HasValue)
@@ -184,7 +184,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.GetValueOrDefault(), data.Currency.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(data.Amount.GetValueOrDefault(), data.Currency.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
             }
             else
             {
@@ -193,21 +193,21 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(global::Dorbeza.BraveTo.State.LicensePriceData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice returnValue = null;
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
                 if (!data.Amount.HasValue)
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(data.Amount.GetValueOrDefault(), data.FormattedPrice, data.TrialDays);
             }
             else
             {
@@ -228,7 +228,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
             }
             else
             {
@@ -238,14 +238,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_RatingInfo MapIProduct_Product_RatingInfo(global::Dorbeza.BraveTo.State.ProductRatingInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_RatingInfo MapIProduct_Product_RatingInfo(global::Dorbeza.BraveTo.State.ProductRatingInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_RatingInfo returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_RatingInfo returnValue = null;
 
             if (data?.__typename.Equals("ProductRatingInfo", global::System.StringComparison.Ordinal) == true)
             {
@@ -278,7 +278,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_CurrentUserReview_ProductReview(Id, data.ReviewTitle, data.ReviewText, data.Rating.GetValueOrDefault(), data.CreatedDate ?? throw new global::System.ArgumentNullException(), data.UpdatedDate ?? throw new global::System.ArgumentNullException(), data.CustomerId ?? throw new global::System.ArgumentNullException(), data.CustomerName);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_CurrentUserReview_ProductReview(Id, data.ReviewTitle, data.ReviewText, data.Rating.GetValueOrDefault(), data.CreatedDate ?? throw new global::System.ArgumentNullException(), data.UpdatedDate ?? throw new global::System.ArgumentNullException(), data.CustomerId ?? throw new global::System.ArgumentNullException(), data.CustomerName);
             }
             else
             {
@@ -318,7 +318,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_LatestReviews_ProductReview(Id, data.ReviewTitle, data.ReviewText, data.Rating.GetValueOrDefault(), data.CreatedDate ?? throw new global::System.ArgumentNullException(), data.UpdatedDate ?? throw new global::System.ArgumentNullException(), data.CustomerId ?? throw new global::System.ArgumentNullException(), data.CustomerName);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_LatestReviews_ProductReview(Id, data.ReviewTitle, data.ReviewText, data.Rating.GetValueOrDefault(), data.CreatedDate ?? throw new global::System.ArgumentNullException(), data.UpdatedDate ?? throw new global::System.ArgumentNullException(), data.CustomerId ?? throw new global::System.ArgumentNullException(), data.CustomerName);
             }
             else
             {
@@ -328,14 +328,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_AppAssets> MapNonNullableIProduct_Product_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_AppAssets> MapNonNullableIProduct_Product_AppAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_AppAssets>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_AppAssets>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_AppAssets(item, snapshot));
@@ -344,9 +344,9 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_AppAssets MapNonNullableIProduct_Product_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_AppAssets MapNonNullableIProduct_Product_AppAssets(global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_AppAssets returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_AppAssets returnValue = null;
 
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -358,7 +358,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_AppAssets_ApplicationAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Os.GetValueOrDefault(), data.Version);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_AppAssets_ApplicationAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Os.GetValueOrDefault(), data.Version);
             }
             else
             {
@@ -368,18 +368,18 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_WinProps MapIProduct_Product_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_WinProps MapIProduct_Product_WinProps(global::Dorbeza.BraveTo.State.WinAppPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_WinProps returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_WinProps returnValue = null;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_WinProps_WinAppProps(data.ApplicationId, MapIProduct_Product_WinProps_MinSupportedVersion(data.MinSupportedVersion, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_WinProps_WinAppProps(data.ApplicationId, MapIProduct_Product_WinProps_MinSupportedVersion(data.MinSupportedVersion, snapshot));
             }
             else
             {
@@ -389,14 +389,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_WinProps_MinSupportedVersion MapIProduct_Product_WinProps_MinSupportedVersion(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_WinProps_MinSupportedVersion MapIProduct_Product_WinProps_MinSupportedVersion(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_WinProps_MinSupportedVersion returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_WinProps_MinSupportedVersion returnValue = null;
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
@@ -410,14 +410,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_MacProps MapIProduct_Product_MacProps(global::Dorbeza.BraveTo.State.MacAppPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_MacProps MapIProduct_Product_MacProps(global::Dorbeza.BraveTo.State.MacAppPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_MacProps returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_MacProps returnValue = null;
 
             if (data?.__typename.Equals("MacAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -431,14 +431,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_MacProps_MinSupportedVersion MapIProduct_Product_MacProps_MinSupportedVersion(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_MacProps_MinSupportedVersion MapIProduct_Product_MacProps_MinSupportedVersion(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_MacProps_MinSupportedVersion returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_MacProps_MinSupportedVersion returnValue = null;
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
@@ -474,15 +474,15 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewAudio(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewAudioData.Title, ProductPreviewAudioData.WaveFormAsciiString);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewAudio(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewAudioData.Title, ProductPreviewAudioData.WaveFormAsciiString);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData ProductPreviewImageData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewImage(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewImageData.Title);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewImage(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewImageData.Title);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData ProductPreviewVideoData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewVideo(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewVideoData.Title, ProductPreviewVideoData.ThumbnailImageUrl);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewVideo(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewVideoData.Title, ProductPreviewVideoData.ThumbnailImageUrl);
             }
             else
             {
@@ -532,9 +532,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_CompatibleWith MapNonNullableIProduct_Product_CompatibleWith(global::Dorbeza.BraveTo.State.LibraryCompatibilitySettingsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_CompatibleWith MapNonNullableIProduct_Product_CompatibleWith(global::Dorbeza.BraveTo.State.LibraryCompatibilitySettingsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_CompatibleWith returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_CompatibleWith returnValue = null;
 
             if (data.__typename.Equals("LibraryCompatibilitySettings", global::System.StringComparison.Ordinal))
             {
@@ -574,15 +574,15 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewAudio_2(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewAudioData.Title, ProductPreviewAudioData.WaveFormAsciiString);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewAudio_2(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewAudioData.Title, ProductPreviewAudioData.WaveFormAsciiString);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData ProductPreviewImageData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewImage_2(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewImageData.Title);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewImage_2(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewImageData.Title);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData ProductPreviewVideoData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewVideo_2(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewVideoData.Title, ProductPreviewVideoData.ThumbnailImageUrl);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewVideo_2(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewVideoData.Title, ProductPreviewVideoData.ThumbnailImageUrl);
             }
             else
             {
@@ -592,14 +592,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_PluginAssets> MapNonNullableIProduct_Product_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_PluginAssets> MapNonNullableIProduct_Product_PluginAssetsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_PluginAssets>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_PluginAssets>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_PluginAssets(item, snapshot));
@@ -608,9 +608,9 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_PluginAssets MapNonNullableIProduct_Product_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_PluginAssets MapNonNullableIProduct_Product_PluginAssets(global::Dorbeza.BraveTo.State.PluginAssetInfoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_PluginAssets returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_PluginAssets returnValue = null;
 
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -622,7 +622,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_PluginAssets_PluginAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Os.GetValueOrDefault(), data.Version);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_PluginAssets_PluginAssetInfo(data.AssetType.GetValueOrDefault(), data.PackageFileSize, data.Os.GetValueOrDefault(), data.Version);
             }
             else
             {
@@ -632,18 +632,18 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_WinProps_1 MapIProduct_Product_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_WinProps_1 MapIProduct_Product_WinProps_1(global::Dorbeza.BraveTo.State.WinEffectPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_WinProps_1 returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_WinProps_1 returnValue = null;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_WinProps_WinEffectProps(data.ApplicationId, MapIProduct_Product_WinProps_MinSupportedVersion_1(data.MinSupportedVersion, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_WinProps_WinEffectProps(data.ApplicationId, MapIProduct_Product_WinProps_MinSupportedVersion_1(data.MinSupportedVersion, snapshot));
             }
             else
             {
@@ -653,14 +653,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_WinProps_MinSupportedVersion_1 MapIProduct_Product_WinProps_MinSupportedVersion_1(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_WinProps_MinSupportedVersion_1 MapIProduct_Product_WinProps_MinSupportedVersion_1(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_WinProps_MinSupportedVersion_1 returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_WinProps_MinSupportedVersion_1 returnValue = null;
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
@@ -674,14 +674,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_MacProps_1 MapIProduct_Product_MacProps_1(global::Dorbeza.BraveTo.State.MacEffectPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_MacProps_1 MapIProduct_Product_MacProps_1(global::Dorbeza.BraveTo.State.MacEffectPropsData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_MacProps_1 returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_MacProps_1 returnValue = null;
 
             if (data?.__typename.Equals("MacEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -695,14 +695,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_MacProps_MinSupportedVersion_1 MapIProduct_Product_MacProps_MinSupportedVersion_1(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_MacProps_MinSupportedVersion_1 MapIProduct_Product_MacProps_MinSupportedVersion_1(global::Dorbeza.BraveTo.State.OsVersionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_MacProps_MinSupportedVersion_1 returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_MacProps_MinSupportedVersion_1 returnValue = null;
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
@@ -738,15 +738,15 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewAudio_3(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewAudioData.Title, ProductPreviewAudioData.WaveFormAsciiString);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewAudio_3(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewAudioData.Title, ProductPreviewAudioData.WaveFormAsciiString);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData ProductPreviewImageData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewImage_3(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewImageData.Title);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewImage_3(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewImageData.Title);
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData ProductPreviewVideoData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewVideo_3(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewVideoData.Title, ProductPreviewVideoData.ThumbnailImageUrl);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewVideo_3(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException(), ProductPreviewVideoData.Title, ProductPreviewVideoData.ThumbnailImageUrl);
             }
             else
             {

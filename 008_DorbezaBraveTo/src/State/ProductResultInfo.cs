@@ -16,14 +16,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public ProductResultInfo(global::Dorbeza.BraveTo.IProductData product, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public ProductResultInfo(global::Dorbeza.BraveTo.State.IProductData product, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Product = product;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.IProductData Product { get; }
+        public global::Dorbeza.BraveTo.State.IProductData Product { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

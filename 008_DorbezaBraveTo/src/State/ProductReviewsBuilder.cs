@@ -9,13 +9,13 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class ProductReviewsBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IProductReviewsResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IProductReviewsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Dorbeza.BraveTo.State.ProductRating
+            global::Dorbeza.BraveTo.ProductRating
         > _productRatingParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
 
@@ -23,7 +23,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IProductReviewsResult
+                global::Dorbeza.BraveTo.IProductReviewsResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -37,14 +37,14 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(
                 nameof(resultDataFactory)
             );
-            _productRatingParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductRating>("ProductRating")
+            _productRatingParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductRating>("ProductRating")
                 ?? throw new global::System.ArgumentException("No serializer for type `ProductRating` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String")
                 ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.IProductReviewsResult
+            global::Dorbeza.BraveTo.IProductReviewsResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
@@ -238,7 +238,7 @@ namespace Dorbeza.BraveTo.State
         /// The rating arrives as a string and is mapped by the ProductRating parser, which rejects
         /// values it does not know.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ProductRating Deserialize_NonNullableProductRating(
+        private global::Dorbeza.BraveTo.ProductRating Deserialize_NonNullableProductRating(
             global::System.Text.Json.JsonElement? obj
         )
         {

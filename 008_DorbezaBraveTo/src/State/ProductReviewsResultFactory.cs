@@ -52,14 +52,14 @@ namespace Dorbeza.BraveTo.State
         /// throws.
         /// </summary>
         private global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search MapNonNullableIProductReviews_ProductReviews_search(
-            global::Dorbeza.BraveTo.ProductReviewsSearchResultData data,
+            global::Dorbeza.BraveTo.State.ProductReviewsSearchResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search ret = null!;
 
             if (data.__typename.Equals("ProductReviewsSearchResult", global::System.StringComparison.Ordinal))
             {
-                ret = new global::Dorbeza.BraveTo.State.ProductReviews_ProductReviews_search_ProductReviewsSearchResult(MapNonNullableIProductReviews_ProductReviews_search_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot));
+                ret = new global::Dorbeza.BraveTo.ProductReviews_ProductReviews_search_ProductReviewsSearchResult(MapNonNullableIProductReviews_ProductReviews_search_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot));
             }
             else
             {
@@ -74,7 +74,7 @@ namespace Dorbeza.BraveTo.State
         /// fails, rather than that review being skipped.
         /// </summary>
         private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search_Items> MapNonNullableIProductReviews_ProductReviews_search_ItemsNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.ProductReviewData> list,
+            global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ProductReviewData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             // This repeats the null check made by the caller, so the method also rejects null when
@@ -97,7 +97,7 @@ namespace Dorbeza.BraveTo.State
         /// ReviewText and CustomerName may be null.
         /// </summary>
         private global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search_Items MapNonNullableIProductReviews_ProductReviews_search_Items(
-            global::Dorbeza.BraveTo.ProductReviewData data,
+            global::Dorbeza.BraveTo.State.ProductReviewData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search_Items ret = null!;
@@ -115,7 +115,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                ret = new global::Dorbeza.BraveTo.State.ProductReviews_ProductReviews_search_Items_ProductReview(__Id, data.ReviewTitle, data.ReviewText, data.Rating.Value, data.CreatedDate ?? throw new global::System.ArgumentNullException(), data.UpdatedDate ?? throw new global::System.ArgumentNullException(), data.CustomerId ?? throw new global::System.ArgumentNullException(), data.CustomerName);
+                ret = new global::Dorbeza.BraveTo.ProductReviews_ProductReviews_search_Items_ProductReview(__Id, data.ReviewTitle, data.ReviewText, data.Rating.Value, data.CreatedDate ?? throw new global::System.ArgumentNullException(), data.UpdatedDate ?? throw new global::System.ArgumentNullException(), data.CustomerId ?? throw new global::System.ArgumentNullException(), data.CustomerName);
             }
             else
             {

@@ -14,14 +14,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public ProductReviewsResultInfo(global::Dorbeza.BraveTo.ProductReviewsSearchResultData productReviews_Search, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public ProductReviewsResultInfo(global::Dorbeza.BraveTo.State.ProductReviewsSearchResultData productReviews_Search, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             ProductReviews_search = productReviews_Search;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.ProductReviewsSearchResultData ProductReviews_search { get; }
+        public global::Dorbeza.BraveTo.State.ProductReviewsSearchResultData ProductReviews_search { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

@@ -12,27 +12,27 @@ namespace Dorbeza.BraveTo.State;
 [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
 public class ProductSearchInlineBuilder
     : global::StrawberryShake.OperationResultBuilder<
-    global::Dorbeza.BraveTo.State.IProductSearchInlineResult>
+    global::Dorbeza.BraveTo.IProductSearchInlineResult>
 {
     private readonly global::StrawberryShake.IEntityStore _entityStore;
     private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-    private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
+    private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
     private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
 
     public ProductSearchInlineBuilder(
         global::StrawberryShake.IEntityStore entityStore,
         global::StrawberryShake.IEntityIdSerializer idSerializer,
-        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IProductSearchInlineResult> resultDataFactory,
+        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IProductSearchInlineResult> resultDataFactory,
         global::StrawberryShake.Serialization.ISerializerResolver serializerResolver) 
     {
         _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         _idSerializer = idSerializer ?? throw new global::System.ArgumentNullException(nameof(idSerializer));
         ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-        _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
+        _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
         _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
     }
 
-    protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IProductSearchInlineResult> ResultDataFactory { get; }
+    protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IProductSearchInlineResult> ResultDataFactory { get; }
 
     protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
     {
@@ -134,7 +134,7 @@ public class ProductSearchInlineBuilder
                     null,
                     null,
                     null,
-                    default(global::Dorbeza.BraveTo.State.ProductVersionType?), 
+                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
                     Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
                     Deserialize_NonNullableString(
@@ -170,7 +170,7 @@ public class ProductSearchInlineBuilder
                     null,
                     null,
                     null,
-                    default(global::Dorbeza.BraveTo.State.ProductVersionType?), 
+                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
                     null,
                     null,
                     null,
@@ -199,7 +199,7 @@ public class ProductSearchInlineBuilder
                     default(string?), 
                     default(string?), 
                     default(double?), 
-                    default(global::Dorbeza.BraveTo.State.ProductVersionType?), 
+                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
                     Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
                     Deserialize_NonNullableString(
@@ -231,7 +231,7 @@ public class ProductSearchInlineBuilder
                     null,
                     null,
                     null,
-                    default(global::Dorbeza.BraveTo.State.ProductVersionType?), 
+                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
                     Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
                     Deserialize_NonNullableString(
@@ -260,7 +260,7 @@ public class ProductSearchInlineBuilder
                     null,
                     null,
                     null,
-                    default(global::Dorbeza.BraveTo.State.ProductVersionType?), 
+                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
                     Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
                     Deserialize_NonNullableString(
@@ -280,7 +280,7 @@ public class ProductSearchInlineBuilder
                     null,
                     null,
                     null,
-                    default(global::Dorbeza.BraveTo.State.ProductVersionType?), 
+                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
                     Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
                     Deserialize_NonNullableString(
@@ -311,7 +311,7 @@ public class ProductSearchInlineBuilder
         return _stringParser.Parse(obj.Value.GetString()!);
     }
 
-    private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(
+    private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(
         global::System.Text.Json.JsonElement? obj)
     {
         if (obj is null)

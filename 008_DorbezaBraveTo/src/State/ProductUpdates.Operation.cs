@@ -14,43 +14,43 @@ namespace Dorbeza.BraveTo.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class ProductUpdatesBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IProductUpdatesResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IProductUpdatesResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.ProductType> _productTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.ProductVersionType> _productVersionTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.BillingCycle> _billingCycleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.ApplicationAssetType> _applicationAssetTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.State.PluginAssetType> _pluginAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.ProductVersionType> _productVersionTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.BillingCycle> _billingCycleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.ApplicationAssetType> _applicationAssetTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, Dorbeza.BraveTo.PluginAssetType> _pluginAssetTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Double, global::System.Double> _floatParser;
 
         public ProductUpdatesBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IProductUpdatesResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IProductUpdatesResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new System.ArgumentNullException(nameof(idSerializer));
             ResultDataFactory = resultDataFactory ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
-            _productTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
-            _countryCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ?? throw new System.ArgumentException("No serializer for type `OperatingSystem` found.");
-            _productVersionTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.ProductVersionType>("ProductVersionType") ?? throw new System.ArgumentException("No serializer for type `ProductVersionType` found.");
-            _currencyCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode") ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
-            _billingCycleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.BillingCycle>("BillingCycle") ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
-            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.ApplicationAssetType>("ApplicationAssetType") ?? throw new System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
-            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.State.PluginAssetType>("PluginAssetType") ?? throw new System.ArgumentException("No serializer for type `PluginAssetType` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.ProductType>("ProductType") ?? throw new System.ArgumentException("No serializer for type `ProductType` found.");
+            _countryCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ?? throw new System.ArgumentException("No serializer for type `CountryCode` found.");
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ?? throw new System.ArgumentException("No serializer for type `OperatingSystem` found.");
+            _productVersionTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.ProductVersionType>("ProductVersionType") ?? throw new System.ArgumentException("No serializer for type `ProductVersionType` found.");
+            _currencyCodeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.CurrencyCode>("CurrencyCode") ?? throw new System.ArgumentException("No serializer for type `CurrencyCode` found.");
+            _billingCycleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.BillingCycle>("BillingCycle") ?? throw new System.ArgumentException("No serializer for type `BillingCycle` found.");
+            _applicationAssetTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.ApplicationAssetType>("ApplicationAssetType") ?? throw new System.ArgumentException("No serializer for type `ApplicationAssetType` found.");
+            _pluginAssetTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.BraveTo.PluginAssetType>("PluginAssetType") ?? throw new System.ArgumentException("No serializer for type `PluginAssetType` found.");
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new System.ArgumentException("No serializer for type `String` found.");
             _floatParser = serializerResolver.GetLeafValueParser<global::System.Double, global::System.Double>("Float") ?? throw new System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IProductUpdatesResult> ResultDataFactory { get; }
+        protected override StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IProductUpdatesResult> ResultDataFactory { get; }
 
         protected override StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -364,7 +364,7 @@ null);
             return _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -537,7 +537,7 @@ obj.GetPropertyOrNull("trialDays")));
             return _floatParser.Parse(obj.Value.GetDouble());
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -611,7 +611,7 @@ obj.GetPropertyOrNull("trialDays")));
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.BillingCycle Deserialize_NonNullableBillingCycle(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -653,7 +653,7 @@ null);
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ProductVersionType Deserialize_NonNullableProductVersionType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductVersionType Deserialize_NonNullableProductVersionType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -718,7 +718,7 @@ null);
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ApplicationAssetType Deserialize_NonNullableApplicationAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {
@@ -808,7 +808,7 @@ null);
             throw new System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.PluginAssetType Deserialize_NonNullablePluginAssetType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

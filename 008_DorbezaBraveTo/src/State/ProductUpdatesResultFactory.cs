@@ -65,12 +65,12 @@ namespace Dorbeza.BraveTo.State
                 global::Dorbeza.BraveTo.State.ProductsResponseData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductUpdates_Products
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductUpdates_Products)!;
+            global::Dorbeza.BraveTo.IProductUpdates_Products
+                 retVal = default(global::Dorbeza.BraveTo.IProductUpdates_Products)!;
 
             if (data.__typename.Equals("ProductsResponse", global::System.StringComparison.Ordinal))
             {
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_ProductsResponse(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_ProductsResponse(
                     MapNonNullableIProductUpdates_Products_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(),
                          snapshot),
                     MapNonNullableIProductUpdates_Products_InvalidProductRefsNonNullableArray(data.InvalidProductRefs ?? throw new global::System.ArgumentNullException(),
@@ -124,7 +124,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_Items_ProductApplication(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_Items_ProductApplication(
                     applicationData.Id ?? throw new global::System.ArgumentNullException(),
                     applicationData.ProductType ?? default,
                     MapNonNullableIProductQuery_Products_Items_Partner(
@@ -156,7 +156,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_Items_ProductElementPack(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_Items_ProductElementPack(
                     elementPackData.Id ?? throw new global::System.ArgumentNullException(),
                     elementPackData.ProductType ?? default,
                     MapNonNullableIProductQuery_Products_Items_Partner(
@@ -183,7 +183,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_Items_ProductLibrary(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_Items_ProductLibrary(
                     libraryData.Id ?? throw new global::System.ArgumentNullException(),
                     libraryData.ProductType ?? default,
                     MapNonNullableIProductQuery_Products_Items_Partner(
@@ -211,7 +211,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_Items_ProductPlugin(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_Items_ProductPlugin(
                     pluginData.Id ?? throw new global::System.ArgumentNullException(),
                     pluginData.ProductType ?? default,
                     MapNonNullableIProductQuery_Products_Items_Partner(
@@ -243,7 +243,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_Items_ProductProject(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_Items_ProductProject(
                     projectData.Id ?? throw new global::System.ArgumentNullException(),
                     projectData.ProductType ?? default,
                     MapNonNullableIProductQuery_Products_Items_Partner(
@@ -268,7 +268,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_Items_ProductTutorial(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_Items_ProductTutorial(
                     tutorialData.Id ?? throw new global::System.ArgumentNullException(),
                     tutorialData.ProductType ?? default,
                     MapNonNullableIProductQuery_Products_Items_Partner(
@@ -290,13 +290,13 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner
             MapNonNullableIProductQuery_Products_Items_Partner(
                 global::Dorbeza.BraveTo.State.PartnerInfoData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Partner)!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner
+                 retVal = default(global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner)!;
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
@@ -354,7 +354,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(
                     productSubscriptionLicenseData.Id ?? throw new global::System.ArgumentNullException(),
                     productSubscriptionLicenseData.BillingCycle ?? default,
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
@@ -385,7 +385,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                retVal = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
+                retVal = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                         data.BasePrice ?? throw new global::System.ArgumentNullException(),
                          snapshot),
@@ -402,13 +402,13 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                 global::Dorbeza.BraveTo.State.LicensePriceData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice
-                 retVal = default(global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice)!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice
+                 retVal = default(global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice)!;
 
             if (data.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal))
             {
@@ -422,7 +422,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
+                retVal = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice_LicensePrice(
                     data.Amount ?? default,
                     data.Currency ?? default,
                     data.FormattedPrice,
@@ -437,7 +437,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(
                 global::Dorbeza.BraveTo.State.LicensePriceData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -447,8 +447,8 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice?
-                 retVal = default(global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice)!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice?
+                 retVal = default(global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice)!;
 
             if (data?.__typename.Equals("LicensePrice", global::System.StringComparison.Ordinal) == true)
             {
@@ -457,7 +457,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
+                retVal = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice_LicensePrice(
                     data.Amount ?? default,
                     data.FormattedPrice,
                     data.TrialDays);
@@ -486,7 +486,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                retVal = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
+                retVal = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(
                     MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(
                         data.BasePrice ?? throw new global::System.ArgumentNullException(),
                          snapshot),
@@ -503,7 +503,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets>
             MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -513,7 +513,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets>();
+            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets>();
 
             foreach (var item in list)
             {
@@ -522,13 +522,13 @@ namespace Dorbeza.BraveTo.State
 
             return retList;
         }
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets
             MapNonNullableIProductQuery_Products_Items_AppAssets(
                 global::Dorbeza.BraveTo.State.ApplicationAssetInfoData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_AppAssets)!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets
+                 retVal = default(global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets)!;
 
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -537,7 +537,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_AppAssets_ApplicationAssetInfo(
                     data.AssetType ?? default,
                     data.PackageFileSize,
                     data.Version);
@@ -551,7 +551,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps?
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps?
             MapIProductQuery_Products_Items_WinProps(
                 global::Dorbeza.BraveTo.State.WinAppPropsData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -561,8 +561,8 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps?
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps)!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps?
+                 retVal = default(global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps)!;
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -578,7 +578,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets>
             MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -588,7 +588,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets>();
+            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets>();
 
             foreach (var item in list)
             {
@@ -597,13 +597,13 @@ namespace Dorbeza.BraveTo.State
 
             return retList;
         }
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets
             MapNonNullableIProductQuery_Products_Items_PluginAssets(
                 global::Dorbeza.BraveTo.State.PluginAssetInfoData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_PluginAssets)!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets
+                 retVal = default(global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets)!;
 
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
@@ -612,7 +612,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_PluginAssets_PluginAssetInfo(
                     data.AssetType ?? default,
                     data.PackageFileSize,
                     data.Version);
@@ -626,7 +626,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1?
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1?
             MapIProductQuery_Products_Items_WinProps_1(
                 global::Dorbeza.BraveTo.State.WinEffectPropsData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -636,8 +636,8 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1?
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_WinProps_1)!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1?
+                 retVal = default(global::Dorbeza.BraveTo.IProductQuery_Products_Items_WinProps_1)!;
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
@@ -653,7 +653,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductUpdates_Products_InvalidProductRefs>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductUpdates_Products_InvalidProductRefs>
             MapNonNullableIProductUpdates_Products_InvalidProductRefsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ProductRefData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -663,7 +663,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductUpdates_Products_InvalidProductRefs>();
+            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductUpdates_Products_InvalidProductRefs>();
 
             foreach (var item in list)
             {
@@ -672,13 +672,13 @@ namespace Dorbeza.BraveTo.State
 
             return retList;
         }
-        private global::Dorbeza.BraveTo.State.IProductUpdates_Products_InvalidProductRefs
+        private global::Dorbeza.BraveTo.IProductUpdates_Products_InvalidProductRefs
             MapNonNullableIProductUpdates_Products_InvalidProductRefs(
                 global::Dorbeza.BraveTo.State.ProductRefData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductUpdates_Products_InvalidProductRefs
-                 retVal = default(global::Dorbeza.BraveTo.State.IProductUpdates_Products_InvalidProductRefs)!;
+            global::Dorbeza.BraveTo.IProductUpdates_Products_InvalidProductRefs
+                 retVal = default(global::Dorbeza.BraveTo.IProductUpdates_Products_InvalidProductRefs)!;
 
             if (data.__typename.Equals("ProductRef", global::System.StringComparison.Ordinal))
             {

@@ -9,17 +9,17 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class PurchaseElementsBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.IPurchaseElementsResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.IPurchaseElementsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Dorbeza.BraveTo.State.OperatingSystem
+            global::Dorbeza.BraveTo.OperatingSystem
         > _operatingSystemParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Dorbeza.BraveTo.State.CheckoutResultStatus
+            global::Dorbeza.BraveTo.CheckoutResultStatus
         > _checkoutResultStatusParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _iDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IPurchaseElementsResult
+                global::Dorbeza.BraveTo.IPurchaseElementsResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -44,9 +44,9 @@ namespace Dorbeza.BraveTo.State
             );
             // Each parser is resolved once here by its scalar name, so a missing registration
             // fails at construction instead of on the first reply.
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem")
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem")
                 ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
-            _checkoutResultStatusParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CheckoutResultStatus>("CheckoutResultStatus")
+            _checkoutResultStatusParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CheckoutResultStatus>("CheckoutResultStatus")
                 ?? throw new global::System.ArgumentException("No serializer for type `CheckoutResultStatus` found.");
             _iDParser = serializerResolver.GetLeafValueParser<string, string>("ID")
                 ?? throw new global::System.ArgumentException("No serializer for type `ID` found.");
@@ -55,7 +55,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.IPurchaseElementsResult
+            global::Dorbeza.BraveTo.IPurchaseElementsResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
@@ -123,7 +123,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.CheckoutResultStatus Deserialize_NonNullableCheckoutResultStatus(
+        private global::Dorbeza.BraveTo.CheckoutResultStatus Deserialize_NonNullableCheckoutResultStatus(
             global::System.Text.Json.JsonElement? obj
         )
         {

@@ -14,9 +14,9 @@ namespace Dorbeza.BraveTo.State
 
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.TaxBehaviour> _taxBehaviourParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.TaxBehaviour> _taxBehaviourParser;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _iDParser;
 
@@ -27,7 +27,7 @@ namespace Dorbeza.BraveTo.State
         public PurchaseElementsPreviewBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPurchaseElementsPreviewResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPurchaseElementsPreviewResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -35,10 +35,10 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
 
             _countryCodeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ??
                 throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
             _taxBehaviourParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.TaxBehaviour>("TaxBehaviour") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.TaxBehaviour>("TaxBehaviour") ??
                 throw new global::System.ArgumentException("No serializer for type `TaxBehaviour` found.");
             _iDParser =
                 serializerResolver.GetLeafValueParser<string, string>("ID") ??
@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPurchaseElementsPreviewResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPurchaseElementsPreviewResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -151,7 +151,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.TaxBehaviour Deserialize_NonNullableTaxBehaviour(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.TaxBehaviour Deserialize_NonNullableTaxBehaviour(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

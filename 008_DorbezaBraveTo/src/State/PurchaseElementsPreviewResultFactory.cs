@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
         /// The first one missing throws, before any object is built.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseElementsPreview_Store_checkoutElementsPreview MapNonNullableIPurchaseElementsPreview_Store_checkoutElementsPreview(
-            global::Dorbeza.BraveTo.CheckoutPreviewData data,
+            global::Dorbeza.BraveTo.State.CheckoutPreviewData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseElementsPreview_Store_checkoutElementsPreview ret = null!;
@@ -70,7 +70,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                ret = new global::Dorbeza.BraveTo.State.PurchaseElementsPreview_Store_checkoutElementsPreview_CheckoutPreview(__TotalAmount, data.TotalAmountRaw.Value, MapNonNullableIPurchaseElementsPreview_Store_checkoutElementsPreview_Tax(data.Tax ?? throw new global::System.ArgumentNullException(), snapshot));
+                ret = new global::Dorbeza.BraveTo.PurchaseElementsPreview_Store_checkoutElementsPreview_CheckoutPreview(__TotalAmount, data.TotalAmountRaw.Value, MapNonNullableIPurchaseElementsPreview_Store_checkoutElementsPreview_Tax(data.Tax ?? throw new global::System.ArgumentNullException(), snapshot));
             }
             else
             {
@@ -85,7 +85,7 @@ namespace Dorbeza.BraveTo.State
         /// breakdown is read.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseElementsPreview_Store_checkoutElementsPreview_Tax MapNonNullableIPurchaseElementsPreview_Store_checkoutElementsPreview_Tax(
-            global::Dorbeza.BraveTo.TaxInfoData data,
+            global::Dorbeza.BraveTo.State.TaxInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseElementsPreview_Store_checkoutElementsPreview_Tax ret = null!;

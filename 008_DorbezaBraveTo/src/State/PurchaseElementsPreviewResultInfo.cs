@@ -14,14 +14,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public PurchaseElementsPreviewResultInfo(global::Dorbeza.BraveTo.CheckoutPreviewData store_CheckoutElementsPreview, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public PurchaseElementsPreviewResultInfo(global::Dorbeza.BraveTo.State.CheckoutPreviewData store_CheckoutElementsPreview, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Store_checkoutElementsPreview = store_CheckoutElementsPreview;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.CheckoutPreviewData Store_checkoutElementsPreview { get; }
+        public global::Dorbeza.BraveTo.State.CheckoutPreviewData Store_checkoutElementsPreview { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

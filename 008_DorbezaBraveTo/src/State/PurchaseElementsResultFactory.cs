@@ -50,7 +50,7 @@ namespace Dorbeza.BraveTo.State
         /// throws NotSupportedException.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseElements_Store_checkoutElements MapNonNullableIPurchaseElements_Store_checkoutElements(
-            global::Dorbeza.BraveTo.CheckoutResultData data,
+            global::Dorbeza.BraveTo.State.CheckoutResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseElements_Store_checkoutElements ret = null!;

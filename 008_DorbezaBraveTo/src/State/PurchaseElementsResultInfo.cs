@@ -14,14 +14,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public PurchaseElementsResultInfo(global::Dorbeza.BraveTo.CheckoutResultData store_CheckoutElements, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public PurchaseElementsResultInfo(global::Dorbeza.BraveTo.State.CheckoutResultData store_CheckoutElements, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Store_checkoutElements = store_CheckoutElements;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.CheckoutResultData Store_checkoutElements { get; }
+        public global::Dorbeza.BraveTo.State.CheckoutResultData Store_checkoutElements { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

@@ -14,15 +14,15 @@ namespace Dorbeza.BraveTo.State
 
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.LicenseType> _licenseTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.LicenseType> _licenseTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.PaymentMethod> _paymentMethodParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.PaymentMethod> _paymentMethodParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem> _operatingSystemParser;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _iDParser;
 
@@ -33,7 +33,7 @@ namespace Dorbeza.BraveTo.State
         public PurchaseLicenseBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPurchaseLicenseResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPurchaseLicenseResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -41,19 +41,19 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
 
             _licenseTypeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.LicenseType>("LicenseType") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.LicenseType>("LicenseType") ??
                 throw new global::System.ArgumentException("No serializer for type `LicenseType` found.");
             _productTypeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ??
                 throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
             _countryCodeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ??
                 throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
             _paymentMethodParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.PaymentMethod>("PaymentMethod") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.PaymentMethod>("PaymentMethod") ??
                 throw new global::System.ArgumentException("No serializer for type `PaymentMethod` found.");
             _operatingSystemParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.OperatingSystem>("OperatingSystem") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.OperatingSystem>("OperatingSystem") ??
                 throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
             _iDParser =
                 serializerResolver.GetLeafValueParser<string, string>("ID") ??
@@ -66,7 +66,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `String` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPurchaseLicenseResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPurchaseLicenseResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {

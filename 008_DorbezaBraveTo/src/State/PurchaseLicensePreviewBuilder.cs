@@ -14,15 +14,15 @@ namespace Dorbeza.BraveTo.State
 
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.LicenseType> _licenseTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.LicenseType> _licenseTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.ProductType> _productTypeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.CountryCode> _countryCodeParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.TaxBehaviour> _taxBehaviourParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.TaxBehaviour> _taxBehaviourParser;
 
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.State.TaxType> _taxTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.BraveTo.TaxType> _taxTypeParser;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _iDParser;
 
@@ -33,7 +33,7 @@ namespace Dorbeza.BraveTo.State
         public PurchaseLicensePreviewBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPurchaseLicensePreviewResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPurchaseLicensePreviewResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -41,19 +41,19 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
 
             _licenseTypeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.LicenseType>("LicenseType") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.LicenseType>("LicenseType") ??
                 throw new global::System.ArgumentException("No serializer for type `LicenseType` found.");
             _productTypeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType") ??
                 throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
             _countryCodeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.CountryCode>("CountryCode") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.CountryCode>("CountryCode") ??
                 throw new global::System.ArgumentException("No serializer for type `CountryCode` found.");
             _taxBehaviourParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.TaxBehaviour>("TaxBehaviour") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.TaxBehaviour>("TaxBehaviour") ??
                 throw new global::System.ArgumentException("No serializer for type `TaxBehaviour` found.");
             _taxTypeParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.TaxType>("TaxType") ??
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.TaxType>("TaxType") ??
                 throw new global::System.ArgumentException("No serializer for type `TaxType` found.");
             _iDParser =
                 serializerResolver.GetLeafValueParser<string, string>("ID") ??
@@ -66,7 +66,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `String` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IPurchaseLicensePreviewResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IPurchaseLicensePreviewResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -138,7 +138,7 @@ namespace Dorbeza.BraveTo.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.TaxBehaviour Deserialize_NonNullableTaxBehaviour(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.TaxBehaviour Deserialize_NonNullableTaxBehaviour(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {
@@ -217,7 +217,7 @@ namespace Dorbeza.BraveTo.State
             return _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Dorbeza.BraveTo.State.TaxType? Deserialize_TaxType(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.TaxType? Deserialize_TaxType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

@@ -52,7 +52,7 @@ namespace Dorbeza.BraveTo.State
         /// TotalAmountExclusive are passed through even when null.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview(
-            global::Dorbeza.BraveTo.OrderPreviewData data,
+            global::Dorbeza.BraveTo.State.OrderPreviewData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview ret = null!;
@@ -61,7 +61,7 @@ namespace Dorbeza.BraveTo.State
             // supported.
             if (data.__typename.Equals("OrderPreview", global::System.StringComparison.Ordinal))
             {
-                ret = new global::Dorbeza.BraveTo.State.PurchaseLicensePreview_Store_orderLicensePreview_OrderPreview(MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview_Tax(data.Tax ?? throw new global::System.ArgumentNullException(), snapshot), data.AppliedBalance, data.PayableAmount ?? throw new global::System.ArgumentNullException(), data.TotalAmountExclusive);
+                ret = new global::Dorbeza.BraveTo.PurchaseLicensePreview_Store_orderLicensePreview_OrderPreview(MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview_Tax(data.Tax ?? throw new global::System.ArgumentNullException(), snapshot), data.AppliedBalance, data.PayableAmount ?? throw new global::System.ArgumentNullException(), data.TotalAmountExclusive);
             }
             else
             {
@@ -76,7 +76,7 @@ namespace Dorbeza.BraveTo.State
         /// list.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview_Tax(
-            global::Dorbeza.BraveTo.TaxInfoData data,
+            global::Dorbeza.BraveTo.State.TaxInfoData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax ret = null!;
@@ -88,7 +88,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                ret = new global::Dorbeza.BraveTo.State.PurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxInfo(data.TaxBehaviour.Value, MapIPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdownNonNullableArray(data.TaxBreakdown, snapshot));
+                ret = new global::Dorbeza.BraveTo.PurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxInfo(data.TaxBehaviour.Value, MapIPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdownNonNullableArray(data.TaxBreakdown, snapshot));
             }
             else
             {
@@ -103,7 +103,7 @@ namespace Dorbeza.BraveTo.State
         /// and any item that fails to map stops the whole preview.
         /// </summary>
         private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown>? MapIPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdownNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.TaxBreakdownData>? list,
+            global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.TaxBreakdownData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
@@ -123,14 +123,14 @@ namespace Dorbeza.BraveTo.State
         /// Amount is required, but TaxType may be null.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown(
-            global::Dorbeza.BraveTo.TaxBreakdownData data,
+            global::Dorbeza.BraveTo.State.TaxBreakdownData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown ret = null!;
 
             if (data.__typename.Equals("TaxBreakdown", global::System.StringComparison.Ordinal))
             {
-                ret = new global::Dorbeza.BraveTo.State.PurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown_TaxBreakdown(data.Amount ?? throw new global::System.ArgumentNullException(), data.TaxType);
+                ret = new global::Dorbeza.BraveTo.PurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown_TaxBreakdown(data.Amount ?? throw new global::System.ArgumentNullException(), data.TaxType);
             }
             else
             {

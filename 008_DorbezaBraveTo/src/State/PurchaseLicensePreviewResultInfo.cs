@@ -15,14 +15,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public PurchaseLicensePreviewResultInfo(global::Dorbeza.BraveTo.OrderPreviewData store_OrderLicensePreview, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public PurchaseLicensePreviewResultInfo(global::Dorbeza.BraveTo.State.OrderPreviewData store_OrderLicensePreview, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Store_orderLicensePreview = store_OrderLicensePreview;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.OrderPreviewData Store_orderLicensePreview { get; }
+        public global::Dorbeza.BraveTo.State.OrderPreviewData Store_orderLicensePreview { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

@@ -50,14 +50,14 @@ namespace Dorbeza.BraveTo.State
         /// null. Any type name other than OrderResult is rejected.
         /// </summary>
         private global::Dorbeza.BraveTo.IPurchaseLicense_Store_orderLicense MapNonNullableIPurchaseLicense_Store_orderLicense(
-            global::Dorbeza.BraveTo.OrderResultData data,
+            global::Dorbeza.BraveTo.State.OrderResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IPurchaseLicense_Store_orderLicense ret = null!;
 
             if (data.__typename.Equals("OrderResult", global::System.StringComparison.Ordinal))
             {
-                ret = new global::Dorbeza.BraveTo.State.PurchaseLicense_Store_orderLicense_OrderResult(data.OrderId ?? throw new global::System.ArgumentNullException(), data.RedirectUrl);
+                ret = new global::Dorbeza.BraveTo.PurchaseLicense_Store_orderLicense_OrderResult(data.OrderId ?? throw new global::System.ArgumentNullException(), data.RedirectUrl);
             }
             else
             {

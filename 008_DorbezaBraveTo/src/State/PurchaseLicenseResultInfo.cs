@@ -15,14 +15,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public PurchaseLicenseResultInfo(global::Dorbeza.BraveTo.OrderResultData store_OrderLicense, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public PurchaseLicenseResultInfo(global::Dorbeza.BraveTo.State.OrderResultData store_OrderLicense, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Store_orderLicense = store_OrderLicense;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.OrderResultData Store_orderLicense { get; }
+        public global::Dorbeza.BraveTo.State.OrderResultData Store_orderLicense { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

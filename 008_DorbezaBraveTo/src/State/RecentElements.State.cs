@@ -29,7 +29,7 @@ namespace Dorbeza.BraveTo.State
         /// Result type lookups match on the interface IRecentElementsResult and not on the concrete
         /// class.
         /// </summary>
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } = typeof(global::Dorbeza.BraveTo.State.IRecentElementsResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } = typeof(global::Dorbeza.BraveTo.IRecentElementsResult);
 
         /// <summary>
         /// Creates an instance of <see cref="RecentElementsResult"/>
@@ -120,7 +120,7 @@ namespace Dorbeza.BraveTo.State
         /// Source order and length are kept. A null list throws, and a null entry fails when its
         /// __typename is read.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Genres> MapNonNullableIRecentElements_Elements_recent_search_GenresNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Genres> MapNonNullableIRecentElements_Elements_recent_search_GenresNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementGenreData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -129,7 +129,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Genres>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Genres>();
 
             foreach (var item in list)
             {
@@ -170,7 +170,7 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Instruments> MapNonNullableIRecentElements_Elements_recent_search_InstrumentsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Instruments> MapNonNullableIRecentElements_Elements_recent_search_InstrumentsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementInstrumentData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -179,7 +179,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Instruments>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Instruments>();
 
             foreach (var item in list)
             {
@@ -220,7 +220,7 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Tags> MapNonNullableIRecentElements_Elements_recent_search_TagsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Tags> MapNonNullableIRecentElements_Elements_recent_search_TagsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementTagData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -229,7 +229,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Tags>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Tags>();
 
             foreach (var item in list)
             {

@@ -37,11 +37,11 @@ namespace Dorbeza.BraveTo.State
             // The ProductType, String and ID parsers must resolve, or construction throws, even
             // though only the HelpStatus parser is used while parsing.
             _productTypeParser = serializerResolver
-                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>(
+                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>(
                     "ProductType") ?? throw new ArgumentException(
                     "No serializer for type `ProductType` found.");
             _helpStatusParser = serializerResolver
-                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.State.HelpStatus>(
+                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.HelpStatus>(
                     "HelpStatus") ?? throw new ArgumentException(
                     "No serializer for type `HelpStatus` found.");
             _stringParser = serializerResolver
@@ -107,7 +107,7 @@ namespace Dorbeza.BraveTo.State
         /// A status that is absent or JSON null becomes null. Any other value is passed to the
         /// "HelpStatus" parser.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.HelpStatus? Deserialize_HelpStatus(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.HelpStatus? Deserialize_HelpStatus(System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

@@ -64,8 +64,8 @@ namespace Dorbeza.BraveTo.State
                 global::Dorbeza.BraveTo.State.ReportBugResultData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IReportBug_Help_reportBug
-                 retVal = default(global::Dorbeza.BraveTo.State.IReportBug_Help_reportBug)!;
+            global::Dorbeza.BraveTo.IReportBug_Help_reportBug
+                 retVal = default(global::Dorbeza.BraveTo.IReportBug_Help_reportBug)!;
 
             if (data.__typename.Equals("ReportBugResult", global::System.StringComparison.Ordinal))
             {

@@ -36,7 +36,7 @@ namespace Dorbeza.BraveTo.State
             // Leaf parsers are looked up by GraphQL scalar or enum name. A missing registration
             // fails here at construction, not later on the first reply.
             _productTypeParser = serializerResolver
-                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>(
+                .    GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>(
                     "ProductType") ?? throw new ArgumentException(
                     "No serializer for type `ProductType` found.");
             _stringParser = serializerResolver
@@ -131,7 +131,7 @@ namespace Dorbeza.BraveTo.State
         /// The raw string goes through the registered "ProductType" parser. A string that parser
         /// does not recognise fails inside Parse.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ProductType Deserialize_NonNullableProductType(System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.BraveTo.ProductType Deserialize_NonNullableProductType(System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

@@ -64,7 +64,7 @@ namespace Dorbeza.BraveTo.State
                 global::Dorbeza.BraveTo.State.IProductData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IResolveProduct_Product
+            global::Dorbeza.BraveTo.IResolveProduct_Product
                  retVal;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData applicationData)

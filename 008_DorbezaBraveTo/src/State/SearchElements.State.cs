@@ -30,7 +30,7 @@ namespace Dorbeza.BraveTo.State
         /// The result type is the interface and not the concrete class, so lookups that go by
         /// result type match on ISearchElementsResult.
         /// </summary>
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } = typeof(global::Dorbeza.BraveTo.State.ISearchElementsResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } = typeof(global::Dorbeza.BraveTo.ISearchElementsResult);
 
         /// <summary>
         /// Creates an instance of <see cref="SearchElementsResult"/>
@@ -123,7 +123,7 @@ namespace Dorbeza.BraveTo.State
         /// Each mapped list keeps the source order and the source length. An empty list gives an
         /// empty list, but a null list throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Genres> MapNonNullableISearchElements_Elements_search_GenresNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.ISearchElements_Elements_search_Genres> MapNonNullableISearchElements_Elements_search_GenresNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementGenreData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -132,7 +132,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Genres>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.ISearchElements_Elements_search_Genres>();
 
             // Each item is mapped with no null check of its own. A null entry in the list fails
             // inside the item mapper when it reads __typename.
@@ -176,7 +176,7 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Instruments> MapNonNullableISearchElements_Elements_search_InstrumentsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.ISearchElements_Elements_search_Instruments> MapNonNullableISearchElements_Elements_search_InstrumentsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementInstrumentData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -185,7 +185,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Instruments>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.ISearchElements_Elements_search_Instruments>();
 
             foreach (var item in list)
             {
@@ -227,7 +227,7 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Tags> MapNonNullableISearchElements_Elements_search_TagsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.ISearchElements_Elements_search_Tags> MapNonNullableISearchElements_Elements_search_TagsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementTagData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -236,7 +236,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Tags>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.ISearchElements_Elements_search_Tags>();
 
             foreach (var item in list)
             {
@@ -277,7 +277,7 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Items> MapNonNullableISearchElements_Elements_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.ISearchElements_Elements_search_Items> MapNonNullableISearchElements_Elements_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -286,7 +286,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.ISearchElements_Elements_search_Items>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.ISearchElements_Elements_search_Items>();
 
             foreach (var item in list)
             {

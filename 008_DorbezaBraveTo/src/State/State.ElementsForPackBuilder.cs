@@ -15,7 +15,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class ElementsForPackBuilder
         : global::StrawberryShake.OperationResultBuilder<
-            global::Dorbeza.BraveTo.State.IElementsForPackResult>
+            global::Dorbeza.BraveTo.IElementsForPackResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -31,7 +31,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                    global::Dorbeza.BraveTo.State.IElementsForPackResult>
+                    global::Dorbeza.BraveTo.IElementsForPackResult>
                 resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver
                 serializerResolver)
@@ -58,7 +58,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IElementsForPackResult>
+                global::Dorbeza.BraveTo.IElementsForPackResult>
             ResultDataFactory
         {
             get;

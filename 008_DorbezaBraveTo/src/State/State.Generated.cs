@@ -31,7 +31,7 @@ namespace Dorbeza.BraveTo.State
         /// up this factory by the interface type. Changing it to the concrete type would stop
         /// lookups made by the interface from finding this factory.
         /// </summary>
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IElementsForPackResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IElementsForPackResult);
 
         /// <summary>
         /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.ElementsForPackResult"/>.
@@ -65,7 +65,7 @@ namespace Dorbeza.BraveTo.State
                 "ElementsForPackResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IElementsForPack_Elements_search? MapIElementsForPack_Elements_search(
+        private global::Dorbeza.BraveTo.IElementsForPack_Elements_search? MapIElementsForPack_Elements_search(
             global::Dorbeza.BraveTo.State.ElementsSearchResultData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -76,7 +76,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IElementsForPack_Elements_search result;
+            global::Dorbeza.BraveTo.IElementsForPack_Elements_search result;
 
             // The type name must match exactly, case-sensitive and with ordinal comparison. Any
             // other name, including a new type the server adds later, throws NotSupportedException
@@ -86,7 +86,7 @@ namespace Dorbeza.BraveTo.State
                 // Items and TotalCount are both required. If either is missing, the result is
                 // abandoned with ArgumentNullException rather than built with a gap. A TotalCount
                 // of zero is still a value and passes.
-                result = new global::Dorbeza.BraveTo.State.ElementsForPack_Elements_search_ElementsSearchResult(
+                result = new global::Dorbeza.BraveTo.ElementsForPack_Elements_search_ElementsSearchResult(
                     MapNonNullableIElementsForPack_Elements_search_ItemsNonNullableArray(
                         data.Items ??
                             throw new global::System.ArgumentNullException(),
@@ -102,7 +102,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IElementsForPack_Elements_search_Items> MapNonNullableIElementsForPack_Elements_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IElementsForPack_Elements_search_Items> MapNonNullableIElementsForPack_Elements_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ElementData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -113,7 +113,7 @@ namespace Dorbeza.BraveTo.State
 
             // Items are mapped one for one and in the same order. An empty list gives an empty
             // list, and any item that fails to map aborts the whole list.
-            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IElementsForPack_Elements_search_Items>();
+            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IElementsForPack_Elements_search_Items>();
 
             foreach (global::Dorbeza.BraveTo.State.ElementData item in list)
             {
@@ -125,11 +125,11 @@ namespace Dorbeza.BraveTo.State
             return nodes;
         }
 
-        private global::Dorbeza.BraveTo.State.IElementsForPack_Elements_search_Items MapNonNullableIElementsForPack_Elements_search_Items(
+        private global::Dorbeza.BraveTo.IElementsForPack_Elements_search_Items MapNonNullableIElementsForPack_Elements_search_Items(
             global::Dorbeza.BraveTo.State.ElementData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IElementsForPack_Elements_search_Items result;
+            global::Dorbeza.BraveTo.IElementsForPack_Elements_search_Items result;
 
             // Items are matched by their exact type name. A list holding any other kind of item
             // fails as a whole instead of skipping that entry.
@@ -248,7 +248,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore;
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IPartnerDetailsResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IPartnerDetailsResult);
 
         /// <summary>
         /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.PartnerDetailsResult"/>.
@@ -281,7 +281,7 @@ namespace Dorbeza.BraveTo.State
                 "PartnerDetailsResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IPartnerDetails_Partner? MapIPartnerDetails_Partner(
+        private global::Dorbeza.BraveTo.IPartnerDetails_Partner? MapIPartnerDetails_Partner(
             global::Dorbeza.BraveTo.State.PartnerData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -291,7 +291,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IPartnerDetails_Partner result;
+            global::Dorbeza.BraveTo.IPartnerDetails_Partner result;
 
             // Only the exact, case-sensitive type name "Partner" maps. Any other name throws
             // NotSupportedException.
@@ -299,7 +299,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // Name is required and throws when missing. LogoUrl and Description pass through
                 // as they are and may be null.
-                result = new global::Dorbeza.BraveTo.State.PartnerDetails_Partner_Partner(
+                result = new global::Dorbeza.BraveTo.PartnerDetails_Partner_Partner(
                     data.LogoUrl,
                     data.Name ??
                         throw new global::System.ArgumentNullException(),
@@ -398,7 +398,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore;
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IApplicationDownloadInfoResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IApplicationDownloadInfoResult);
 
         /// <summary>
         /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult"/>.
@@ -446,7 +446,7 @@ namespace Dorbeza.BraveTo.State
             // maps to null when absent.
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData applicationData)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_ProductApplication(
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_ProductApplication(
                     MapNonNullableIApplicationDownloadInfo_Product_AssetsNonNullableArray(
                         applicationData.Assets,
                         snapshot),
@@ -484,7 +484,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_Assets> MapNonNullableIApplicationDownloadInfo_Product_AssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_Assets> MapNonNullableIApplicationDownloadInfo_Product_AssetsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -495,7 +495,7 @@ namespace Dorbeza.BraveTo.State
 
             // Assets keep their server order. An empty list stays empty, and one bad asset fails
             // the whole product.
-            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_Assets>();
+            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_Assets>();
 
             foreach (global::Dorbeza.BraveTo.State.ApplicationAssetInfoData item in list)
             {
@@ -507,11 +507,11 @@ namespace Dorbeza.BraveTo.State
             return nodes;
         }
 
-        private global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_Assets MapNonNullableIApplicationDownloadInfo_Product_Assets(
+        private global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_Assets MapNonNullableIApplicationDownloadInfo_Product_Assets(
             global::Dorbeza.BraveTo.State.ApplicationAssetInfoData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_Assets result;
+            global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_Assets result;
 
             // The asset type name must match exactly. AssetType and PackageFileRefreshUrl are
             // required, and Version may be null.
@@ -532,7 +532,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_WinProps? MapIApplicationDownloadInfo_Product_WinProps(
+        private global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_WinProps? MapIApplicationDownloadInfo_Product_WinProps(
             global::Dorbeza.BraveTo.State.WinAppPropsData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -542,7 +542,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_WinProps result;
+            global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_WinProps result;
 
             // Only "WinAppProps" maps. Its minimum version is optional in turn.
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
@@ -560,7 +560,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion? MapIApplicationDownloadInfo_Product_WinProps_MinSupportedVersion(
+        private global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion? MapIApplicationDownloadInfo_Product_WinProps_MinSupportedVersion(
             global::Dorbeza.BraveTo.State.OsVersionData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -570,7 +570,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion result;
+            global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion result;
 
             // VersionName may be null, but VersionNumber is required once the minimum version is
             // present.
@@ -591,11 +591,11 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber MapNonNullableIApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber(
+        private global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber MapNonNullableIApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber(
             global::Dorbeza.BraveTo.State.OsVersionNumberData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber result;
+            global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber result;
 
             // Major is required. Minor and Patch may be null, so a value such as major 10 with no
             // minor or patch is kept as given, not filled with zeros.
@@ -701,7 +701,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore;
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.ILibraryDownloadInfoResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.ILibraryDownloadInfoResult);
 
         /// <summary>
         /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult"/>.
@@ -784,7 +784,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments> MapNonNullableILibraryDownloadInfo_Product_InstrumentsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments> MapNonNullableILibraryDownloadInfo_Product_InstrumentsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.LibraryInstrumentData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -795,7 +795,7 @@ namespace Dorbeza.BraveTo.State
 
             // Instruments keep their server order, and any failing instrument aborts the whole
             // library result.
-            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments>();
+            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments>();
 
             foreach (global::Dorbeza.BraveTo.State.LibraryInstrumentData item in list)
             {
@@ -807,11 +807,11 @@ namespace Dorbeza.BraveTo.State
             return nodes;
         }
 
-        private global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments MapNonNullableILibraryDownloadInfo_Product_Instruments(
+        private global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments MapNonNullableILibraryDownloadInfo_Product_Instruments(
             global::Dorbeza.BraveTo.State.LibraryInstrumentData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments result;
+            global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments result;
 
             // The definition file is required and the samples file is optional. Both use the same
             // asset shape.
@@ -834,11 +834,11 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo MapNonNullableILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo(
+        private global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo MapNonNullableILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo(
             global::Dorbeza.BraveTo.State.LibraryInstrumentAssetInfoData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo result;
+            global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo result;
 
             // All three of the file link, local path and MD5 checksum are required, so a mapped
             // definition file can always be checked against its checksum.
@@ -860,7 +860,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments_SamplesFileInfo? MapILibraryDownloadInfo_Product_Instruments_SamplesFileInfo(
+        private global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments_SamplesFileInfo? MapILibraryDownloadInfo_Product_Instruments_SamplesFileInfo(
             global::Dorbeza.BraveTo.State.LibraryInstrumentAssetInfoData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -870,7 +870,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product_Instruments_SamplesFileInfo result;
+            global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments_SamplesFileInfo result;
 
             // If a samples file is present it must be complete. A missing link, path or checksum
             // throws just as it does for the definition file.
@@ -978,7 +978,7 @@ namespace Dorbeza.BraveTo.State
             _entityStore = entityStore;
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.IPluginDownloadInfoResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IPluginDownloadInfoResult);
 
         /// <summary>
         /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.PluginDownloadInfoResult"/>.
@@ -1061,7 +1061,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_Assets> MapNonNullableIPluginDownloadInfo_Product_AssetsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_Assets> MapNonNullableIPluginDownloadInfo_Product_AssetsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.PluginAssetInfoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -1071,7 +1071,7 @@ namespace Dorbeza.BraveTo.State
             }
 
             // Assets keep their order, and one failing asset aborts the whole list.
-            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_Assets>();
+            var nodes = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_Assets>();
 
             foreach (global::Dorbeza.BraveTo.State.PluginAssetInfoData item in list)
             {
@@ -1083,16 +1083,16 @@ namespace Dorbeza.BraveTo.State
             return nodes;
         }
 
-        private global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_Assets MapNonNullableIPluginDownloadInfo_Product_Assets(
+        private global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_Assets MapNonNullableIPluginDownloadInfo_Product_Assets(
             global::Dorbeza.BraveTo.State.PluginAssetInfoData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_Assets result;
+            global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_Assets result;
 
             // AssetType and PackageFileRefreshUrl are required, and Version may be null.
             if (data.__typename.Equals("PluginAssetInfo", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_Assets_PluginAssetInfo(
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_Assets_PluginAssetInfo(
                     data.AssetType ??
                         throw new global::System.ArgumentNullException(),
                     data.PackageFileRefreshUrl ??
@@ -1107,7 +1107,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_WinProps? MapIPluginDownloadInfo_Product_WinProps(
+        private global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_WinProps? MapIPluginDownloadInfo_Product_WinProps(
             global::Dorbeza.BraveTo.State.WinEffectPropsData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -1116,7 +1116,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_WinProps result;
+            global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_WinProps result;
 
             // Only "WinEffectProps" maps. The application name "WinAppProps" would throw
             // NotSupportedException here.
@@ -1135,7 +1135,7 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion? MapIPluginDownloadInfo_Product_WinProps_MinSupportedVersion(
+        private global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion? MapIPluginDownloadInfo_Product_WinProps_MinSupportedVersion(
             global::Dorbeza.BraveTo.State.OsVersionData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -1144,13 +1144,13 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion result;
+            global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion result;
 
             // VersionNumber is required once a minimum version exists, and VersionName may be
             // null.
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_WinProps_MinSupportedVersion_OsVersion(
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_WinProps_MinSupportedVersion_OsVersion(
                     data.VersionName,
                     MapNonNullableIPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber(
                         data.VersionNumber ??
@@ -1165,16 +1165,16 @@ namespace Dorbeza.BraveTo.State
             return result;
         }
 
-        private global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber MapNonNullableIPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber(
+        private global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber MapNonNullableIPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber(
             global::Dorbeza.BraveTo.State.OsVersionNumberData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber result;
+            global::Dorbeza.BraveTo.IPluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber result;
 
             // Major is required, while Minor and Patch pass through and may be null.
             if (data.__typename.Equals("OsVersionNumber", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber_OsVersionNumber(
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber_OsVersionNumber(
                     data.Major ??
                         throw new global::System.ArgumentNullException(),
                     data.Minor,

@@ -15,7 +15,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class PartnerDetailsBuilder
         : global::StrawberryShake.OperationResultBuilder<
-            global::Dorbeza.BraveTo.State.IPartnerDetailsResult>
+            global::Dorbeza.BraveTo.IPartnerDetailsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                    global::Dorbeza.BraveTo.State.IPartnerDetailsResult>
+                    global::Dorbeza.BraveTo.IPartnerDetailsResult>
                 resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver
                 serializerResolver)
@@ -49,7 +49,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IPartnerDetailsResult>
+                global::Dorbeza.BraveTo.IPartnerDetailsResult>
             ResultDataFactory
         {
             get;

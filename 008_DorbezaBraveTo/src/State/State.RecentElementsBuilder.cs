@@ -15,7 +15,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class RecentElementsBuilder
         : global::StrawberryShake.OperationResultBuilder<
-            global::Dorbeza.BraveTo.State.IRecentElementsResult>
+            global::Dorbeza.BraveTo.IRecentElementsResult>
     {
         /// <summary>
         /// Taken and null-checked here, though no method shown reads it.
@@ -60,7 +60,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                    global::Dorbeza.BraveTo.State.IRecentElementsResult>
+                    global::Dorbeza.BraveTo.IRecentElementsResult>
                 resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver
                 serializerResolver)
@@ -123,7 +123,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.IRecentElementsResult>
+                global::Dorbeza.BraveTo.IRecentElementsResult>
             ResultDataFactory
         {
             get;

@@ -22,7 +22,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.IStoreCountrySupportedResult);
+            typeof(global::Dorbeza.BraveTo.IStoreCountrySupportedResult);
 
         public global::Dorbeza.BraveTo.State.StoreCountrySupportedResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,

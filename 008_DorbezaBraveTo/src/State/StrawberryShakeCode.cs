@@ -177,7 +177,7 @@ namespace Dorbeza.BraveTo.State
         /// BillingCycle is nullable even on a subscription, so code may not assume that a
         /// subscription licence always comes with a cycle.
         /// </summary>
-        public ProductSubscriptionLicenseData(string __typename, string? id = default, global::Dorbeza.BraveTo.State.BillingCycle? billingCycle = default, global::Dorbeza.BraveTo.State.LicensePricesData? price = default, string? name = default)
+        public ProductSubscriptionLicenseData(string __typename, string? id = default, global::Dorbeza.BraveTo.BillingCycle? billingCycle = default, global::Dorbeza.BraveTo.State.LicensePricesData? price = default, string? name = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Id = id;
@@ -190,7 +190,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Id { get; }
 
-        public global::Dorbeza.BraveTo.State.BillingCycle? BillingCycle { get; }
+        public global::Dorbeza.BraveTo.BillingCycle? BillingCycle { get; }
 
         public global::Dorbeza.BraveTo.State.LicensePricesData? Price { get; }
 
@@ -291,7 +291,7 @@ namespace Dorbeza.BraveTo.State
         /// rounding. FormattedPrice is a separate string from the service and is not derived from
         /// Amount in this code.
         /// </summary>
-        public LicensePriceData(string __typename, double? amount = default, global::Dorbeza.BraveTo.State.CurrencyCode? currency = default, string? formattedPrice = default, double? trialDays = default)
+        public LicensePriceData(string __typename, double? amount = default, global::Dorbeza.BraveTo.CurrencyCode? currency = default, string? formattedPrice = default, double? trialDays = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Amount = amount;
@@ -304,7 +304,7 @@ namespace Dorbeza.BraveTo.State
 
         public double? Amount { get; }
 
-        public global::Dorbeza.BraveTo.State.CurrencyCode? Currency { get; }
+        public global::Dorbeza.BraveTo.CurrencyCode? Currency { get; }
 
         public string? FormattedPrice { get; }
 
@@ -335,7 +335,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ProductRefData
     {
-        public ProductRefData(string __typename, string? productId = default, global::Dorbeza.BraveTo.State.ProductType? productType = default)
+        public ProductRefData(string __typename, string? productId = default, global::Dorbeza.BraveTo.ProductType? productType = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             ProductId = productId;
@@ -346,7 +346,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? ProductId { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -373,7 +373,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class AskSupportResultData
     {
-        public AskSupportResultData(string __typename, global::Dorbeza.BraveTo.State.HelpStatus? status = default)
+        public AskSupportResultData(string __typename, global::Dorbeza.BraveTo.HelpStatus? status = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Status = status;
@@ -381,13 +381,13 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.HelpStatus? Status { get; }
+        public global::Dorbeza.BraveTo.HelpStatus? Status { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ReportBugResultData
     {
-        public ReportBugResultData(string __typename, global::Dorbeza.BraveTo.State.HelpStatus? status = default)
+        public ReportBugResultData(string __typename, global::Dorbeza.BraveTo.HelpStatus? status = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Status = status;
@@ -395,7 +395,7 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.HelpStatus? Status { get; }
+        public global::Dorbeza.BraveTo.HelpStatus? Status { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -422,7 +422,7 @@ namespace Dorbeza.BraveTo.State
         /// CreatedDate and UpdatedDate are kept as raw strings. No date parsing or format check
         /// happens here, so callers parse them themselves and must handle null.
         /// </summary>
-        public ProductReviewData(string __typename, string? id = default, string? reviewTitle = default, string? reviewText = default, global::Dorbeza.BraveTo.State.ProductRating? rating = default, string? createdDate = default, string? updatedDate = default, string? customerId = default, string? customerName = default)
+        public ProductReviewData(string __typename, string? id = default, string? reviewTitle = default, string? reviewText = default, global::Dorbeza.BraveTo.ProductRating? rating = default, string? createdDate = default, string? updatedDate = default, string? customerId = default, string? customerName = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Id = id;
@@ -443,7 +443,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? ReviewText { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductRating? Rating { get; }
+        public global::Dorbeza.BraveTo.ProductRating? Rating { get; }
 
         public string? CreatedDate { get; }
 
@@ -535,7 +535,7 @@ namespace Dorbeza.BraveTo.State
         /// TaxBreakdown may be null as well as empty. Each entry holds its amount as a string with
         /// a tax type.
         /// </summary>
-        public TaxInfoData(string __typename, global::Dorbeza.BraveTo.State.TaxBehaviour? taxBehaviour = default, IReadOnlyList<global::Dorbeza.BraveTo.State.TaxBreakdownData>? taxBreakdown = default)
+        public TaxInfoData(string __typename, global::Dorbeza.BraveTo.TaxBehaviour? taxBehaviour = default, IReadOnlyList<global::Dorbeza.BraveTo.State.TaxBreakdownData>? taxBreakdown = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             TaxBehaviour = taxBehaviour;
@@ -544,7 +544,7 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.TaxBehaviour? TaxBehaviour { get; }
+        public global::Dorbeza.BraveTo.TaxBehaviour? TaxBehaviour { get; }
 
         public IReadOnlyList<global::Dorbeza.BraveTo.State.TaxBreakdownData>? TaxBreakdown { get; }
     }
@@ -552,7 +552,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class TaxBreakdownData
     {
-        public TaxBreakdownData(string __typename, string? amount = default, global::Dorbeza.BraveTo.State.TaxType? taxType = default)
+        public TaxBreakdownData(string __typename, string? amount = default, global::Dorbeza.BraveTo.TaxType? taxType = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Amount = amount;
@@ -563,7 +563,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? Amount { get; }
 
-        public global::Dorbeza.BraveTo.State.TaxType? TaxType { get; }
+        public global::Dorbeza.BraveTo.TaxType? TaxType { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -589,7 +589,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class OrderData
     {
-        public OrderData(string __typename, global::Dorbeza.BraveTo.State.OrderStatus? status = default)
+        public OrderData(string __typename, global::Dorbeza.BraveTo.OrderStatus? status = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Status = status;
@@ -597,7 +597,7 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.OrderStatus? Status { get; }
+        public global::Dorbeza.BraveTo.OrderStatus? Status { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -627,7 +627,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class CheckoutResultData
     {
-        public CheckoutResultData(string __typename, global::Dorbeza.BraveTo.State.CheckoutResultStatus? status = default)
+        public CheckoutResultData(string __typename, global::Dorbeza.BraveTo.CheckoutResultStatus? status = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Status = status;
@@ -635,7 +635,7 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.CheckoutResultStatus? Status { get; }
+        public global::Dorbeza.BraveTo.CheckoutResultStatus? Status { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -709,7 +709,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class CustomerStoreSettingsData
     {
-        public CustomerStoreSettingsData(string __typename, global::Dorbeza.BraveTo.State.CountryCode? country = default)
+        public CustomerStoreSettingsData(string __typename, global::Dorbeza.BraveTo.CountryCode? country = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Country = country;
@@ -717,7 +717,7 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.CountryCode? Country { get; }
+        public global::Dorbeza.BraveTo.CountryCode? Country { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -762,7 +762,7 @@ namespace Dorbeza.BraveTo.State
         /// Dates are raw strings and IsSubscription is a separate nullable flag. The record does
         /// not check it against Type or Status.
         /// </summary>
-        public CustomerLicenseData(string __typename, string? productId = default, global::Dorbeza.BraveTo.State.ProductType? productType = default, string? id = default, string? createdDate = default, global::Dorbeza.BraveTo.State.CustomerLicenseType? type = default, string? expiryDate = default, global::Dorbeza.BraveTo.State.CustomerLicenseStatus? status = default, bool? isSubscription = default)
+        public CustomerLicenseData(string __typename, string? productId = default, global::Dorbeza.BraveTo.ProductType? productType = default, string? id = default, string? createdDate = default, global::Dorbeza.BraveTo.CustomerLicenseType? type = default, string? expiryDate = default, global::Dorbeza.BraveTo.CustomerLicenseStatus? status = default, bool? isSubscription = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             ProductId = productId;
@@ -779,17 +779,17 @@ namespace Dorbeza.BraveTo.State
 
         public string? ProductId { get; }
 
-        public global::Dorbeza.BraveTo.State.ProductType? ProductType { get; }
+        public global::Dorbeza.BraveTo.ProductType? ProductType { get; }
 
         public string? Id { get; }
 
         public string? CreatedDate { get; }
 
-        public global::Dorbeza.BraveTo.State.CustomerLicenseType? Type { get; }
+        public global::Dorbeza.BraveTo.CustomerLicenseType? Type { get; }
 
         public string? ExpiryDate { get; }
 
-        public global::Dorbeza.BraveTo.State.CustomerLicenseStatus? Status { get; }
+        public global::Dorbeza.BraveTo.CustomerLicenseStatus? Status { get; }
 
         public bool? IsSubscription { get; }
     }
@@ -797,7 +797,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class RefundResultData
     {
-        public RefundResultData(string __typename, global::Dorbeza.BraveTo.State.RefundType? refundType = default, global::Dorbeza.BraveTo.State.RefundResultStatus? status = default)
+        public RefundResultData(string __typename, global::Dorbeza.BraveTo.RefundType? refundType = default, global::Dorbeza.BraveTo.RefundResultStatus? status = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             RefundType = refundType;
@@ -806,9 +806,9 @@ namespace Dorbeza.BraveTo.State
 
         public string __typename { get; }
 
-        public global::Dorbeza.BraveTo.State.RefundType? RefundType { get; }
+        public global::Dorbeza.BraveTo.RefundType? RefundType { get; }
 
-        public global::Dorbeza.BraveTo.State.RefundResultStatus? Status { get; }
+        public global::Dorbeza.BraveTo.RefundResultStatus? Status { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
@@ -842,7 +842,7 @@ namespace Dorbeza.BraveTo.State
         /// The balance comes as a formatted string and as a nullable double with a currency. The
         /// record does not keep the two consistent.
         /// </summary>
-        public CustomerBalanceResponseData(string __typename, string? formattedValue = default, global::Dorbeza.BraveTo.State.CurrencyCode? currency = default, double? amount = default)
+        public CustomerBalanceResponseData(string __typename, string? formattedValue = default, global::Dorbeza.BraveTo.CurrencyCode? currency = default, double? amount = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             FormattedValue = formattedValue;
@@ -854,7 +854,7 @@ namespace Dorbeza.BraveTo.State
 
         public string? FormattedValue { get; }
 
-        public global::Dorbeza.BraveTo.State.CurrencyCode? Currency { get; }
+        public global::Dorbeza.BraveTo.CurrencyCode? Currency { get; }
 
         public double? Amount { get; }
     }

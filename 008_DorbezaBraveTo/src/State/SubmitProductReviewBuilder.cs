@@ -8,7 +8,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class SubmitProductReviewBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.State.ISubmitProductReviewResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Dorbeza.BraveTo.ISubmitProductReviewResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
@@ -18,11 +18,11 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Dorbeza.BraveTo.State.ProductType
+            global::Dorbeza.BraveTo.ProductType
         > _productTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Dorbeza.BraveTo.State.ProductRating
+            global::Dorbeza.BraveTo.ProductRating
         > _productRatingParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
@@ -31,7 +31,7 @@ namespace Dorbeza.BraveTo.State
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Dorbeza.BraveTo.State.ISubmitProductReviewResult
+                global::Dorbeza.BraveTo.ISubmitProductReviewResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -45,9 +45,9 @@ namespace Dorbeza.BraveTo.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(
                 nameof(resultDataFactory)
             );
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductType>("ProductType")
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductType>("ProductType")
                 ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
-            _productRatingParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.State.ProductRating>("ProductRating")
+            _productRatingParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.BraveTo.ProductRating>("ProductRating")
                 ?? throw new global::System.ArgumentException("No serializer for type `ProductRating` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String")
                 ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
@@ -56,7 +56,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.ISubmitProductReviewResult
+            global::Dorbeza.BraveTo.ISubmitProductReviewResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(

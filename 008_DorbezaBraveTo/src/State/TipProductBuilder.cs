@@ -14,7 +14,7 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<String, Dorbeza.BraveTo.State.ProductType> _productTypeParser;
+        private readonly ILeafValueParser<String, Dorbeza.BraveTo.ProductType> _productTypeParser;
         private readonly ILeafValueParser<String, String> _stringParser;
         private readonly ILeafValueParser<String, String> _iDParser;
         private readonly ILeafValueParser<Boolean, Boolean> _booleanParser;
@@ -33,7 +33,7 @@ namespace Dorbeza.BraveTo.State
                 ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
 
             _productTypeParser = serializerResolver
-                .GetLeafValueParser<String, Dorbeza.BraveTo.State.ProductType>("ProductType")  ??
+                .GetLeafValueParser<String, Dorbeza.BraveTo.ProductType>("ProductType")  ??
                     throw new System.ArgumentException(
                         "No serializer for type `ProductType` found.");
             _stringParser = serializerResolver

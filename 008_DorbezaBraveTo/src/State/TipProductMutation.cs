@@ -6,7 +6,7 @@ namespace Dorbeza.BraveTo.State
 {
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class TipProductResultFactory
-        : IOperationResultDataFactory<global::Dorbeza.BraveTo.State.TipProductResult>
+        : IOperationResultDataFactory<global::Dorbeza.BraveTo.TipProductResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -16,9 +16,9 @@ namespace Dorbeza.BraveTo.State
                 throw new ArgumentNullException(nameof(entityStore));
         }
 
-        Type IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.State.ITipProductResult);
+        Type IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.ITipProductResult);
 
-        public global::Dorbeza.BraveTo.State.TipProductResult Create(
+        public global::Dorbeza.BraveTo.TipProductResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot? snapshot = null)
         {
@@ -26,7 +26,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.TipProductResultInfo Store_TipProductResultInfoInfo)
             {
-                return new global::Dorbeza.BraveTo.State.TipProductResult(
+                return new global::Dorbeza.BraveTo.TipProductResult(
                     Store_TipProductResultInfoInfo.Store_tipProduct);
             }
 

@@ -23,7 +23,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.IUpdateMarketingPreferenceResult);
+            typeof(global::Dorbeza.BraveTo.IUpdateMarketingPreferenceResult);
 
         public global::Dorbeza.BraveTo.State.UpdateMarketingPreferenceResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -51,7 +51,7 @@ namespace Dorbeza.BraveTo.State
             throw new ArgumentException("UpdateMarketingPreferenceResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IUpdateMarketingPreference_Customer_savePreferences? MapIUpdateMarketingPreference_Customer_savePreferences(
+        private global::Dorbeza.BraveTo.IUpdateMarketingPreference_Customer_savePreferences? MapIUpdateMarketingPreference_Customer_savePreferences(
             global::Dorbeza.BraveTo.State.CustomerPreferencesData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
@@ -62,7 +62,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IUpdateMarketingPreference_Customer_savePreferences entity;
+            global::Dorbeza.BraveTo.IUpdateMarketingPreference_Customer_savePreferences entity;
             // The type name must equal CustomerPreferences exactly. Anything else throws
             // NotSupportedException.
             if (

@@ -23,7 +23,7 @@ namespace Dorbeza.BraveTo.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.BraveTo.State.IUpdateSharingWithPartnersPreferenceResult);
+            typeof(global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreferenceResult);
 
         public global::Dorbeza.BraveTo.State.UpdateSharingWithPartnersPreferenceResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -54,7 +54,7 @@ namespace Dorbeza.BraveTo.State
             );
         }
 
-        private global::Dorbeza.BraveTo.State.IUpdateSharingWithPartnersPreference_Customer_savePreferences? MapIUpdateSharingWithPartnersPreference_Customer_savePreferences(
+        private global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreference_Customer_savePreferences? MapIUpdateSharingWithPartnersPreference_Customer_savePreferences(
             global::Dorbeza.BraveTo.State.CustomerPreferencesData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot
         )
@@ -65,7 +65,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IUpdateSharingWithPartnersPreference_Customer_savePreferences
+            global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreference_Customer_savePreferences
                 entity;
             // The type name is matched with an ordinal comparison. Unknown types are rejected.
             if (

@@ -14,8 +14,8 @@ namespace Dorbeza.BraveTo.State
     {
         private readonly IEntityStore _entityStore;
         private readonly IEntityIdSerializer _idSerializer;
-        private readonly ILeafValueParser<String, Dorbeza.BraveTo.State.CountryCode> _countryCodeParser;
-        private readonly ILeafValueParser<String, Dorbeza.BraveTo.State.CurrencyCode> _currencyCodeParser;
+        private readonly ILeafValueParser<String, Dorbeza.BraveTo.CountryCode> _countryCodeParser;
+        private readonly ILeafValueParser<String, Dorbeza.BraveTo.CurrencyCode> _currencyCodeParser;
         private readonly ILeafValueParser<String, String> _stringParser;
         private readonly ILeafValueParser<String, String> _iDParser;
         private readonly ILeafValueParser<Double, Double> _floatParser;
@@ -34,11 +34,11 @@ namespace Dorbeza.BraveTo.State
                 ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
 
             _countryCodeParser = serializerResolver
-                .GetLeafValueParser<String, Dorbeza.BraveTo.State.CountryCode>("CountryCode")  ??
+                .GetLeafValueParser<String, Dorbeza.BraveTo.CountryCode>("CountryCode")  ??
                     throw new System.ArgumentException(
                         "No serializer for type `CountryCode` found.");
             _currencyCodeParser = serializerResolver
-                .GetLeafValueParser<String, Dorbeza.BraveTo.State.CurrencyCode>("CurrencyCode")  ??
+                .GetLeafValueParser<String, Dorbeza.BraveTo.CurrencyCode>("CurrencyCode")  ??
                     throw new System.ArgumentException(
                         "No serializer for type `CurrencyCode` found.");
             _stringParser = serializerResolver
@@ -207,7 +207,7 @@ namespace Dorbeza.BraveTo.State
             return _floatParser.Parse(obj.Value.GetDouble()!);
         }
 
-        private global::Dorbeza.BraveTo.State.CurrencyCode Deserialize_NonNullableCurrencyCode(
+        private global::Dorbeza.BraveTo.CurrencyCode Deserialize_NonNullableCurrencyCode(
             JsonElement? obj)
         {
             if (obj is null)

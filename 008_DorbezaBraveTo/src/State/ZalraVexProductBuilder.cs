@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
         public ZalraVexProductBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IZalraVexProductResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IZalraVexProductResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -31,7 +31,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentException("No serializer for type `String` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.IZalraVexProductResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.IZalraVexProductResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -67,32 +67,32 @@ namespace Dorbeza.BraveTo.State
             {
                 var __typename = typeName;
                 var whatIsNew = Deserialize_String(obj.GetPropertyOrNull("whatIsNew"));
-                return new global::Dorbeza.BraveTo.State.ProductApplicationData(__typename, default, default, default, default(global::Dorbeza.BraveTo.State.ProductType?), default, default, default, default, default(global::Dorbeza.BraveTo.State.ProductVersionType?), default, default, default, whatIsNew, default, default, default, default, default, default, default, default, default, default, default, default);
+                return new global::Dorbeza.BraveTo.State.ProductApplicationData(__typename, default, default, default, default(global::Dorbeza.BraveTo.ProductType?), default, default, default, default, default(global::Dorbeza.BraveTo.ProductVersionType?), default, default, default, whatIsNew, default, default, default, default, default, default, default, default, default, default, default, default);
             }
             if (typeName?.Equals("ProductElementPack", global::System.StringComparison.Ordinal) == true)
             {
                 var __typename = typeName;
-                return new global::Dorbeza.BraveTo.State.ProductElementPackData(__typename, default, default, default, default, default, default(global::Dorbeza.BraveTo.State.ProductType?), default, default, default, default, default(global::Dorbeza.BraveTo.State.ProductVersionType?), default, default, default, default, default, default, default, default, default, default, default, default, default, default, default);
+                return new global::Dorbeza.BraveTo.State.ProductElementPackData(__typename, default, default, default, default, default, default(global::Dorbeza.BraveTo.ProductType?), default, default, default, default, default(global::Dorbeza.BraveTo.ProductVersionType?), default, default, default, default, default, default, default, default, default, default, default, default, default, default, default);
             }
             if (typeName?.Equals("ProductLibrary", global::System.StringComparison.Ordinal) == true)
             {
                 var __typename = typeName;
-                return new global::Dorbeza.BraveTo.State.ProductLibraryData(__typename, default, default, default, default(global::Dorbeza.BraveTo.State.ProductType?), default, default, default, default(double?), default(global::Dorbeza.BraveTo.State.ProductVersionType?), default, default, default, default, default, default, default, default, default, default, default, default, default, default, default, default);
+                return new global::Dorbeza.BraveTo.State.ProductLibraryData(__typename, default, default, default, default(global::Dorbeza.BraveTo.ProductType?), default, default, default, default(double?), default(global::Dorbeza.BraveTo.ProductVersionType?), default, default, default, default, default, default, default, default, default, default, default, default, default, default, default, default);
             }
             if (typeName?.Equals("ProductPlugin", global::System.StringComparison.Ordinal) == true)
             {
                 var __typename = typeName;
-                return new global::Dorbeza.BraveTo.State.ProductPluginData(__typename, default, default, default, default(global::Dorbeza.BraveTo.State.ProductType?), default, default, default, default, default(global::Dorbeza.BraveTo.State.ProductVersionType?), default, default, default, default, default, default, default, default, default, default, default, default, default, default, default, default);
+                return new global::Dorbeza.BraveTo.State.ProductPluginData(__typename, default, default, default, default(global::Dorbeza.BraveTo.ProductType?), default, default, default, default, default(global::Dorbeza.BraveTo.ProductVersionType?), default, default, default, default, default, default, default, default, default, default, default, default, default, default, default, default);
             }
             if (typeName?.Equals("ProductProject", global::System.StringComparison.Ordinal) == true)
             {
                 var __typename = typeName;
-                return new global::Dorbeza.BraveTo.State.ProductProjectData(__typename, default, default(global::Dorbeza.BraveTo.State.ProductType?), default, default, default, default(global::Dorbeza.BraveTo.State.ProductVersionType?), default, default, default, default, default, default, default);
+                return new global::Dorbeza.BraveTo.State.ProductProjectData(__typename, default, default(global::Dorbeza.BraveTo.ProductType?), default, default, default, default(global::Dorbeza.BraveTo.ProductVersionType?), default, default, default, default, default, default, default);
             }
             if (typeName?.Equals("ProductTutorial", global::System.StringComparison.Ordinal) == true)
             {
                 var __typename = typeName;
-                return new global::Dorbeza.BraveTo.State.ProductTutorialData(__typename, default, default(global::Dorbeza.BraveTo.State.ProductType?), default, default, default, default(global::Dorbeza.BraveTo.State.ProductVersionType?), default, default, default, default, default, default, default);
+                return new global::Dorbeza.BraveTo.State.ProductTutorialData(__typename, default, default(global::Dorbeza.BraveTo.ProductType?), default, default, default, default(global::Dorbeza.BraveTo.ProductVersionType?), default, default, default, default, default, default, default);
             }
 
             throw new global::System.NotSupportedException();

@@ -56,12 +56,12 @@ namespace Dorbeza.BraveTo.State
         /// product kinds map to classes that take no fields.
         /// </summary>
         private global::Dorbeza.BraveTo.IZalraVexProduct_Product_getHidden MapNonNullableIZalraVexProduct_Product_getHidden(
-            global::Dorbeza.BraveTo.IProductData data,
+            global::Dorbeza.BraveTo.State.IProductData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IZalraVexProduct_Product_getHidden ret;
 
-            if (data is global::Dorbeza.BraveTo.ProductApplicationData productApplicationData)
+            if (data is global::Dorbeza.BraveTo.State.ProductApplicationData productApplicationData)
             {
                 ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductApplication(productApplicationData.WhatIsNew);
             }

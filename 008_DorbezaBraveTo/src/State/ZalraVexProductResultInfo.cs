@@ -15,14 +15,14 @@ namespace Dorbeza.BraveTo.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public ZalraVexProductResultInfo(global::Dorbeza.BraveTo.IProductData product_GetHidden, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public ZalraVexProductResultInfo(global::Dorbeza.BraveTo.State.IProductData product_GetHidden, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             Product_getHidden = product_GetHidden;
             _entityIds = entityIds ?? throw new global::System.ArgumentNullException(nameof(entityIds));
             _version = version;
         }
 
-        public global::Dorbeza.BraveTo.IProductData Product_getHidden { get; }
+        public global::Dorbeza.BraveTo.State.IProductData Product_getHidden { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 

@@ -1,4 +1,4 @@
-namespace Dorbeza.Client.Common.Models;
+namespace Dorbeza.Common.Models;
 
 /// <summary>
 /// The user's choice; System defers to the OS theme.

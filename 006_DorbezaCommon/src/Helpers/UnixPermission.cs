@@ -1,6 +1,6 @@
 using System.Runtime.Versioning;
 
-namespace Dorbeza.Client.Linux.Helpers
+namespace Dorbeza.Common.Helpers
 {
     /// <summary>
     /// Bits match octal modes: UserRead|UserWrite|GroupRead|OtherRead = 420 = 0644.

@@ -1,4 +1,4 @@
-namespace Dorbeza.Client.Linux
+namespace Dorbeza.Common
 {
     /// <summary>
     /// Implemented by results that carry failure text in Message.

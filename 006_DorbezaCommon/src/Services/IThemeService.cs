@@ -1,6 +1,6 @@
-using Dorbeza.Client.Common.Models;
+using Dorbeza.Common.Models;
 
-namespace Dorbeza.Client.Common.Services;
+namespace Dorbeza.Common.Services;
 
 /// <summary>
 /// Reads the OS theme and applies the app's theme choice.

@@ -1,6 +1,6 @@
 using Dorbeza.Common;
 
-namespace Dorbeza.Client.Common.Services;
+namespace Dorbeza.Common.Services;
 
 /// <summary>
 /// Controls launching at startup and the app lifecycle.

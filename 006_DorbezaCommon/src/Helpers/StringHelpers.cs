@@ -1,7 +1,7 @@
 using System.Text;
 using System.Text.RegularExpressions;
 
-namespace Dorbeza.Helpers;
+namespace Dorbeza.Common.Helpers;
 
 public static partial class StringHelpers
 {

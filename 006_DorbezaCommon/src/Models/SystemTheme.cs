@@ -1,4 +1,4 @@
-namespace Dorbeza.Client.Common.Models;
+namespace Dorbeza.Common.Models;
 
 /// <summary>
 /// The OS theme can only be light or dark.
