@@ -4,7 +4,7 @@ using StrawberryShake.Serialization;
 namespace Dorbeza.Cosmos
 {
     /// <summary>
-    /// Single entry point that exposes one query object per operation. All twelve are required at
+    /// Single entry point that exposes one query object per operation. All of them are required at
     /// construction.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
@@ -23,6 +23,13 @@ namespace Dorbeza.Cosmos
         private readonly global::Dorbeza.Cosmos.ISearchLibrariesQuery _searchLibraries;
         private readonly global::Dorbeza.Cosmos.ISearchProjectsQuery _searchProjects;
         private readonly global::Dorbeza.Cosmos.ISearchTutorialsQuery _searchTutorials;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsAppLaunchMutation _analyticsAppLaunch;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsAppCloseMutation _analyticsAppClose;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsAppForegroundedMutation _analyticsAppForegrounded;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsAppBackgroundedMutation _analyticsAppBackgrounded;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsAppSettingsChangeMutation _analyticsAppSettingsChange;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsProductViewPageMutation _analyticsProductViewPage;
+        private readonly global::Dorbeza.Cosmos.IAnalyticsProductClosePageMutation _analyticsProductClosePage;
 
         public CosmosApi(
             global::Dorbeza.Cosmos.IApplicationsQuery applications
@@ -36,7 +43,14 @@ namespace Dorbeza.Cosmos
             , global::Dorbeza.Cosmos.IElementsKeywordsQuery elementsKeywords
             , global::Dorbeza.Cosmos.ISearchLibrariesQuery searchLibraries
             , global::Dorbeza.Cosmos.ISearchProjectsQuery searchProjects
-            , global::Dorbeza.Cosmos.ISearchTutorialsQuery searchTutorials)
+            , global::Dorbeza.Cosmos.ISearchTutorialsQuery searchTutorials
+            , global::Dorbeza.Cosmos.IAnalyticsAppLaunchMutation analyticsAppLaunch
+            , global::Dorbeza.Cosmos.IAnalyticsAppCloseMutation analyticsAppClose
+            , global::Dorbeza.Cosmos.IAnalyticsAppForegroundedMutation analyticsAppForegrounded
+            , global::Dorbeza.Cosmos.IAnalyticsAppBackgroundedMutation analyticsAppBackgrounded
+            , global::Dorbeza.Cosmos.IAnalyticsAppSettingsChangeMutation analyticsAppSettingsChange
+            , global::Dorbeza.Cosmos.IAnalyticsProductViewPageMutation analyticsProductViewPage
+            , global::Dorbeza.Cosmos.IAnalyticsProductClosePageMutation analyticsProductClosePage)
         {
             // Each dependency is checked on its own line, so the exception names the exact
             // constructor argument that was null.
@@ -52,6 +66,13 @@ namespace Dorbeza.Cosmos
             _searchLibraries = searchLibraries ?? throw new global::System.ArgumentNullException(nameof(searchLibraries));
             _searchProjects = searchProjects ?? throw new global::System.ArgumentNullException(nameof(searchProjects));
             _searchTutorials = searchTutorials ?? throw new global::System.ArgumentNullException(nameof(searchTutorials));
+            _analyticsAppLaunch = analyticsAppLaunch ?? throw new global::System.ArgumentNullException(nameof(analyticsAppLaunch));
+            _analyticsAppClose = analyticsAppClose ?? throw new global::System.ArgumentNullException(nameof(analyticsAppClose));
+            _analyticsAppForegrounded = analyticsAppForegrounded ?? throw new global::System.ArgumentNullException(nameof(analyticsAppForegrounded));
+            _analyticsAppBackgrounded = analyticsAppBackgrounded ?? throw new global::System.ArgumentNullException(nameof(analyticsAppBackgrounded));
+            _analyticsAppSettingsChange = analyticsAppSettingsChange ?? throw new global::System.ArgumentNullException(nameof(analyticsAppSettingsChange));
+            _analyticsProductViewPage = analyticsProductViewPage ?? throw new global::System.ArgumentNullException(nameof(analyticsProductViewPage));
+            _analyticsProductClosePage = analyticsProductClosePage ?? throw new global::System.ArgumentNullException(nameof(analyticsProductClosePage));
         }
 
         /// <summary>
@@ -72,5 +93,12 @@ namespace Dorbeza.Cosmos
         public global::Dorbeza.Cosmos.ISearchLibrariesQuery SearchLibraries => _searchLibraries;
         public global::Dorbeza.Cosmos.ISearchProjectsQuery SearchProjects => _searchProjects;
         public global::Dorbeza.Cosmos.ISearchTutorialsQuery SearchTutorials => _searchTutorials;
+        public global::Dorbeza.Cosmos.IAnalyticsAppLaunchMutation AnalyticsAppLaunch => _analyticsAppLaunch;
+        public global::Dorbeza.Cosmos.IAnalyticsAppCloseMutation AnalyticsAppClose => _analyticsAppClose;
+        public global::Dorbeza.Cosmos.IAnalyticsAppForegroundedMutation AnalyticsAppForegrounded => _analyticsAppForegrounded;
+        public global::Dorbeza.Cosmos.IAnalyticsAppBackgroundedMutation AnalyticsAppBackgrounded => _analyticsAppBackgrounded;
+        public global::Dorbeza.Cosmos.IAnalyticsAppSettingsChangeMutation AnalyticsAppSettingsChange => _analyticsAppSettingsChange;
+        public global::Dorbeza.Cosmos.IAnalyticsProductViewPageMutation AnalyticsProductViewPage => _analyticsProductViewPage;
+        public global::Dorbeza.Cosmos.IAnalyticsProductClosePageMutation AnalyticsProductClosePage => _analyticsProductClosePage;
     }
 }

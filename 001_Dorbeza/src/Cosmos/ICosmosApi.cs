@@ -416,10 +416,7 @@ namespace Dorbeza.Cosmos
     /// cancelled. Watch returns an observable and takes an optional ExecutionStrategy, which
     /// defaults to null.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute(
-        "StrawberryShake",
-        "14.0.0.0")]
-    public interface ICosmosApi
+    public partial interface ICosmosApi
     {
         /// <summary>
         /// The result field is AnalyticsEvents_track_appLaunched, which differs from the operation
@@ -442,21 +439,5 @@ namespace Dorbeza.Cosmos
         global::Dorbeza.Cosmos.IAnalyticsProductViewPageMutation AnalyticsProductViewPage { get; }
 
         global::Dorbeza.Cosmos.IAnalyticsProductClosePageMutation AnalyticsProductClosePage { get; }
-
-        /// <summary>
-        /// The query hard-codes limit 300 and filters to libraries that are not hidden from the
-        /// client. TotalCount can exceed Items.Count: with 320 matches, only 300 items return.
-        /// Compare the two counts to detect a cut-off list.
-        /// </summary>
-        global::Dorbeza.Cosmos.ISearchLibrariesQuery SearchLibraries { get; }
-
-        /// <summary>
-        /// Product is typed as the base interface. Only a ProductLibrary result carries
-        /// LatestVersion and Instruments, because the query selects them inside an inline fragment,
-        /// so other product types yield neither. Instruments may be null, and SamplesFileInfo may
-        /// be null per instrument. Every FileRefreshUrl, LocalPath and Md5Checksum string may also
-        /// be null.
-        /// </summary>
-        global::Dorbeza.Cosmos.ILibraryDownloadInfoQuery LibraryDownloadInfo { get; }
     }
 }

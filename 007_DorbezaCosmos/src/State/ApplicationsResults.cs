@@ -11,7 +11,7 @@ namespace Dorbeza.Cosmos.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class ApplicationEntity
     {
-        public ApplicationEntity(global::System.String? id = default(global::System.String?), global::System.String? name = default(global::System.String?), global::System.Boolean? isHidden = default(global::System.Boolean?), global::System.Boolean? isHero = default(global::System.Boolean?), global::System.String? description = default(global::System.String?), global::System.String? imageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? imageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? heroImageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? heroImageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? heroText = default(global::System.String?), global::Dorbeza.Cosmos.WindowsApplicationData? windowsApp = default(global::Dorbeza.Cosmos.WindowsApplicationData?))
+        public ApplicationEntity(global::System.String? id = default(global::System.String?), global::System.String? name = default(global::System.String?), global::System.Boolean? isHidden = default(global::System.Boolean?), global::System.Boolean? isHero = default(global::System.Boolean?), global::System.String? description = default(global::System.String?), global::System.String? imageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? imageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? heroImageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? heroImageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? heroText = default(global::System.String?), global::Dorbeza.Cosmos.State.WindowsApplicationData? windowsApp = default(global::Dorbeza.Cosmos.State.WindowsApplicationData?))
         {
             Id = id;
             Name = name;
@@ -46,7 +46,7 @@ namespace Dorbeza.Cosmos.State
 
         public global::System.String? HeroText { get; }
 
-        public global::Dorbeza.Cosmos.WindowsApplicationData? WindowsApp { get; }
+        public global::Dorbeza.Cosmos.State.WindowsApplicationData? WindowsApp { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
@@ -85,7 +85,7 @@ namespace Dorbeza.Cosmos.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class BundleEntity
     {
-        public BundleEntity(global::System.String? id = default(global::System.String?), global::System.String? title = default(global::System.String?), global::System.String? description = default(global::System.String?), global::System.Boolean? isHero = default(global::System.Boolean?), global::System.String? heroText = default(global::System.String?), global::System.String? imageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? imageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? heroImageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? heroImageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? updatedDate = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.BundleItemData>? items = default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.BundleItemData>?))
+        public BundleEntity(global::System.String? id = default(global::System.String?), global::System.String? title = default(global::System.String?), global::System.String? description = default(global::System.String?), global::System.Boolean? isHero = default(global::System.Boolean?), global::System.String? heroText = default(global::System.String?), global::System.String? imageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? imageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? heroImageUrl = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? heroImageMirrorUrls = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.String? updatedDate = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.BundleItemData>? items = default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.BundleItemData>?))
         {
             Id = id;
             Title = title;
@@ -120,7 +120,7 @@ namespace Dorbeza.Cosmos.State
 
         public global::System.String? UpdatedDate { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.BundleItemData>? Items { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.BundleItemData>? Items { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
@@ -366,7 +366,7 @@ namespace Dorbeza.Cosmos.State
         /// Status defaults to Draft as in EffectVersionEntity. Instruments and Genre are store
         /// references that need a snapshot lookup to resolve.
         /// </summary>
-        public LibraryVersionEntity(global::System.String? id = default(global::System.String?), global::System.String? libraryId = default(global::System.String?), global::Dorbeza.Cosmos.LibraryVersionStatus status = global::Dorbeza.Cosmos.LibraryVersionStatus.Draft, global::System.String? overview = default(global::System.String?), global::System.String? version = default(global::System.String?), global::System.String? releaseDate = default(global::System.String?), global::System.String? updatedDate = default(global::System.String?), global::System.String? partner = default(global::System.String?), global::System.String? partnerWebsite = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.LibraryDemoData>? demos = default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.LibraryDemoData>?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? features = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId>? instruments = default(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId>?), global::System.String? packageMusedownloadUrl = default(global::System.String?), global::StrawberryShake.EntityId? genre = default(global::StrawberryShake.EntityId?), global::System.Double? downloadSize = default(global::System.Double?), global::System.Double? packageFileSize = default(global::System.Double?))
+        public LibraryVersionEntity(global::System.String? id = default(global::System.String?), global::System.String? libraryId = default(global::System.String?), global::Dorbeza.Cosmos.LibraryVersionStatus status = global::Dorbeza.Cosmos.LibraryVersionStatus.Draft, global::System.String? overview = default(global::System.String?), global::System.String? version = default(global::System.String?), global::System.String? releaseDate = default(global::System.String?), global::System.String? updatedDate = default(global::System.String?), global::System.String? partner = default(global::System.String?), global::System.String? partnerWebsite = default(global::System.String?), global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData>? demos = default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData>?), global::System.Collections.Generic.IReadOnlyList<global::System.String?>? features = default(global::System.Collections.Generic.IReadOnlyList<global::System.String?>?), global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId>? instruments = default(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId>?), global::System.String? packageMusedownloadUrl = default(global::System.String?), global::StrawberryShake.EntityId? genre = default(global::StrawberryShake.EntityId?), global::System.Double? downloadSize = default(global::System.Double?), global::System.Double? packageFileSize = default(global::System.Double?))
         {
             Id = id;
             LibraryId = libraryId;
@@ -404,7 +404,7 @@ namespace Dorbeza.Cosmos.State
 
         public global::System.String? PartnerWebsite { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.LibraryDemoData>? Demos { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData>? Demos { get; }
 
         public global::System.Collections.Generic.IReadOnlyList<global::System.String?>? Features { get; }
 

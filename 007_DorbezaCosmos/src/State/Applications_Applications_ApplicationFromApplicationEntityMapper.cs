@@ -6,16 +6,16 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class Applications_Applications_ApplicationFromApplicationEntityMapper :
-        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ApplicationEntity, global::Dorbeza.Cosmos.State.Applications_Applications_Application>
+        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ApplicationEntity, global::Dorbeza.Cosmos.Applications_Applications_Application>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion> _applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_LatestVersion_WindowsAppVersion> _applications_Applications_WindowsApp_LatestVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion> _applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_LatestVersion_WindowsAppVersion> _applications_Applications_WindowsApp_LatestVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper;
 
         public Applications_Applications_ApplicationFromApplicationEntityMapper(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion> applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_LatestVersion_WindowsAppVersion> applications_Applications_WindowsApp_LatestVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion> applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_LatestVersion_WindowsAppVersion> applications_Applications_WindowsApp_LatestVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper)
         {
             _entityStore = entityStore ?? 
                 throw new System.ArgumentNullException(nameof(entityStore));
@@ -29,7 +29,7 @@ namespace Dorbeza.Cosmos.State
         {
             snapshot ??= _entityStore.CurrentSnapshot;
 
-            return new global::Dorbeza.Cosmos.State.Applications_Applications_Application(
+            return new global::Dorbeza.Cosmos.Applications_Applications_Application(
                 entity.Id,
                 entity.Name,
                 entity.IsHidden,
@@ -45,7 +45,7 @@ namespace Dorbeza.Cosmos.State
                     snapshot));
         }
 
-        private global::Dorbeza.Cosmos.State.IApplications_Applications_WindowsApp? MapIApplications_Applications_WindowsApp(
+        private global::Dorbeza.Cosmos.IApplications_Applications_WindowsApp? MapIApplications_Applications_WindowsApp(
             global::Dorbeza.Cosmos.State.WindowsApplicationData? data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -54,10 +54,10 @@ namespace Dorbeza.Cosmos.State
                 return null;
             }
 
-            global::Dorbeza.Cosmos.State.IApplications_Applications_WindowsApp? result = null;
+            global::Dorbeza.Cosmos.IApplications_Applications_WindowsApp? result = null;
             if (data?.__typename.Equals("WindowsApplication", global::System.StringComparison.Ordinal) ?? false)
             {
-                result = new global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_WindowsApplication(
+                result = new global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_WindowsApplication(
                     data.ApplicationId ?? throw new global::System.ArgumentNullException(),
                     data.MSIXPackageID,
                     data.IsMicrosoftStoreApp,
@@ -72,7 +72,7 @@ namespace Dorbeza.Cosmos.State
             return result;
         }
 
-        private global::Dorbeza.Cosmos.State.IApplications_Applications_WindowsApp_LatestBetaVersion? MapIApplications_Applications_WindowsApp_LatestBetaVersion(
+        private global::Dorbeza.Cosmos.IApplications_Applications_WindowsApp_LatestBetaVersion? MapIApplications_Applications_WindowsApp_LatestBetaVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -94,7 +94,7 @@ namespace Dorbeza.Cosmos.State
             }
         }
 
-        private global::Dorbeza.Cosmos.State.IApplications_Applications_WindowsApp_LatestVersion? MapIApplications_Applications_WindowsApp_LatestVersion(
+        private global::Dorbeza.Cosmos.IApplications_Applications_WindowsApp_LatestVersion? MapIApplications_Applications_WindowsApp_LatestVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {

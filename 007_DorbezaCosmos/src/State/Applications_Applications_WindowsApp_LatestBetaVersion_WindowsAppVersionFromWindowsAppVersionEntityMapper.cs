@@ -6,7 +6,7 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersionFromWindowsAppVersionEntityMapper :
-        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion>
+        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.WindowsAppVersionEntity, global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -21,7 +21,7 @@ namespace Dorbeza.Cosmos.State
         {
             snapshot ??= _entityStore.CurrentSnapshot;
 
-            return new global::Dorbeza.Cosmos.State.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion(
+            return new global::Dorbeza.Cosmos.Applications_Applications_WindowsApp_LatestBetaVersion_WindowsAppVersion(
                 entity.Id,
                 entity.ApplicationId,
                 entity.VersionFull,

@@ -9,7 +9,7 @@ namespace Dorbeza.Cosmos.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Instruments_InstrumentFromInstrumentEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Instruments_Instrument>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Instruments_Instrument>
 
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -21,7 +21,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Instruments_Instrument Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Instruments_Instrument Map(
             global::Dorbeza.Cosmos.State.InstrumentEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -39,7 +39,7 @@ namespace Dorbeza.Cosmos.State
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Genre_LibraryGenre>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Genre_LibraryGenre>
 
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -51,7 +51,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Genre_LibraryGenre Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_Genre_LibraryGenre Map(
             global::Dorbeza.Cosmos.State.LibraryGenreEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -68,14 +68,14 @@ namespace Dorbeza.Cosmos.State
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchProjectsResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.SearchProjectsResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.SearchProjectsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ProjectEntity, global::Dorbeza.Cosmos.State.SearchProjects_Projects_search_Items_Project> _searchProjects_Projects_Search_Items_ProjectFromProjectEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ProjectEntity, global::Dorbeza.Cosmos.SearchProjects_Projects_search_Items_Project> _searchProjects_Projects_Search_Items_ProjectFromProjectEntityMapper;
 
         public SearchProjectsResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ProjectEntity, global::Dorbeza.Cosmos.State.SearchProjects_Projects_search_Items_Project> searchProjects_Projects_Search_Items_ProjectFromProjectEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ProjectEntity, global::Dorbeza.Cosmos.SearchProjects_Projects_search_Items_Project> searchProjects_Projects_Search_Items_ProjectFromProjectEntityMapper)
         {
             _entityStore = entityStore ??
                 throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -84,9 +84,9 @@ namespace Dorbeza.Cosmos.State
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
-            typeof(global::Dorbeza.Cosmos.State.ISearchProjectsResult);
+            typeof(global::Dorbeza.Cosmos.ISearchProjectsResult);
 
-        public global::Dorbeza.Cosmos.State.SearchProjectsResult Create(
+        public global::Dorbeza.Cosmos.SearchProjectsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -97,19 +97,19 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentException("SearchProjectsResultInfo expected.");
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchProjectsResult(
+            return new global::Dorbeza.Cosmos.SearchProjectsResult(
 MapNonNullableISearchProjects_Projects_search(resultInfo.Projects_search, snapshot));
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchProjects_Projects_search MapNonNullableISearchProjects_Projects_search(
+        private global::Dorbeza.Cosmos.ISearchProjects_Projects_search MapNonNullableISearchProjects_Projects_search(
             global::Dorbeza.Cosmos.State.ProjectsSearchResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchProjects_Projects_search result = null;
+            global::Dorbeza.Cosmos.ISearchProjects_Projects_search result = null;
 
             if(data.__typename.Equals("ProjectsSearchResult", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.Cosmos.State.SearchProjects_Projects_search_ProjectsSearchResult(
+                result = new global::Dorbeza.Cosmos.SearchProjects_Projects_search_ProjectsSearchResult(
 MapNonNullableISearchProjects_Projects_search_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot),
 data.TotalCount ?? throw new global::System.ArgumentNullException());
             }
@@ -121,7 +121,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchProjects_Projects_search_Items>? MapNonNullableISearchProjects_Projects_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchProjects_Projects_search_Items>? MapNonNullableISearchProjects_Projects_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -130,7 +130,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchProjects_Projects_search_Items>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchProjects_Projects_search_Items>();
 
             foreach (global::StrawberryShake.EntityId entityId in list)
             {
@@ -140,7 +140,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchProjects_Projects_search_Items MapNonNullableISearchProjects_Projects_search_Items(
+        private global::Dorbeza.Cosmos.ISearchProjects_Projects_search_Items MapNonNullableISearchProjects_Projects_search_Items(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -192,7 +192,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchProjects_Projects_search_Items_ProjectFromProjectEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ProjectEntity, global::Dorbeza.Cosmos.State.SearchProjects_Projects_search_Items_Project>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ProjectEntity, global::Dorbeza.Cosmos.SearchProjects_Projects_search_Items_Project>
 
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -204,7 +204,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
                 throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.SearchProjects_Projects_search_Items_Project Map(
+        public global::Dorbeza.Cosmos.SearchProjects_Projects_search_Items_Project Map(
             global::Dorbeza.Cosmos.State.ProjectEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -225,14 +225,14 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchTutorialsResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.SearchTutorialsResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.SearchTutorialsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.TutorialEntity, global::Dorbeza.Cosmos.State.SearchTutorials_Tutorials_search_Items_Tutorial> _searchTutorials_Tutorials_Search_Items_TutorialFromTutorialEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.TutorialEntity, global::Dorbeza.Cosmos.SearchTutorials_Tutorials_search_Items_Tutorial> _searchTutorials_Tutorials_Search_Items_TutorialFromTutorialEntityMapper;
 
         public SearchTutorialsResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.TutorialEntity, global::Dorbeza.Cosmos.State.SearchTutorials_Tutorials_search_Items_Tutorial> searchTutorials_Tutorials_Search_Items_TutorialFromTutorialEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.TutorialEntity, global::Dorbeza.Cosmos.SearchTutorials_Tutorials_search_Items_Tutorial> searchTutorials_Tutorials_Search_Items_TutorialFromTutorialEntityMapper)
         {
             _entityStore = entityStore ??
                 throw new global::System.ArgumentNullException(nameof(entityStore));
@@ -241,9 +241,9 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
         }
 
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
-            typeof(global::Dorbeza.Cosmos.State.ISearchTutorialsResult);
+            typeof(global::Dorbeza.Cosmos.ISearchTutorialsResult);
 
-        public global::Dorbeza.Cosmos.State.SearchTutorialsResult Create(
+        public global::Dorbeza.Cosmos.SearchTutorialsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -254,19 +254,19 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
                 throw new global::System.ArgumentException("SearchTutorialsResultInfo expected.");
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchTutorialsResult(
+            return new global::Dorbeza.Cosmos.SearchTutorialsResult(
 MapNonNullableISearchTutorials_Tutorials_search(resultInfo.Tutorials_search, snapshot));
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchTutorials_Tutorials_search MapNonNullableISearchTutorials_Tutorials_search(
+        private global::Dorbeza.Cosmos.ISearchTutorials_Tutorials_search MapNonNullableISearchTutorials_Tutorials_search(
             global::Dorbeza.Cosmos.State.TutorialsSearchResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchTutorials_Tutorials_search result = null;
+            global::Dorbeza.Cosmos.ISearchTutorials_Tutorials_search result = null;
 
             if(data.__typename.Equals("TutorialsSearchResult", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.Cosmos.State.SearchTutorials_Tutorials_search_TutorialsSearchResult(
+                result = new global::Dorbeza.Cosmos.SearchTutorials_Tutorials_search_TutorialsSearchResult(
 MapNonNullableISearchTutorials_Tutorials_search_ItemsNonNullableArray(data.Items ?? throw new global::System.ArgumentNullException(), snapshot),
 data.TotalCount ?? throw new global::System.ArgumentNullException());
             }
@@ -278,7 +278,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchTutorials_Tutorials_search_Items>? MapNonNullableISearchTutorials_Tutorials_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchTutorials_Tutorials_search_Items>? MapNonNullableISearchTutorials_Tutorials_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -287,7 +287,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchTutorials_Tutorials_search_Items>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchTutorials_Tutorials_search_Items>();
 
             foreach (global::StrawberryShake.EntityId entityId in list)
             {
@@ -297,7 +297,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchTutorials_Tutorials_search_Items MapNonNullableISearchTutorials_Tutorials_search_Items(
+        private global::Dorbeza.Cosmos.ISearchTutorials_Tutorials_search_Items MapNonNullableISearchTutorials_Tutorials_search_Items(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -349,7 +349,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchTutorials_Tutorials_search_Items_TutorialFromTutorialEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.TutorialEntity, global::Dorbeza.Cosmos.State.SearchTutorials_Tutorials_search_Items_Tutorial>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.TutorialEntity, global::Dorbeza.Cosmos.SearchTutorials_Tutorials_search_Items_Tutorial>
 
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -361,7 +361,7 @@ data.TotalCount ?? throw new global::System.ArgumentNullException());
                 throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.SearchTutorials_Tutorials_search_Items_Tutorial Map(
+        public global::Dorbeza.Cosmos.SearchTutorials_Tutorials_search_Items_Tutorial Map(
             global::Dorbeza.Cosmos.State.TutorialEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {

@@ -13,7 +13,7 @@ namespace Dorbeza.Cosmos.State
         private readonly StrawberryShake.Serialization.ILeafValueParser<int, int> _intParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<double, double> _floatParser;
-        public RecentElementsBuilder(StrawberryShake.IEntityStore entityStore, StrawberryShake.IEntityIdSerializer idSerializer, StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.IRecentElementsResult> resultDataFactory, StrawberryShake.Serialization.ISerializerResolver serializerResolver) {
+        public RecentElementsBuilder(StrawberryShake.IEntityStore entityStore, StrawberryShake.IEntityIdSerializer idSerializer, StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.IRecentElementsResult> resultDataFactory, StrawberryShake.Serialization.ISerializerResolver serializerResolver) {
             _entityStore = entityStore ?? throw new System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new System.ArgumentNullException(nameof(idSerializer));
             _resultDataFactory = resultDataFactory ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
@@ -58,7 +58,7 @@ namespace Dorbeza.Cosmos.State
                     errors = new global::StrawberryShake.IClientError[] {new global::StrawberryShake.ClientError(response.Exception!.Message, null, null, null, response.Exception, new System.Collections.Generic.Dictionary<string, object?>() {{"body", response.Body?.RootElement.ToString()}})};
                 }
             }
-            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.State.IRecentElementsResult>(
+            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.IRecentElementsResult>(
                 data?.Data,
                 data?.Info,
                 _resultDataFactory,

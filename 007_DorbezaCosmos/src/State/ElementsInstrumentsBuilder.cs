@@ -42,7 +42,7 @@ namespace Dorbeza.Cosmos.State
         /// </summary>
         public global::StrawberryShake.IOperationResult<IElementsInstrumentsResult> Build(global::StrawberryShake.Response<global::System.Text.Json.JsonDocument> response)
         {
-            (global::Dorbeza.Cosmos.State.IElementsInstrumentsResult Data, global::Dorbeza.Cosmos.State.ElementsInstrumentsResultInfo Info)? __result = null;
+            (global::Dorbeza.Cosmos.IElementsInstrumentsResult Data, global::Dorbeza.Cosmos.State.ElementsInstrumentsResultInfo Info)? __result = null;
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.IClientError>? __errors = null;
 
             if(response.Exception is null)
@@ -88,7 +88,7 @@ namespace Dorbeza.Cosmos.State
                 }
             }
 
-            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.State.IElementsInstrumentsResult>(
+            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.IElementsInstrumentsResult>(
                 __result?.Data,
                 __result?.Info,
                 _resultDataFactory,
@@ -97,7 +97,7 @@ namespace Dorbeza.Cosmos.State
                 null);
         }
 
-        private (global::Dorbeza.Cosmos.State.IElementsInstrumentsResult Data, global::Dorbeza.Cosmos.State.ElementsInstrumentsResultInfo Info) BuildData(global::System.Text.Json.JsonElement obj)
+        private (global::Dorbeza.Cosmos.IElementsInstrumentsResult Data, global::Dorbeza.Cosmos.State.ElementsInstrumentsResultInfo Info) BuildData(global::System.Text.Json.JsonElement obj)
         {
             var updatedEntities = new global::System.Collections.Generic.HashSet<global::StrawberryShake.EntityId>();
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null!;

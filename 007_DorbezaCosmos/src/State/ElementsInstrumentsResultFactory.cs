@@ -9,22 +9,22 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class ElementsInstrumentsResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ElementsInstrumentsResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ElementsInstrumentsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.ElementInstrumentEntity, global::Dorbeza.Cosmos.State.ElementsInstruments_Elements_instruments_ElementInstrument> _elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.ElementInstrumentEntity, global::Dorbeza.Cosmos.ElementsInstruments_Elements_instruments_ElementInstrument> _elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper;
 
         public ElementsInstrumentsResultFactory(
             IEntityStore entityStore,
-            IEntityMapper<global::Dorbeza.Cosmos.State.ElementInstrumentEntity, global::Dorbeza.Cosmos.State.ElementsInstruments_Elements_instruments_ElementInstrument> elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper)
+            IEntityMapper<global::Dorbeza.Cosmos.State.ElementInstrumentEntity, global::Dorbeza.Cosmos.ElementsInstruments_Elements_instruments_ElementInstrument> elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper)
         {
             _entityStore = entityStore ?? throw new ArgumentNullException(nameof(entityStore));
             _elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper = elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper ?? throw new ArgumentNullException(nameof(elementsInstruments_Elements_Instruments_ElementInstrumentFromElementInstrumentEntityMapper));
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.IElementsInstrumentsResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.IElementsInstrumentsResult);
 
-        public global::Dorbeza.Cosmos.State.ElementsInstrumentsResult Create(
+        public global::Dorbeza.Cosmos.ElementsInstrumentsResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot? snapshot = null)
         {
@@ -32,7 +32,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is global::Dorbeza.Cosmos.State.ElementsInstrumentsResultInfo resultInfo)
             {
-                return new global::Dorbeza.Cosmos.State.ElementsInstrumentsResult(
+                return new global::Dorbeza.Cosmos.ElementsInstrumentsResult(
                     MapNonNullableIElementsInstruments_Elements_instrumentsNonNullableArray(resultInfo
                             .Elements_instruments,
                         snapshot));
@@ -42,7 +42,7 @@ namespace Dorbeza.Cosmos.State
                 "ElementsInstrumentsResultInfo expected.");
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IElementsInstruments_Elements_instruments>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IElementsInstruments_Elements_instruments>
             MapNonNullableIElementsInstruments_Elements_instrumentsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
                 IEntityStoreSnapshot snapshot)
@@ -53,7 +53,7 @@ namespace Dorbeza.Cosmos.State
             }
 
             var items =
-                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IElementsInstruments_Elements_instruments>();
+                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IElementsInstruments_Elements_instruments>();
 
             foreach (var item in list)
             {
@@ -63,7 +63,7 @@ namespace Dorbeza.Cosmos.State
             return items;
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsInstruments_Elements_instruments
+        private global::Dorbeza.Cosmos.IElementsInstruments_Elements_instruments
             MapNonNullableIElementsInstruments_Elements_instruments(
                 global::StrawberryShake.EntityId entityId,
                 IEntityStoreSnapshot snapshot)

@@ -10,7 +10,7 @@ namespace Dorbeza.Cosmos.State
     public class
         ElementsInstruments_Elements_instruments_ElementInstrumentFromElementInstrumentEntityMapper
         : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementInstrumentEntity,
-            global::Dorbeza.Cosmos.State.ElementsInstruments_Elements_instruments_ElementInstrument>
+            global::Dorbeza.Cosmos.ElementsInstruments_Elements_instruments_ElementInstrument>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -21,12 +21,12 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.ElementsInstruments_Elements_instruments_ElementInstrument Map(
+        public global::Dorbeza.Cosmos.ElementsInstruments_Elements_instruments_ElementInstrument Map(
             global::Dorbeza.Cosmos.State.ElementInstrumentEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             snapshot ??= _entityStore.CurrentSnapshot;
 
-            return new global::Dorbeza.Cosmos.State.ElementsInstruments_Elements_instruments_ElementInstrument(
+            return new global::Dorbeza.Cosmos.ElementsInstruments_Elements_instruments_ElementInstrument(
                 entity.Id,
                 entity.Title,
                 entity.ElementsCount);

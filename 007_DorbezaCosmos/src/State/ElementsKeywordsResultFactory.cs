@@ -9,22 +9,22 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class ElementsKeywordsResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ElementsKeywordsResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ElementsKeywordsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.State.ElementsKeywords_Elements_keywords_ElementKeyword> _elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.ElementsKeywords_Elements_keywords_ElementKeyword> _elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper;
 
         public ElementsKeywordsResultFactory(
             IEntityStore entityStore,
-            IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.State.ElementsKeywords_Elements_keywords_ElementKeyword> elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper)
+            IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.ElementsKeywords_Elements_keywords_ElementKeyword> elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper)
         {
             _entityStore = entityStore ?? throw new ArgumentNullException(nameof(entityStore));
             _elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper = elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper ?? throw new ArgumentNullException(nameof(elementsKeywords_Elements_Keywords_ElementKeywordFromElementKeywordEntityMapper));
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.IElementsKeywordsResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.IElementsKeywordsResult);
 
-        public global::Dorbeza.Cosmos.State.ElementsKeywordsResult Create(
+        public global::Dorbeza.Cosmos.ElementsKeywordsResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot? snapshot = null)
         {
@@ -32,7 +32,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is global::Dorbeza.Cosmos.State.ElementsKeywordsResultInfo resultInfo)
             {
-                return new global::Dorbeza.Cosmos.State.ElementsKeywordsResult(
+                return new global::Dorbeza.Cosmos.ElementsKeywordsResult(
                     MapNonNullableIElementsKeywords_Elements_keywordsNonNullableArray(resultInfo
                             .Elements_keywords,
                         snapshot));
@@ -42,7 +42,7 @@ namespace Dorbeza.Cosmos.State
                 "ElementsKeywordsResultInfo expected.");
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IElementsKeywords_Elements_keywords>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IElementsKeywords_Elements_keywords>
             MapNonNullableIElementsKeywords_Elements_keywordsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
                 IEntityStoreSnapshot snapshot)
@@ -53,7 +53,7 @@ namespace Dorbeza.Cosmos.State
             }
 
             var items =
-                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IElementsKeywords_Elements_keywords>();
+                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IElementsKeywords_Elements_keywords>();
 
             foreach (var item in list)
             {
@@ -63,7 +63,7 @@ namespace Dorbeza.Cosmos.State
             return items;
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsKeywords_Elements_keywords
+        private global::Dorbeza.Cosmos.IElementsKeywords_Elements_keywords
             MapNonNullableIElementsKeywords_Elements_keywords(
                 global::StrawberryShake.EntityId entityId,
                 IEntityStoreSnapshot snapshot)

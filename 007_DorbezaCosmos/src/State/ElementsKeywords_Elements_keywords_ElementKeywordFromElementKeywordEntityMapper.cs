@@ -10,7 +10,7 @@ namespace Dorbeza.Cosmos.State
     public class
         ElementsKeywords_Elements_keywords_ElementKeywordFromElementKeywordEntityMapper
         : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity,
-            global::Dorbeza.Cosmos.State.ElementsKeywords_Elements_keywords_ElementKeyword>
+            global::Dorbeza.Cosmos.ElementsKeywords_Elements_keywords_ElementKeyword>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -21,12 +21,12 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.ElementsKeywords_Elements_keywords_ElementKeyword Map(
+        public global::Dorbeza.Cosmos.ElementsKeywords_Elements_keywords_ElementKeyword Map(
             global::Dorbeza.Cosmos.State.ElementKeywordEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             snapshot ??= _entityStore.CurrentSnapshot;
 
-            return new global::Dorbeza.Cosmos.State.ElementsKeywords_Elements_keywords_ElementKeyword(
+            return new global::Dorbeza.Cosmos.ElementsKeywords_Elements_keywords_ElementKeyword(
                 entity.Id,
                 entity.Title,
                 entity.ElementsCount);

@@ -20,8 +20,8 @@ namespace Dorbeza.Cosmos.State
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
         private readonly global::StrawberryShake.IOperationResultDataFactory<IElementsSearchResult> _resultDataFactory;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.State.ElementSearchOrderByField> _elementSearchOrderByFieldParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.State.OrderDirection> _orderDirectionParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.ElementSearchOrderByField> _elementSearchOrderByFieldParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.OrderDirection> _orderDirectionParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<double, double> _floatParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<int, int> _intParser;
@@ -45,12 +45,12 @@ namespace Dorbeza.Cosmos.State
             // Two enum parsers are resolved here even though nothing in this class reads them, so
             // the resolver must still know both type names or construction throws.
             _elementSearchOrderByFieldParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.State.ElementSearchOrderByField>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.ElementSearchOrderByField>(
                     "ElementSearchOrderByField") ??
                 throw new global::System.ArgumentException(
                     "No serializer for type `ElementSearchOrderByField` found.");
             _orderDirectionParser =
-                serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.State.OrderDirection>(
+                serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.OrderDirection>(
                     "OrderDirection") ??
                 throw new global::System.ArgumentException(
                     "No serializer for type `OrderDirection` found.");

@@ -11,7 +11,7 @@ namespace Dorbeza.Cosmos.State
     /// The fields are passed straight through with no checks.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion>
+    public class SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper(
@@ -20,7 +20,7 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion Map(global::Dorbeza.Cosmos.EffectVersionEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion Map(global::Dorbeza.Cosmos.State.EffectVersionEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             // The snapshot is resolved but not read; every field comes from the entity passed in.
             if (snapshot is null)
@@ -28,7 +28,7 @@ namespace Dorbeza.Cosmos.State
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion(entity.Id, entity.EffectId, entity.Status, entity.Description, entity.Version, entity.UpdatedDate, entity.WinResourcesMusedownloadUrl);
+            return new global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion(entity.Id, entity.EffectId, entity.Status, entity.Description, entity.Version, entity.UpdatedDate, entity.WinResourcesMusedownloadUrl);
         }
 
     }
@@ -38,7 +38,7 @@ namespace Dorbeza.Cosmos.State
     /// two types stay separate even though they carry identical data.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion>
+    public class SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper(
@@ -47,14 +47,14 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion Map(global::Dorbeza.Cosmos.EffectVersionEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion Map(global::Dorbeza.Cosmos.State.EffectVersionEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion(entity.Id, entity.EffectId, entity.Status, entity.Description, entity.Version, entity.UpdatedDate, entity.WinResourcesMusedownloadUrl);
+            return new global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion(entity.Id, entity.EffectId, entity.Status, entity.Description, entity.Version, entity.UpdatedDate, entity.WinResourcesMusedownloadUrl);
         }
 
     }
@@ -64,13 +64,13 @@ namespace Dorbeza.Cosmos.State
     /// snapshot and mapped, and the count is passed on as it was stored.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class RecentElementsResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.RecentElementsResult>, global::StrawberryShake.IOperationResultDataFactory
+    public class RecentElementsResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.RecentElementsResult>, global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementEntity, global::Dorbeza.Cosmos.State.RecentElements_Elements_recent_Element> _recentElements_Elements_Recent_ElementFromElementEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementEntity, global::Dorbeza.Cosmos.RecentElements_Elements_recent_Element> _recentElements_Elements_Recent_ElementFromElementEntityMapper;
         public RecentElementsResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementEntity, global::Dorbeza.Cosmos.State.RecentElements_Elements_recent_Element> recentElements_Elements_Recent_ElementFromElementEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementEntity, global::Dorbeza.Cosmos.RecentElements_Elements_recent_Element> recentElements_Elements_Recent_ElementFromElementEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _recentElements_Elements_Recent_ElementFromElementEntityMapper = recentElements_Elements_Recent_ElementFromElementEntityMapper ?? throw new global::System.ArgumentNullException(nameof(recentElements_Elements_Recent_ElementFromElementEntityMapper));
@@ -79,9 +79,9 @@ namespace Dorbeza.Cosmos.State
         /// <summary>
         /// The reported type is the interface, while Create returns the concrete class.
         /// </summary>
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.IRecentElementsResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.IRecentElementsResult);
 
-        public global::Dorbeza.Cosmos.State.RecentElementsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.RecentElementsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             // With no snapshot given, the store's current snapshot is used, so results reflect
             // whatever the store holds at call time.
@@ -96,7 +96,7 @@ namespace Dorbeza.Cosmos.State
             {
                 // Elements_recentCount is passed through unchanged and may be null; it is not
                 // checked against the number of mapped items.
-                return new global::Dorbeza.Cosmos.State.RecentElementsResult(MapNonNullableIRecentElements_Elements_recentNonNullableArray(resultInfo.Elements_recent, snapshot), resultInfo.Elements_recentCount);
+                return new global::Dorbeza.Cosmos.RecentElementsResult(MapNonNullableIRecentElements_Elements_recentNonNullableArray(resultInfo.Elements_recent, snapshot), resultInfo.Elements_recentCount);
             }
 
             throw new global::System.ArgumentException("RecentElementsResultInfo expected.");
@@ -106,14 +106,14 @@ namespace Dorbeza.Cosmos.State
         /// Keeps order and duplicates: an id listed twice yields two items. An empty list gives an
         /// empty result; a null list throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IRecentElements_Elements_recent> MapNonNullableIRecentElements_Elements_recentNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IRecentElements_Elements_recent> MapNonNullableIRecentElements_Elements_recentNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IRecentElements_Elements_recent>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IRecentElements_Elements_recent>();
             foreach (var entityId in list)
             {
                 nonNullableList.Add(MapNonNullableIRecentElements_Elements_recent(entityId, snapshot));
@@ -122,7 +122,7 @@ namespace Dorbeza.Cosmos.State
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.IRecentElements_Elements_recent MapNonNullableIRecentElements_Elements_recent(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.IRecentElements_Elements_recent MapNonNullableIRecentElements_Elements_recent(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             // The entity id's type name must match exactly (ordinal, case-sensitive); any other
             // type name in the list throws NotSupportedException rather than being skipped, so a
@@ -133,7 +133,7 @@ namespace Dorbeza.Cosmos.State
                 // yielding null, because the result list is declared non-nullable. Passing
                 // snapshot: null makes the mapper read the store's current snapshot, not the one
                 // this factory was given.
-                return _recentElements_Elements_Recent_ElementFromElementEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.ElementEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
+                return _recentElements_Elements_Recent_ElementFromElementEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.ElementEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
             }
 
             throw new global::System.NotSupportedException();
@@ -190,7 +190,7 @@ namespace Dorbeza.Cosmos.State
     /// such as artists and mirror URLs are passed by reference.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class RecentElements_Elements_recent_ElementFromElementEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementEntity, global::Dorbeza.Cosmos.State.RecentElements_Elements_recent_Element>
+    public class RecentElements_Elements_recent_ElementFromElementEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementEntity, global::Dorbeza.Cosmos.RecentElements_Elements_recent_Element>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public RecentElements_Elements_recent_ElementFromElementEntityMapper(
@@ -199,14 +199,14 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.RecentElements_Elements_recent_Element Map(global::Dorbeza.Cosmos.ElementEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.RecentElements_Elements_recent_Element Map(global::Dorbeza.Cosmos.State.ElementEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.RecentElements_Elements_recent_Element(entity.Id, entity.Title, entity.Album, entity.Instrument, entity.Artists, entity.Genres, entity.Bpm, entity.Duration, entity.Key, entity.ImageFileUrl, entity.ImageFileMirrorUrls, entity.OpusFileUrl, entity.OpusFileMirrorUrls);
+            return new global::Dorbeza.Cosmos.RecentElements_Elements_recent_Element(entity.Id, entity.Title, entity.Album, entity.Instrument, entity.Artists, entity.Genres, entity.Bpm, entity.Duration, entity.Key, entity.ImageFileUrl, entity.ImageFileMirrorUrls, entity.OpusFileUrl, entity.OpusFileMirrorUrls);
         }
 
     }
@@ -216,25 +216,25 @@ namespace Dorbeza.Cosmos.State
     /// lists are ids resolved through the snapshot.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsSearchResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ElementsSearchResult>, global::StrawberryShake.IOperationResultDataFactory
+    public class ElementsSearchResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ElementsSearchResult>, global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementEntity, global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Elements_Element> _elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementEntity, global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Elements_Element> _elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper;
 
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementKeywordEntity, global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Keywords_ElementKeyword> _elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Keywords_ElementKeyword> _elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper;
         public ElementsSearchResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementEntity, global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Elements_Element> elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementKeywordEntity, global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Keywords_ElementKeyword> elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementEntity, global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Elements_Element> elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Keywords_ElementKeyword> elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper = elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper ?? throw new global::System.ArgumentNullException(nameof(elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper));
             _elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper = elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper ?? throw new global::System.ArgumentNullException(nameof(elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper));
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.IElementsSearchResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.IElementsSearchResult);
 
-        public global::Dorbeza.Cosmos.State.ElementsSearchResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsSearchResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
@@ -244,15 +244,15 @@ namespace Dorbeza.Cosmos.State
             // Any other data info type is rejected with ArgumentException.
             if (dataInfo is ElementsSearchResultInfo resultInfo)
             {
-                return new global::Dorbeza.Cosmos.State.ElementsSearchResult(MapNonNullableIElementsSearch_Elements_search(resultInfo.Elements_search, snapshot));
+                return new global::Dorbeza.Cosmos.ElementsSearchResult(MapNonNullableIElementsSearch_Elements_search(resultInfo.Elements_search, snapshot));
             }
 
             throw new global::System.ArgumentException("ElementsSearchResultInfo expected.");
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search MapNonNullableIElementsSearch_Elements_search(global::Dorbeza.Cosmos.ElementSearchResultData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.IElementsSearch_Elements_search MapNonNullableIElementsSearch_Elements_search(global::Dorbeza.Cosmos.State.ElementSearchResultData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search resultData = null;
+            global::Dorbeza.Cosmos.IElementsSearch_Elements_search resultData = null;
             // Only the ElementSearchResult type name is accepted; any other __typename throws
             // NotSupportedException, so resultData is never returned as null.
             if (data.__typename.Equals("ElementSearchResult", global::System.StringComparison.Ordinal))
@@ -260,7 +260,7 @@ namespace Dorbeza.Cosmos.State
                 // Elements, ElementsCount and Keywords are all required here: a null in any of
                 // them throws ArgumentNullException and no partial result is built. Elements are
                 // mapped before keywords, so a bad element id fails first.
-                resultData = new global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_ElementSearchResult(MapNonNullableIElementsSearch_Elements_search_ElementsNonNullableArray(data.Elements ?? throw new global::System.ArgumentNullException(), snapshot), data.ElementsCount ?? throw new global::System.ArgumentNullException(), MapNonNullableIElementsSearch_Elements_search_KeywordsNonNullableArray(data.Keywords ?? throw new global::System.ArgumentNullException(), snapshot));
+                resultData = new global::Dorbeza.Cosmos.ElementsSearch_Elements_search_ElementSearchResult(MapNonNullableIElementsSearch_Elements_search_ElementsNonNullableArray(data.Elements ?? throw new global::System.ArgumentNullException(), snapshot), data.ElementsCount ?? throw new global::System.ArgumentNullException(), MapNonNullableIElementsSearch_Elements_search_KeywordsNonNullableArray(data.Keywords ?? throw new global::System.ArgumentNullException(), snapshot));
             }
             else
             {
@@ -274,14 +274,14 @@ namespace Dorbeza.Cosmos.State
         /// Keeps order and duplicates of the element ids; an empty list gives an empty result and a
         /// null list throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search_Elements> MapNonNullableIElementsSearch_Elements_search_ElementsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IElementsSearch_Elements_search_Elements> MapNonNullableIElementsSearch_Elements_search_ElementsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search_Elements>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IElementsSearch_Elements_search_Elements>();
             foreach (var entityId in list)
             {
                 nonNullableList.Add(MapNonNullableIElementsSearch_Elements_search_Elements(entityId, snapshot));
@@ -290,7 +290,7 @@ namespace Dorbeza.Cosmos.State
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search_Elements MapNonNullableIElementsSearch_Elements_search_Elements(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.IElementsSearch_Elements_search_Elements MapNonNullableIElementsSearch_Elements_search_Elements(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             // Only ids whose type name is exactly "Element" are mapped; other names throw
             // NotSupportedException.
@@ -298,7 +298,7 @@ namespace Dorbeza.Cosmos.State
             {
                 // An id with no cached entity throws GraphQLClientException. The mapper gets
                 // snapshot: null and so reads the store's current snapshot.
-                return _elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.ElementEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
+                return _elementsSearch_Elements_Search_Elements_ElementFromElementEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.ElementEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
             }
 
             throw new global::System.NotSupportedException();
@@ -308,14 +308,14 @@ namespace Dorbeza.Cosmos.State
         /// Keeps order and duplicates of the keyword ids; an empty list gives an empty result and a
         /// null list throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search_Keywords> MapNonNullableIElementsSearch_Elements_search_KeywordsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IElementsSearch_Elements_search_Keywords> MapNonNullableIElementsSearch_Elements_search_KeywordsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search_Keywords>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IElementsSearch_Elements_search_Keywords>();
             foreach (var entityId in list)
             {
                 nonNullableList.Add(MapNonNullableIElementsSearch_Elements_search_Keywords(entityId, snapshot));
@@ -324,14 +324,14 @@ namespace Dorbeza.Cosmos.State
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsSearch_Elements_search_Keywords MapNonNullableIElementsSearch_Elements_search_Keywords(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.IElementsSearch_Elements_search_Keywords MapNonNullableIElementsSearch_Elements_search_Keywords(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             // Keyword ids must carry the type name "ElementKeyword" exactly; anything else throws.
             if (entityId.Name.Equals("ElementKeyword", global::System.StringComparison.Ordinal))
             {
                 // A keyword id with no cached entity throws GraphQLClientException rather than
                 // leaving a gap in the list.
-                return _elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.ElementKeywordEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
+                return _elementsSearch_Elements_Search_Keywords_ElementKeywordFromElementKeywordEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.ElementKeywordEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
             }
 
             throw new global::System.NotSupportedException();
@@ -352,7 +352,7 @@ namespace Dorbeza.Cosmos.State
         private readonly global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> _entityIds;
         private readonly ulong _version;
 
-        public ElementsSearchResultInfo(global::Dorbeza.Cosmos.ElementSearchResultData elements_Search, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
+        public ElementsSearchResultInfo(global::Dorbeza.Cosmos.State.ElementSearchResultData elements_Search, global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> entityIds, ulong version)
         {
             // The search record is not null-checked here, so a null surfaces as an exception only
             // when the factory reads it.
@@ -361,7 +361,7 @@ namespace Dorbeza.Cosmos.State
             _version = version;
         }
 
-        public global::Dorbeza.Cosmos.ElementSearchResultData Elements_search { get; }
+        public global::Dorbeza.Cosmos.State.ElementSearchResultData Elements_search { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds => _entityIds;
 
@@ -379,7 +379,7 @@ namespace Dorbeza.Cosmos.State
     /// element mapper field by field.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsSearch_Elements_search_Elements_ElementFromElementEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementEntity, global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Elements_Element>
+    public class ElementsSearch_Elements_search_Elements_ElementFromElementEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementEntity, global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Elements_Element>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public ElementsSearch_Elements_search_Elements_ElementFromElementEntityMapper(
@@ -388,14 +388,14 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Elements_Element Map(global::Dorbeza.Cosmos.ElementEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Elements_Element Map(global::Dorbeza.Cosmos.State.ElementEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Elements_Element(entity.Id, entity.Title, entity.Album, entity.Instrument, entity.Artists, entity.Genres, entity.Bpm, entity.Duration, entity.Key, entity.ImageFileUrl, entity.ImageFileMirrorUrls, entity.OpusFileUrl, entity.OpusFileMirrorUrls);
+            return new global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Elements_Element(entity.Id, entity.Title, entity.Album, entity.Instrument, entity.Artists, entity.Genres, entity.Bpm, entity.Duration, entity.Key, entity.ImageFileUrl, entity.ImageFileMirrorUrls, entity.OpusFileUrl, entity.OpusFileMirrorUrls);
         }
 
     }
@@ -404,7 +404,7 @@ namespace Dorbeza.Cosmos.State
     /// Copies a keyword's id, title and element count; the snapshot is resolved but never read.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsSearch_Elements_search_Keywords_ElementKeywordFromElementKeywordEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementKeywordEntity, global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Keywords_ElementKeyword>
+    public class ElementsSearch_Elements_search_Keywords_ElementKeywordFromElementKeywordEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementKeywordEntity, global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Keywords_ElementKeyword>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public ElementsSearch_Elements_search_Keywords_ElementKeywordFromElementKeywordEntityMapper(
@@ -413,14 +413,14 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Keywords_ElementKeyword Map(global::Dorbeza.Cosmos.ElementKeywordEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Keywords_ElementKeyword Map(global::Dorbeza.Cosmos.State.ElementKeywordEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.ElementsSearch_Elements_search_Keywords_ElementKeyword(entity.Id, entity.Title, entity.ElementsCount);
+            return new global::Dorbeza.Cosmos.ElementsSearch_Elements_search_Keywords_ElementKeyword(entity.Id, entity.Title, entity.ElementsCount);
         }
 
     }
@@ -430,21 +430,21 @@ namespace Dorbeza.Cosmos.State
     /// list order.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsAlbumsResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ElementsAlbumsResult>, global::StrawberryShake.IOperationResultDataFactory
+    public class ElementsAlbumsResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ElementsAlbumsResult>, global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementAlbumEntity, global::Dorbeza.Cosmos.State.ElementsAlbums_Elements_albums_ElementAlbum> _elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementAlbumEntity, global::Dorbeza.Cosmos.ElementsAlbums_Elements_albums_ElementAlbum> _elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper;
         public ElementsAlbumsResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementAlbumEntity, global::Dorbeza.Cosmos.State.ElementsAlbums_Elements_albums_ElementAlbum> elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementAlbumEntity, global::Dorbeza.Cosmos.ElementsAlbums_Elements_albums_ElementAlbum> elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper = elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper ?? throw new global::System.ArgumentNullException(nameof(elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper));
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.IElementsAlbumsResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.IElementsAlbumsResult);
 
-        public global::Dorbeza.Cosmos.State.ElementsAlbumsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsAlbumsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
@@ -453,7 +453,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is ElementsAlbumsResultInfo resultInfo)
             {
-                return new global::Dorbeza.Cosmos.State.ElementsAlbumsResult(MapNonNullableIElementsAlbums_Elements_albumsNonNullableArray(resultInfo.Elements_albums, snapshot));
+                return new global::Dorbeza.Cosmos.ElementsAlbumsResult(MapNonNullableIElementsAlbums_Elements_albumsNonNullableArray(resultInfo.Elements_albums, snapshot));
             }
 
             throw new global::System.ArgumentException("ElementsAlbumsResultInfo expected.");
@@ -462,14 +462,14 @@ namespace Dorbeza.Cosmos.State
         /// <summary>
         /// An empty id list gives an empty album list; a null list throws ArgumentNullException.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IElementsAlbums_Elements_albums> MapNonNullableIElementsAlbums_Elements_albumsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IElementsAlbums_Elements_albums> MapNonNullableIElementsAlbums_Elements_albumsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IElementsAlbums_Elements_albums>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IElementsAlbums_Elements_albums>();
             foreach (var entityId in list)
             {
                 nonNullableList.Add(MapNonNullableIElementsAlbums_Elements_albums(entityId, snapshot));
@@ -478,7 +478,7 @@ namespace Dorbeza.Cosmos.State
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsAlbums_Elements_albums MapNonNullableIElementsAlbums_Elements_albums(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.IElementsAlbums_Elements_albums MapNonNullableIElementsAlbums_Elements_albums(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             // Album ids must carry the type name "ElementAlbum" exactly; anything else throws
             // NotSupportedException.
@@ -486,7 +486,7 @@ namespace Dorbeza.Cosmos.State
             {
                 // A missing album entity throws GraphQLClientException; the mapper is handed
                 // snapshot: null and falls back to the current store snapshot.
-                return _elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.ElementAlbumEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
+                return _elementsAlbums_Elements_Albums_ElementAlbumFromElementAlbumEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.ElementAlbumEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
             }
 
             throw new global::System.NotSupportedException();
@@ -531,7 +531,7 @@ namespace Dorbeza.Cosmos.State
     /// Copies an album's id, title and element count; the snapshot is resolved but never read.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsAlbums_Elements_albums_ElementAlbumFromElementAlbumEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementAlbumEntity, global::Dorbeza.Cosmos.State.ElementsAlbums_Elements_albums_ElementAlbum>
+    public class ElementsAlbums_Elements_albums_ElementAlbumFromElementAlbumEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementAlbumEntity, global::Dorbeza.Cosmos.ElementsAlbums_Elements_albums_ElementAlbum>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public ElementsAlbums_Elements_albums_ElementAlbumFromElementAlbumEntityMapper(
@@ -540,14 +540,14 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.ElementsAlbums_Elements_albums_ElementAlbum Map(global::Dorbeza.Cosmos.ElementAlbumEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsAlbums_Elements_albums_ElementAlbum Map(global::Dorbeza.Cosmos.State.ElementAlbumEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.ElementsAlbums_Elements_albums_ElementAlbum(entity.Id, entity.Title, entity.ElementsCount);
+            return new global::Dorbeza.Cosmos.ElementsAlbums_Elements_albums_ElementAlbum(entity.Id, entity.Title, entity.ElementsCount);
         }
 
     }
@@ -557,21 +557,21 @@ namespace Dorbeza.Cosmos.State
     /// list order.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsGenresResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ElementsGenresResult>, global::StrawberryShake.IOperationResultDataFactory
+    public class ElementsGenresResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ElementsGenresResult>, global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementGenreEntity, global::Dorbeza.Cosmos.State.ElementsGenres_Elements_genres_ElementGenre> _elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementGenreEntity, global::Dorbeza.Cosmos.ElementsGenres_Elements_genres_ElementGenre> _elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper;
         public ElementsGenresResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementGenreEntity, global::Dorbeza.Cosmos.State.ElementsGenres_Elements_genres_ElementGenre> elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementGenreEntity, global::Dorbeza.Cosmos.ElementsGenres_Elements_genres_ElementGenre> elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper = elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper ?? throw new global::System.ArgumentNullException(nameof(elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper));
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.IElementsGenresResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.IElementsGenresResult);
 
-        public global::Dorbeza.Cosmos.State.ElementsGenresResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsGenresResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
@@ -580,7 +580,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is ElementsGenresResultInfo resultInfo)
             {
-                return new global::Dorbeza.Cosmos.State.ElementsGenresResult(MapNonNullableIElementsGenres_Elements_genresNonNullableArray(resultInfo.Elements_genres, snapshot));
+                return new global::Dorbeza.Cosmos.ElementsGenresResult(MapNonNullableIElementsGenres_Elements_genresNonNullableArray(resultInfo.Elements_genres, snapshot));
             }
 
             throw new global::System.ArgumentException("ElementsGenresResultInfo expected.");
@@ -589,14 +589,14 @@ namespace Dorbeza.Cosmos.State
         /// <summary>
         /// An empty id list gives an empty genre list; a null list throws ArgumentNullException.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.IElementsGenres_Elements_genres> MapNonNullableIElementsGenres_Elements_genresNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.IElementsGenres_Elements_genres> MapNonNullableIElementsGenres_Elements_genresNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.IElementsGenres_Elements_genres>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.IElementsGenres_Elements_genres>();
             foreach (var entityId in list)
             {
                 nonNullableList.Add(MapNonNullableIElementsGenres_Elements_genres(entityId, snapshot));
@@ -605,7 +605,7 @@ namespace Dorbeza.Cosmos.State
             return nonNullableList;
         }
 
-        private global::Dorbeza.Cosmos.State.IElementsGenres_Elements_genres MapNonNullableIElementsGenres_Elements_genres(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.IElementsGenres_Elements_genres MapNonNullableIElementsGenres_Elements_genres(global::StrawberryShake.EntityId entityId, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             // Genre ids must carry the type name "ElementGenre" exactly; anything else throws
             // NotSupportedException.
@@ -613,7 +613,7 @@ namespace Dorbeza.Cosmos.State
             {
                 // A missing genre entity throws GraphQLClientException; the mapper is handed
                 // snapshot: null and falls back to the current store snapshot.
-                return _elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.ElementGenreEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
+                return _elementsGenres_Elements_Genres_ElementGenreFromElementGenreEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.ElementGenreEntity>(entityId) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot: null);
             }
 
             throw new global::System.NotSupportedException();
@@ -658,7 +658,7 @@ namespace Dorbeza.Cosmos.State
     /// Copies a genre's id, title and element count; the snapshot is resolved but never read.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
-    public class ElementsGenres_Elements_genres_ElementGenreFromElementGenreEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.ElementGenreEntity, global::Dorbeza.Cosmos.State.ElementsGenres_Elements_genres_ElementGenre>
+    public class ElementsGenres_Elements_genres_ElementGenreFromElementGenreEntityMapper : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.ElementGenreEntity, global::Dorbeza.Cosmos.ElementsGenres_Elements_genres_ElementGenre>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         public ElementsGenres_Elements_genres_ElementGenreFromElementGenreEntityMapper(
@@ -667,14 +667,14 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
         }
 
-        public global::Dorbeza.Cosmos.State.ElementsGenres_Elements_genres_ElementGenre Map(global::Dorbeza.Cosmos.ElementGenreEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.Cosmos.ElementsGenres_Elements_genres_ElementGenre Map(global::Dorbeza.Cosmos.State.ElementGenreEntity entity, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.ElementsGenres_Elements_genres_ElementGenre(entity.Id, entity.Title, entity.ElementsCount);
+            return new global::Dorbeza.Cosmos.ElementsGenres_Elements_genres_ElementGenre(entity.Id, entity.Title, entity.ElementsCount);
         }
 
     }

@@ -18,7 +18,7 @@ namespace Dorbeza.Cosmos.State
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
         private readonly global::StrawberryShake.IOperationResultDataFactory<IApplicationsResult> _resultDataFactory;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.Cosmos.State.WinApplicationType> _winApplicationTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Dorbeza.Cosmos.WinApplicationType> _winApplicationTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.Boolean, System.Boolean> _booleanParser;
 
@@ -31,7 +31,7 @@ namespace Dorbeza.Cosmos.State
             _entityStore = entityStore ?? throw new ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new ArgumentNullException(nameof(idSerializer));
             _resultDataFactory = resultDataFactory ?? throw new ArgumentNullException(nameof(resultDataFactory));
-            _winApplicationTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.Cosmos.State.WinApplicationType>("WinApplicationType") ?? throw new System.ArgumentException("No serializer for type `WinApplicationType` found.");
+            _winApplicationTypeParser = serializerResolver.GetLeafValueParser<System.String, global::Dorbeza.Cosmos.WinApplicationType>("WinApplicationType") ?? throw new System.ArgumentException("No serializer for type `WinApplicationType` found.");
             _stringParser = serializerResolver.GetLeafValueParser<System.String, System.String>("String") ?? throw new System.ArgumentException("No serializer for type `String` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<System.Boolean, System.Boolean>("Boolean") ?? throw new System.ArgumentException("No serializer for type `Boolean` found.");
         }
@@ -104,7 +104,7 @@ namespace Dorbeza.Cosmos.State
                 null);
         }
 
-        private global::System.ValueTuple<global::Dorbeza.Cosmos.State.IApplicationsResult, global::Dorbeza.Cosmos.State.ApplicationsResultInfo> BuildData(JsonElement obj)
+        private global::System.ValueTuple<global::Dorbeza.Cosmos.IApplicationsResult, global::Dorbeza.Cosmos.State.ApplicationsResultInfo> BuildData(JsonElement obj)
         {
             global::System.Collections.Generic.HashSet<global::StrawberryShake.EntityId> entityIds = new global::System.Collections.Generic.HashSet<global::StrawberryShake.EntityId>();
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null!;
@@ -304,7 +304,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.Cosmos.State.WinApplicationType DeserializeNonNullableWinApplicationType(JsonElement? obj)
+        private global::Dorbeza.Cosmos.WinApplicationType DeserializeNonNullableWinApplicationType(JsonElement? obj)
         {
             if (!obj.HasValue)
             {

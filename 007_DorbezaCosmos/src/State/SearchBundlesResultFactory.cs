@@ -7,14 +7,14 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class SearchBundlesResultFactory :
-        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.SearchBundlesResult>
+        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.SearchBundlesResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.BundleEntity, global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_Items_Bundle> _searchBundles_Bundles_Search_Items_BundleFromBundleEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.BundleEntity, global::Dorbeza.Cosmos.SearchBundles_Bundles_search_Items_Bundle> _searchBundles_Bundles_Search_Items_BundleFromBundleEntityMapper;
 
         public SearchBundlesResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.BundleEntity, global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_Items_Bundle> searchBundles_Bundles_Search_Items_BundleFromBundleEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.BundleEntity, global::Dorbeza.Cosmos.SearchBundles_Bundles_search_Items_Bundle> searchBundles_Bundles_Search_Items_BundleFromBundleEntityMapper)
         {
             _entityStore = entityStore ?? 
                 throw new System.ArgumentNullException(nameof(entityStore));
@@ -23,9 +23,9 @@ namespace Dorbeza.Cosmos.State
         }
 
         System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.Cosmos.State.ISearchBundlesResult);
+            typeof(global::Dorbeza.Cosmos.ISearchBundlesResult);
 
-        public global::Dorbeza.Cosmos.State.SearchBundlesResult Create(
+        public global::Dorbeza.Cosmos.SearchBundlesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -36,20 +36,20 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentException(@"SearchBundlesResultInfo expected.");
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchBundlesResult(
+            return new global::Dorbeza.Cosmos.SearchBundlesResult(
                 MapNonNullableISearchBundles_Bundles_search(
                     o.Bundles_search,
                     snapshot));
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search MapNonNullableISearchBundles_Bundles_search(
+        private global::Dorbeza.Cosmos.ISearchBundles_Bundles_search MapNonNullableISearchBundles_Bundles_search(
             global::Dorbeza.Cosmos.State.BundlesSearchResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search result = null;
+            global::Dorbeza.Cosmos.ISearchBundles_Bundles_search result = null;
             if (data.__typename.Equals("BundlesSearchResult", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_BundlesSearchResult(
+                result = new global::Dorbeza.Cosmos.SearchBundles_Bundles_search_BundlesSearchResult(
                     MapNonNullableISearchBundles_Bundles_search_ItemsNonNullableArray(
                         data.Items ?? throw new global::System.ArgumentNullException(),
                         snapshot));
@@ -62,7 +62,7 @@ namespace Dorbeza.Cosmos.State
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items> MapNonNullableISearchBundles_Bundles_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items> MapNonNullableISearchBundles_Bundles_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -71,7 +71,7 @@ namespace Dorbeza.Cosmos.State
                 throw new System.ArgumentNullException();
             }
 
-            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items>();
+            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items>();
 
             foreach (var item in list)
             {
@@ -81,7 +81,7 @@ namespace Dorbeza.Cosmos.State
             return l;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items MapNonNullableISearchBundles_Bundles_search_Items(
+        private global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items MapNonNullableISearchBundles_Bundles_search_Items(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -98,7 +98,7 @@ namespace Dorbeza.Cosmos.State
             }
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items> MapNonNullableISearchBundles_Bundles_search_Items_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items> MapNonNullableISearchBundles_Bundles_search_Items_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.BundleItemData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -107,7 +107,7 @@ namespace Dorbeza.Cosmos.State
                 throw new System.ArgumentNullException();
             }
 
-            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items>();
+            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items>();
 
             foreach (var item in list)
             {
@@ -117,14 +117,14 @@ namespace Dorbeza.Cosmos.State
             return l;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items MapNonNullableISearchBundles_Bundles_search_Items_Items(
+        private global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items MapNonNullableISearchBundles_Bundles_search_Items_Items(
             global::Dorbeza.Cosmos.State.BundleItemData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items result = null;
+            global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items result = null;
             if (data.__typename.Equals("BundleItem", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_Items_Items_BundleItem(
+                result = new global::Dorbeza.Cosmos.SearchBundles_Bundles_search_Items_Items_BundleItem(
                     data.ItemId ?? throw new global::System.ArgumentNullException(),
                     data.ItemType ?? throw new global::System.ArgumentNullException());
             }

@@ -6,7 +6,7 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class SearchBundles_Bundles_search_Items_BundleFromBundleEntityMapper :
-        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.BundleEntity, global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_Items_Bundle>
+        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.BundleEntity, global::Dorbeza.Cosmos.SearchBundles_Bundles_search_Items_Bundle>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -21,7 +21,7 @@ namespace Dorbeza.Cosmos.State
         {
             snapshot ??= _entityStore.CurrentSnapshot;
 
-            return new global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_Items_Bundle(
+            return new global::Dorbeza.Cosmos.SearchBundles_Bundles_search_Items_Bundle(
                 entity.Id,
                 entity.Title,
                 entity.Description,
@@ -37,7 +37,7 @@ namespace Dorbeza.Cosmos.State
                     snapshot));
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items> MapNonNullableISearchBundles_Bundles_search_Items_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items> MapNonNullableISearchBundles_Bundles_search_Items_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.BundleItemData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -46,7 +46,7 @@ namespace Dorbeza.Cosmos.State
                 throw new System.ArgumentNullException();
             }
 
-            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items>();
+            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items>();
 
             foreach (var item in list)
             {
@@ -56,14 +56,14 @@ namespace Dorbeza.Cosmos.State
             return l;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items MapNonNullableISearchBundles_Bundles_search_Items_Items(
+        private global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items MapNonNullableISearchBundles_Bundles_search_Items_Items(
             global::Dorbeza.Cosmos.State.BundleItemData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchBundles_Bundles_search_Items_Items result = null;
+            global::Dorbeza.Cosmos.ISearchBundles_Bundles_search_Items_Items result = null;
             if (data.__typename.Equals("BundleItem", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.Cosmos.State.SearchBundles_Bundles_search_Items_Items_BundleItem(
+                result = new global::Dorbeza.Cosmos.SearchBundles_Bundles_search_Items_Items_BundleItem(
                     data.ItemId ?? throw new global::System.ArgumentNullException(),
                     data.ItemType ?? throw new global::System.ArgumentNullException());
             }

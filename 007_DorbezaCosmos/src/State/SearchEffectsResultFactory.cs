@@ -7,18 +7,18 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class SearchEffectsResultFactory :
-        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.SearchEffectsResult>
+        global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.SearchEffectsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_Effect> _searchEffects_Effects_Search_Items_EffectFromEffectEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_Effect> _searchEffects_Effects_Search_Items_EffectFromEffectEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper;
 
         public SearchEffectsResultFactory(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_Effect> searchEffects_Effects_Search_Items_EffectFromEffectEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_Effect> searchEffects_Effects_Search_Items_EffectFromEffectEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper)
         {
             _entityStore = entityStore ?? 
                 throw new System.ArgumentNullException(nameof(entityStore));
@@ -31,9 +31,9 @@ namespace Dorbeza.Cosmos.State
         }
 
         System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
-            typeof(global::Dorbeza.Cosmos.State.ISearchEffectsResult);
+            typeof(global::Dorbeza.Cosmos.ISearchEffectsResult);
 
-        public global::Dorbeza.Cosmos.State.SearchEffectsResult Create(
+        public global::Dorbeza.Cosmos.SearchEffectsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -44,20 +44,20 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentException(@"SearchEffectsResultInfo expected.");
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchEffectsResult(
+            return new global::Dorbeza.Cosmos.SearchEffectsResult(
                 MapNonNullableISearchEffects_Effects_search(
                     o.Effects_search,
                     snapshot));
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search MapNonNullableISearchEffects_Effects_search(
+        private global::Dorbeza.Cosmos.ISearchEffects_Effects_search MapNonNullableISearchEffects_Effects_search(
             global::Dorbeza.Cosmos.State.EffectsSearchResultData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search result = null;
+            global::Dorbeza.Cosmos.ISearchEffects_Effects_search result = null;
             if (data.__typename.Equals("EffectsSearchResult", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_EffectsSearchResult(
+                result = new global::Dorbeza.Cosmos.SearchEffects_Effects_search_EffectsSearchResult(
                     MapNonNullableISearchEffects_Effects_search_ItemsNonNullableArray(
                         data.Items ?? throw new global::System.ArgumentNullException(),
                         snapshot));
@@ -70,7 +70,7 @@ namespace Dorbeza.Cosmos.State
             return result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items> MapNonNullableISearchEffects_Effects_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items> MapNonNullableISearchEffects_Effects_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -79,7 +79,7 @@ namespace Dorbeza.Cosmos.State
                 throw new System.ArgumentNullException();
             }
 
-            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items>();
+            var l = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items>();
 
             foreach (var item in list)
             {
@@ -89,7 +89,7 @@ namespace Dorbeza.Cosmos.State
             return l;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items MapNonNullableISearchEffects_Effects_search_Items(
+        private global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items MapNonNullableISearchEffects_Effects_search_Items(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -106,7 +106,7 @@ namespace Dorbeza.Cosmos.State
             }
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items_LatestReleasedVersion? MapISearchEffects_Effects_search_Items_LatestReleasedVersion(
+        private global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items_LatestReleasedVersion? MapISearchEffects_Effects_search_Items_LatestReleasedVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -128,7 +128,7 @@ namespace Dorbeza.Cosmos.State
             }
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items_LatestBetaVersion? MapISearchEffects_Effects_search_Items_LatestBetaVersion(
+        private global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items_LatestBetaVersion? MapISearchEffects_Effects_search_Items_LatestBetaVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {

@@ -6,16 +6,16 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class SearchEffects_Effects_search_Items_EffectFromEffectEntityMapper :
-        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_Effect>
+        global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_Effect>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> _searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper;
 
         public SearchEffects_Effects_search_Items_EffectFromEffectEntityMapper(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestReleasedVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestReleasedVersion_EffectVersionFromEffectVersionEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.EffectVersionEntity, global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_LatestBetaVersion_EffectVersion> searchEffects_Effects_Search_Items_LatestBetaVersion_EffectVersionFromEffectVersionEntityMapper)
         {
             _entityStore = entityStore ?? 
                 throw new System.ArgumentNullException(nameof(entityStore));
@@ -29,7 +29,7 @@ namespace Dorbeza.Cosmos.State
         {
             snapshot ??= _entityStore.CurrentSnapshot;
 
-            return new global::Dorbeza.Cosmos.State.SearchEffects_Effects_search_Items_Effect(
+            return new global::Dorbeza.Cosmos.SearchEffects_Effects_search_Items_Effect(
                 entity.Id,
                 entity.Title,
                 entity.ImageUrl,
@@ -43,7 +43,7 @@ namespace Dorbeza.Cosmos.State
                     snapshot));
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items_LatestReleasedVersion? MapISearchEffects_Effects_search_Items_LatestReleasedVersion(
+        private global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items_LatestReleasedVersion? MapISearchEffects_Effects_search_Items_LatestReleasedVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -65,7 +65,7 @@ namespace Dorbeza.Cosmos.State
             }
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchEffects_Effects_search_Items_LatestBetaVersion? MapISearchEffects_Effects_search_Items_LatestBetaVersion(
+        private global::Dorbeza.Cosmos.ISearchEffects_Effects_search_Items_LatestBetaVersion? MapISearchEffects_Effects_search_Items_LatestBetaVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {

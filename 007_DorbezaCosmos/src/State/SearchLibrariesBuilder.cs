@@ -12,20 +12,20 @@ namespace Dorbeza.Cosmos.State
     public class SearchLibrariesBuilder
         : global::StrawberryShake.IOperationResultBuilder<
             global::System.Text.Json.JsonDocument, 
-            global::Dorbeza.Cosmos.State.ISearchLibrariesResult>
+            global::Dorbeza.Cosmos.ISearchLibrariesResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ISearchLibrariesResult> _resultDataFactory;
+        private readonly global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ISearchLibrariesResult> _resultDataFactory;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
-            string, global::Dorbeza.Cosmos.State.LibrariesSearchOrderByField>
+            string, global::Dorbeza.Cosmos.LibrariesSearchOrderByField>
             _librariesSearchOrderByFieldParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
-            string, global::Dorbeza.Cosmos.State.OrderDirection>
+            string, global::Dorbeza.Cosmos.OrderDirection>
             _orderDirectionParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
-            string, global::Dorbeza.Cosmos.State.LibraryVersionStatus>
+            string, global::Dorbeza.Cosmos.LibraryVersionStatus>
             _libraryVersionStatusParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string, System.String>
@@ -43,7 +43,7 @@ namespace Dorbeza.Cosmos.State
         public SearchLibrariesBuilder(
             global::StrawberryShake.IEntityStore entityStore,
             global::StrawberryShake.IEntityIdSerializer idSerializer,
-            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ISearchLibrariesResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ISearchLibrariesResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ??
@@ -56,15 +56,15 @@ namespace Dorbeza.Cosmos.State
             // ArgumentException rather than failing later on the first response.
             _librariesSearchOrderByFieldParser = 
                 serializerResolver.GetLeafValueParser<
-                    string, global::Dorbeza.Cosmos.State.LibrariesSearchOrderByField>("LibrariesSearchOrderByField") ??
+                    string, global::Dorbeza.Cosmos.LibrariesSearchOrderByField>("LibrariesSearchOrderByField") ??
                 throw new System.ArgumentException("No serializer for type `LibrariesSearchOrderByField` found.");
             _orderDirectionParser = 
                 serializerResolver.GetLeafValueParser<
-                    string, global::Dorbeza.Cosmos.State.OrderDirection>("OrderDirection") ??
+                    string, global::Dorbeza.Cosmos.OrderDirection>("OrderDirection") ??
                 throw new System.ArgumentException("No serializer for type `OrderDirection` found.");
             _libraryVersionStatusParser = 
                 serializerResolver.GetLeafValueParser<
-                    string, global::Dorbeza.Cosmos.State.LibraryVersionStatus>("LibraryVersionStatus") ??
+                    string, global::Dorbeza.Cosmos.LibraryVersionStatus>("LibraryVersionStatus") ??
                 throw new System.ArgumentException("No serializer for type `LibraryVersionStatus` found.");
             _stringParser = 
                 serializerResolver.GetLeafValueParser<
@@ -346,7 +346,7 @@ namespace Dorbeza.Cosmos.State
             }
             throw new global::System.NotSupportedException();
         }
-        private global::Dorbeza.Cosmos.State.LibraryVersionStatus DeserializeNonNullableLibraryVersionStatus(global::System.Text.Json.JsonElement? obj)
+        private global::Dorbeza.Cosmos.LibraryVersionStatus DeserializeNonNullableLibraryVersionStatus(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {

@@ -9,22 +9,22 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "12.15.2.0")]
     public class SearchLibrariesResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.SearchLibrariesResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.SearchLibrariesResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_Library> _searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
-        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_Library> _searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
+        private readonly IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper;
 
         public SearchLibrariesResultFactory(
             IEntityStore entityStore,
-            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_Library> searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper,
-            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper,
-            IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
-            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper,
-            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper)
+            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_Library> searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper,
+            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper,
+            IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
+            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper,
+            IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper)
         {
             _entityStore = entityStore ?? throw new ArgumentNullException(nameof(entityStore));
             _searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper = searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper ?? throw new ArgumentNullException(nameof(searchLibraries_Libraries_Search_Items_LibraryFromLibraryEntityMapper));
@@ -34,9 +34,9 @@ namespace Dorbeza.Cosmos.State
             _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper = searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper ?? throw new ArgumentNullException(nameof(searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper));
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.State.ISearchLibrariesResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.Cosmos.ISearchLibrariesResult);
 
-        public global::Dorbeza.Cosmos.State.SearchLibrariesResult Create(
+        public global::Dorbeza.Cosmos.SearchLibrariesResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot? snapshot = null)
         {
@@ -44,7 +44,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is global::Dorbeza.Cosmos.State.SearchLibrariesResultInfo resultInfo)
             {
-                return new global::Dorbeza.Cosmos.State.SearchLibrariesResult(
+                return new global::Dorbeza.Cosmos.SearchLibrariesResult(
                     MapNonNullableISearchLibraries_Libraries_search(
                         resultInfo.Libraries_search,
                         snapshot));
@@ -54,19 +54,19 @@ namespace Dorbeza.Cosmos.State
                 "SearchLibrariesResultInfo expected.");
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search
             MapNonNullableISearchLibraries_Libraries_search(
                 global::Dorbeza.Cosmos.State.LibrariesSearchResultData data,
                 IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search returnValue = null!;
+            global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search returnValue = null!;
             if (data.__typename.Equals("LibrariesSearchResult", global::System.StringComparison.Ordinal))
             {
                 var items = MapNonNullableISearchLibraries_Libraries_search_ItemsNonNullableArray(
                     data.Items ?? throw new global::System.ArgumentNullException(), snapshot);
                 var totalCount = data.TotalCount ?? throw new global::System.ArgumentNullException();
 
-                returnValue = new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_LibrariesSearchResult(
+                returnValue = new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_LibrariesSearchResult(
                     items, totalCount
                 );
             }
@@ -78,7 +78,7 @@ namespace Dorbeza.Cosmos.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items>
             MapNonNullableISearchLibraries_Libraries_search_ItemsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
                 IEntityStoreSnapshot snapshot)
@@ -89,7 +89,7 @@ namespace Dorbeza.Cosmos.State
             }
 
             var items =
-                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items>();
+                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items>();
 
             foreach (var item in list)
             {
@@ -100,7 +100,7 @@ namespace Dorbeza.Cosmos.State
             return items;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items
             MapNonNullableISearchLibraries_Libraries_search_Items(
                 global::StrawberryShake.EntityId entityId,
                 IEntityStoreSnapshot snapshot)
@@ -117,7 +117,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion?
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion?
             MapISearchLibraries_Libraries_search_Items_LatestBetaVersion(
                 global::StrawberryShake.EntityId? entityId,
                 IEntityStoreSnapshot snapshot)
@@ -139,7 +139,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>
             MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData> list,
                 IEntityStoreSnapshot snapshot)
@@ -150,7 +150,7 @@ namespace Dorbeza.Cosmos.State
             }
 
             var items =
-                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
+                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
 
             foreach (var item in list)
             {
@@ -161,12 +161,12 @@ namespace Dorbeza.Cosmos.State
             return items;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos
             MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(
                 global::Dorbeza.Cosmos.State.LibraryDemoData data,
                 IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos returnValue = null!;
+            global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos returnValue = null!;
             if (data.__typename.Equals("LibraryDemo", global::System.StringComparison.Ordinal))
             {
                 var title = data.Title ?? throw new global::System.ArgumentNullException();
@@ -174,7 +174,7 @@ namespace Dorbeza.Cosmos.State
                 var featured = data.Featured ?? throw new global::System.ArgumentNullException();
                 var url = data.Url ?? throw new global::System.ArgumentNullException();
 
-                returnValue = new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(
+                returnValue = new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(
                     title, type, featured, url
                 );
             }
@@ -186,7 +186,7 @@ namespace Dorbeza.Cosmos.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>
             MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
                 IEntityStoreSnapshot snapshot)
@@ -197,7 +197,7 @@ namespace Dorbeza.Cosmos.State
             }
 
             var items =
-                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
+                new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
 
             foreach (var item in list)
             {
@@ -208,7 +208,7 @@ namespace Dorbeza.Cosmos.State
             return items;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments
             MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
                 global::StrawberryShake.EntityId entityId,
                 IEntityStoreSnapshot snapshot)
@@ -225,7 +225,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre?
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre?
             MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
                 global::StrawberryShake.EntityId? entityId,
                 IEntityStoreSnapshot snapshot)
@@ -247,7 +247,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestReleasedVersion?
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestReleasedVersion?
             MapISearchLibraries_Libraries_search_Items_LatestReleasedVersion(
                 global::StrawberryShake.EntityId? entityId,
                 IEntityStoreSnapshot snapshot)

@@ -8,7 +8,7 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -22,7 +22,7 @@ namespace Dorbeza.Cosmos.State
         /// Copies the id, title, image url and image mirror urls. The snapshot is resolved but not
         /// needed, because a genre holds no references.
         /// </summary>
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre Map(
             global::Dorbeza.Cosmos.State.LibraryGenreEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -31,7 +31,7 @@ namespace Dorbeza.Cosmos.State
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre(
+            return new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre(
                 entity.Id,
                 entity.Title,
                 entity.ImageUrl,

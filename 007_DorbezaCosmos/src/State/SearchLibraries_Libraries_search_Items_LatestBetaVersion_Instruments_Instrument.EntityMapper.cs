@@ -8,7 +8,7 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -22,7 +22,7 @@ namespace Dorbeza.Cosmos.State
         /// Copies scalar fields only. The snapshot is resolved but never read, because an
         /// instrument has no references to follow.
         /// </summary>
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument Map(
             global::Dorbeza.Cosmos.State.InstrumentEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -31,7 +31,7 @@ namespace Dorbeza.Cosmos.State
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument(
+            return new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument(
                 entity.Id,
                 entity.Name,
                 entity.DirectoryPath,

@@ -8,19 +8,19 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
 
         /// <summary>
         /// Needs the store plus the instrument and genre mappers, and any null argument throws.
         /// </summary>
         public SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper = searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper ?? throw new global::System.ArgumentNullException(nameof(searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper));
@@ -31,7 +31,7 @@ namespace Dorbeza.Cosmos.State
         /// A null snapshot falls back to the store's current one, and the demos, instruments and
         /// genre are all read from it.
         /// </summary>
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion Map(
             global::Dorbeza.Cosmos.State.LibraryVersionEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -40,7 +40,7 @@ namespace Dorbeza.Cosmos.State
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion(
+            return new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion(
                 entity.Id,
                 entity.LibraryId,
                 entity.Status,
@@ -62,7 +62,7 @@ namespace Dorbeza.Cosmos.State
         /// <summary>
         /// Each demo is mapped in order, so an empty list gives an empty result.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -71,7 +71,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(list));
             }
 
-            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
+            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
             foreach (var item in list)
             {
                 List.Add(MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(item, snapshot));
@@ -80,9 +80,9 @@ namespace Dorbeza.Cosmos.State
             return List;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(global::Dorbeza.Cosmos.State.LibraryDemoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(global::Dorbeza.Cosmos.State.LibraryDemoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos result = null!;
+            global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos result = null!;
 
             // Only the "LibraryDemo" type name is handled, compared ordinally. Any other type name
             // throws NotSupportedException.
@@ -95,7 +95,7 @@ namespace Dorbeza.Cosmos.State
                 global::System.Boolean entity_featured = data.Featured ?? throw new global::System.ArgumentNullException(nameof(entity_featured));
                 global::System.String entity_url = data.Url ?? throw new global::System.ArgumentNullException(nameof(entity_url));
 
-                result = new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(entity_title, entity_type, entity_featured, entity_url);
+                result = new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(entity_title, entity_type, entity_featured, entity_url);
             }
             else
             {
@@ -108,7 +108,7 @@ namespace Dorbeza.Cosmos.State
         /// <summary>
         /// Instrument ids are mapped in order, and if one lookup fails the whole version fails.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -117,7 +117,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(list));
             }
 
-            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
+            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
             foreach (var item in list)
             {
                 List.Add(MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(item, snapshot));
@@ -126,7 +126,7 @@ namespace Dorbeza.Cosmos.State
             return List;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -142,7 +142,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {

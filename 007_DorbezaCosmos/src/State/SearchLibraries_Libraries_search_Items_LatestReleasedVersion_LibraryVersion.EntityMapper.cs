@@ -9,11 +9,11 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
 
         /// <summary>
         /// Takes the same instrument and genre mappers as the beta version mapper, and any null
@@ -21,8 +21,8 @@ namespace Dorbeza.Cosmos.State
         /// </summary>
         public SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper = searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper ?? throw new global::System.ArgumentNullException(nameof(searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper));
@@ -33,7 +33,7 @@ namespace Dorbeza.Cosmos.State
         /// A null snapshot falls back to the store's current one, and nested references are read
         /// from it.
         /// </summary>
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion Map(
             global::Dorbeza.Cosmos.State.LibraryVersionEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -42,7 +42,7 @@ namespace Dorbeza.Cosmos.State
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion(
+            return new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion(
                 entity.Id,
                 entity.LibraryId,
                 entity.Status,
@@ -65,7 +65,7 @@ namespace Dorbeza.Cosmos.State
         /// Maps each demo in order, with an empty list giving an empty result and a null list
         /// throwing.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -74,7 +74,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(list));
             }
 
-            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
+            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
             foreach (var item in list)
             {
                 List.Add(MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(item, snapshot));
@@ -83,9 +83,9 @@ namespace Dorbeza.Cosmos.State
             return List;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(global::Dorbeza.Cosmos.State.LibraryDemoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(global::Dorbeza.Cosmos.State.LibraryDemoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos result = null!;
+            global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos result = null!;
 
             // Only "LibraryDemo" is accepted, and any other type name throws
             // NotSupportedException.
@@ -98,7 +98,7 @@ namespace Dorbeza.Cosmos.State
                 global::System.Boolean entity_featured = data.Featured ?? throw new global::System.ArgumentNullException(nameof(entity_featured));
                 global::System.String entity_url = data.Url ?? throw new global::System.ArgumentNullException(nameof(entity_url));
 
-                result = new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(entity_title, entity_type, entity_featured, entity_url);
+                result = new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(entity_title, entity_type, entity_featured, entity_url);
             }
             else
             {
@@ -111,7 +111,7 @@ namespace Dorbeza.Cosmos.State
         /// <summary>
         /// Instrument ids are mapped in order, and one failed lookup aborts the whole version.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -120,7 +120,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(list));
             }
 
-            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
+            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
             foreach (var item in list)
             {
                 List.Add(MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(item, snapshot));
@@ -129,7 +129,7 @@ namespace Dorbeza.Cosmos.State
             return List;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -143,7 +143,7 @@ namespace Dorbeza.Cosmos.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {

@@ -9,7 +9,7 @@ namespace Dorbeza.Cosmos.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchLibraries_Libraries_search_Items_LibraryFromLibraryEntityMapper
-        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_Library>
+        : global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_Library>
     {
         /// <summary>
         /// Supplies the current snapshot whenever a caller passes none to Map.
@@ -19,10 +19,10 @@ namespace Dorbeza.Cosmos.State
         /// Maps the latest beta version. The released version has its own mapper and result type
         /// even though both read a LibraryVersionEntity.
         /// </summary>
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
-        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> _searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper;
+        private readonly global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper;
 
         /// <summary>
         /// Every dependency is required, and a null one throws at construction instead of at the
@@ -30,10 +30,10 @@ namespace Dorbeza.Cosmos.State
         /// </summary>
         public SearchLibraries_Libraries_search_Items_LibraryFromLibraryEntityMapper(
             global::StrawberryShake.IEntityStore entityStore,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper,
-            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper)
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.InstrumentEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments_Instrument> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Instruments_InstrumentFromInstrumentEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryGenreEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre_LibraryGenre> searchLibraries_Libraries_Search_Items_LatestBetaVersion_Genre_LibraryGenreFromLibraryGenreEntityMapper,
+            global::StrawberryShake.IEntityMapper<global::Dorbeza.Cosmos.State.LibraryVersionEntity, global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestReleasedVersion_LibraryVersion> searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper = searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper ?? throw new global::System.ArgumentNullException(nameof(searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper));
@@ -49,7 +49,7 @@ namespace Dorbeza.Cosmos.State
         /// Builds the client object from the entity. A null snapshot falls back to the store's
         /// current one, so every reference read during this call comes from a single snapshot.
         /// </summary>
-        public global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_Library Map(
+        public global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_Library Map(
             global::Dorbeza.Cosmos.State.LibraryEntity entity,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -60,7 +60,7 @@ namespace Dorbeza.Cosmos.State
                 snapshot = _entityStore.CurrentSnapshot;
             }
 
-            return new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_Library(
+            return new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_Library(
                 entity.Id,
                 entity.Title,
                 entity.IsHero,
@@ -80,7 +80,7 @@ namespace Dorbeza.Cosmos.State
         /// A missing id means the library has no beta version, so the result is null rather than an
         /// exception.
         /// </summary>
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -106,7 +106,7 @@ namespace Dorbeza.Cosmos.State
         /// Keeps the order of the demos. An empty list gives an empty result, but a null list
         /// throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_DemosNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.LibraryDemoData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -115,7 +115,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(list));
             }
 
-            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
+            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos>();
             foreach (var item in list)
             {
                 List.Add(MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(item, snapshot));
@@ -124,9 +124,9 @@ namespace Dorbeza.Cosmos.State
             return List;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(global::Dorbeza.Cosmos.State.LibraryDemoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos(global::Dorbeza.Cosmos.State.LibraryDemoData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos result = null!;
+            global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos result = null!;
 
             // Demos are inline data, not entities, so their concrete type is picked from
             // __typename. Only "LibraryDemo" is accepted.
@@ -139,7 +139,7 @@ namespace Dorbeza.Cosmos.State
                 global::System.Boolean entity_featured = data.Featured ?? throw new global::System.ArgumentNullException(nameof(entity_featured));
                 global::System.String entity_url = data.Url ?? throw new global::System.ArgumentNullException(nameof(entity_url));
 
-                result = new global::Dorbeza.Cosmos.State.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(entity_title, entity_type, entity_featured, entity_url);
+                result = new global::Dorbeza.Cosmos.SearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos_LibraryDemo(entity_title, entity_type, entity_featured, entity_url);
             }
             else
             {
@@ -153,7 +153,7 @@ namespace Dorbeza.Cosmos.State
         /// Maps each instrument id in order, and a duplicate id gives a duplicate entry. One failed
         /// lookup aborts the whole list.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments> MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_InstrumentsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.EntityId> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -162,7 +162,7 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException(nameof(list));
             }
 
-            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
+            var List = new global::System.Collections.Generic.List<global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments>();
             foreach (var item in list)
             {
                 List.Add(MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(item, snapshot));
@@ -171,7 +171,7 @@ namespace Dorbeza.Cosmos.State
             return List;
         }
 
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments MapNonNullableISearchLibraries_Libraries_search_Items_LatestBetaVersion_Instruments(
             global::StrawberryShake.EntityId entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -189,7 +189,7 @@ namespace Dorbeza.Cosmos.State
         /// The genre is optional, so a missing id gives null. A present id must be named
         /// "LibraryGenre" and must exist in the snapshot.
         /// </summary>
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre? MapISearchLibraries_Libraries_search_Items_LatestBetaVersion_Genre(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -210,7 +210,7 @@ namespace Dorbeza.Cosmos.State
         /// Follows the same rules as the beta version, but uses the released version mapper, so the
         /// two results have different types.
         /// </summary>
-        private global::Dorbeza.Cosmos.State.ISearchLibraries_Libraries_search_Items_LatestReleasedVersion? MapISearchLibraries_Libraries_search_Items_LatestReleasedVersion(
+        private global::Dorbeza.Cosmos.ISearchLibraries_Libraries_search_Items_LatestReleasedVersion? MapISearchLibraries_Libraries_search_Items_LatestReleasedVersion(
             global::StrawberryShake.EntityId? entityId,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {

@@ -16,29 +16,29 @@ namespace Dorbeza.Cosmos.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchProjectsBuilder
-        : global::StrawberryShake.IOperationResultBuilder<global::System.Text.Json.JsonDocument, global::Dorbeza.Cosmos.State.ISearchProjectsResult>
+        : global::StrawberryShake.IOperationResultBuilder<global::System.Text.Json.JsonDocument, global::Dorbeza.Cosmos.ISearchProjectsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ISearchProjectsResult> _resultDataFactory;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.ProjectSearchOrderByField> _projectSearchOrderByFieldParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.OrderDirection> _orderDirectionParser;
+        private readonly global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ISearchProjectsResult> _resultDataFactory;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.ProjectSearchOrderByField> _projectSearchOrderByFieldParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.OrderDirection> _orderDirectionParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.Int32, global::System.Int32> _intParser;
-        public SearchProjectsBuilder(global::StrawberryShake.IEntityStore entityStore, global::StrawberryShake.IEntityIdSerializer idSerializer, global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ISearchProjectsResult> resultDataFactory, global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
+        public SearchProjectsBuilder(global::StrawberryShake.IEntityStore entityStore, global::StrawberryShake.IEntityIdSerializer idSerializer, global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ISearchProjectsResult> resultDataFactory, global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new global::System.ArgumentNullException(nameof(idSerializer));
             _resultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _projectSearchOrderByFieldParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.ProjectSearchOrderByField>("ProjectSearchOrderByField") ?? throw new global::System.ArgumentException("No serializer for type `ProjectSearchOrderByField` found.");
-            _orderDirectionParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.OrderDirection>("OrderDirection") ?? throw new global::System.ArgumentException("No serializer for type `OrderDirection` found.");
+            _projectSearchOrderByFieldParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.ProjectSearchOrderByField>("ProjectSearchOrderByField") ?? throw new global::System.ArgumentException("No serializer for type `ProjectSearchOrderByField` found.");
+            _orderDirectionParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.OrderDirection>("OrderDirection") ?? throw new global::System.ArgumentException("No serializer for type `OrderDirection` found.");
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _intParser = serializerResolver.GetLeafValueParser<global::System.Int32, global::System.Int32>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
         }
 
-        public global::StrawberryShake.IOperationResult<global::Dorbeza.Cosmos.State.ISearchProjectsResult> Build(global::StrawberryShake.Response<global::System.Text.Json.JsonDocument> response)
+        public global::StrawberryShake.IOperationResult<global::Dorbeza.Cosmos.ISearchProjectsResult> Build(global::StrawberryShake.Response<global::System.Text.Json.JsonDocument> response)
         {
-            (global::Dorbeza.Cosmos.State.ISearchProjectsResult Data, global::Dorbeza.Cosmos.State.SearchProjectsResultInfo Info)? data = null;
+            (global::Dorbeza.Cosmos.ISearchProjectsResult Data, global::Dorbeza.Cosmos.State.SearchProjectsResultInfo Info)? data = null;
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.IClientError>? errors = null;
 
             if (response.Exception is null)
@@ -75,10 +75,10 @@ namespace Dorbeza.Cosmos.State
                 }
             }
 
-            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.State.ISearchProjectsResult>(data?.Data, data?.Info, _resultDataFactory, errors, null, null);
+            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.ISearchProjectsResult>(data?.Data, data?.Info, _resultDataFactory, errors, null, null);
         }
 
-        private (global::Dorbeza.Cosmos.State.ISearchProjectsResult Data, global::Dorbeza.Cosmos.State.SearchProjectsResultInfo Info) BuildData(JsonElement obj)
+        private (global::Dorbeza.Cosmos.ISearchProjectsResult Data, global::Dorbeza.Cosmos.State.SearchProjectsResultInfo Info) BuildData(JsonElement obj)
         {
             var entityIds = new global::System.Collections.Generic.HashSet<global::StrawberryShake.EntityId>();
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null!;
@@ -106,7 +106,7 @@ namespace Dorbeza.Cosmos.State
             if(typename?.Equals("ProjectsSearchResult", StringComparison.Ordinal) == true)
             {
               return new global::Dorbeza.Cosmos.State.ProjectsSearchResultData(
-                typename: typename,
+                __typename: typename,
                 items: UpdateNonNullableISearchProjects_Projects_search_ItemsEntityNonNullableArray(session, obj.GetPropertyOrNull("items"), entityIds)!,
                 totalCount: DeserializeNonNullableInt32(obj.GetPropertyOrNull("totalCount")));
             }

@@ -16,31 +16,31 @@ namespace Dorbeza.Cosmos.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class SearchTutorialsBuilder
-        : global::StrawberryShake.IOperationResultBuilder<global::System.Text.Json.JsonDocument, global::Dorbeza.Cosmos.State.ISearchTutorialsResult>
+        : global::StrawberryShake.IOperationResultBuilder<global::System.Text.Json.JsonDocument, global::Dorbeza.Cosmos.ISearchTutorialsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ISearchTutorialsResult> _resultDataFactory;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.TutorialSearchOrderByField> _tutorialSearchOrderByFieldParser;
-        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.OrderDirection> _orderDirectionParser;
+        private readonly global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ISearchTutorialsResult> _resultDataFactory;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.TutorialSearchOrderByField> _tutorialSearchOrderByFieldParser;
+        private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Dorbeza.Cosmos.OrderDirection> _orderDirectionParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.Int32, global::System.Int32> _intParser;
         private readonly StrawberryShake.Serialization.ILeafValueParser<global::System.Boolean, global::System.Boolean> _booleanParser;
-        public SearchTutorialsBuilder(global::StrawberryShake.IEntityStore entityStore, global::StrawberryShake.IEntityIdSerializer idSerializer, global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.State.ISearchTutorialsResult> resultDataFactory, global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
+        public SearchTutorialsBuilder(global::StrawberryShake.IEntityStore entityStore, global::StrawberryShake.IEntityIdSerializer idSerializer, global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.Cosmos.ISearchTutorialsResult> resultDataFactory, global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             _entityStore = entityStore ?? throw new global::System.ArgumentNullException(nameof(entityStore));
             _idSerializer = idSerializer ?? throw new global::System.ArgumentNullException(nameof(idSerializer));
             _resultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _tutorialSearchOrderByFieldParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.TutorialSearchOrderByField>("TutorialSearchOrderByField") ?? throw new global::System.ArgumentException("No serializer for type `TutorialSearchOrderByField` found.");
-            _orderDirectionParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.State.OrderDirection>("OrderDirection") ?? throw new global::System.ArgumentException("No serializer for type `OrderDirection` found.");
+            _tutorialSearchOrderByFieldParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.TutorialSearchOrderByField>("TutorialSearchOrderByField") ?? throw new global::System.ArgumentException("No serializer for type `TutorialSearchOrderByField` found.");
+            _orderDirectionParser = serializerResolver.GetLeafValueParser<global::System.String, global::Dorbeza.Cosmos.OrderDirection>("OrderDirection") ?? throw new global::System.ArgumentException("No serializer for type `OrderDirection` found.");
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _intParser = serializerResolver.GetLeafValueParser<global::System.Int32, global::System.Int32>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<global::System.Boolean, global::System.Boolean>("Boolean") ?? throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        public global::StrawberryShake.IOperationResult<global::Dorbeza.Cosmos.State.ISearchTutorialsResult> Build(global::StrawberryShake.Response<global::System.Text.Json.JsonDocument> response)
+        public global::StrawberryShake.IOperationResult<global::Dorbeza.Cosmos.ISearchTutorialsResult> Build(global::StrawberryShake.Response<global::System.Text.Json.JsonDocument> response)
         {
-            (global::Dorbeza.Cosmos.State.ISearchTutorialsResult Data, global::Dorbeza.Cosmos.State.SearchTutorialsResultInfo Info)? data = null;
+            (global::Dorbeza.Cosmos.ISearchTutorialsResult Data, global::Dorbeza.Cosmos.State.SearchTutorialsResultInfo Info)? data = null;
             global::System.Collections.Generic.IReadOnlyList<global::StrawberryShake.IClientError>? errors = null;
 
             if (response.Exception is null)
@@ -77,10 +77,10 @@ namespace Dorbeza.Cosmos.State
                 }
             }
 
-            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.State.ISearchTutorialsResult>(data?.Data, data?.Info, _resultDataFactory, errors, null, null);
+            return new global::StrawberryShake.OperationResult<global::Dorbeza.Cosmos.ISearchTutorialsResult>(data?.Data, data?.Info, _resultDataFactory, errors, null, null);
         }
 
-        private (global::Dorbeza.Cosmos.State.ISearchTutorialsResult Data, global::Dorbeza.Cosmos.State.SearchTutorialsResultInfo Info) BuildData(JsonElement obj)
+        private (global::Dorbeza.Cosmos.ISearchTutorialsResult Data, global::Dorbeza.Cosmos.State.SearchTutorialsResultInfo Info) BuildData(JsonElement obj)
         {
             var entityIds = new global::System.Collections.Generic.HashSet<global::StrawberryShake.EntityId>();
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null!;
@@ -108,7 +108,7 @@ namespace Dorbeza.Cosmos.State
             if(typename?.Equals("TutorialsSearchResult", StringComparison.Ordinal) == true)
             {
               return new global::Dorbeza.Cosmos.State.TutorialsSearchResultData(
-                typename: typename,
+                __typename: typename,
                 items: UpdateNonNullableISearchTutorials_Tutorials_search_ItemsEntityNonNullableArray(session, obj.GetPropertyOrNull("items"), entityIds)!,
                 totalCount: DeserializeNonNullableInt32(obj.GetPropertyOrNull("totalCount")));
             }

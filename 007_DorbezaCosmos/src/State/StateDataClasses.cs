@@ -37,7 +37,7 @@ namespace Dorbeza.Cosmos.State
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]
     public class BundleItemData
     {
-        public BundleItemData(global::System.String __typename, global::System.String? itemId = null, global::Dorbeza.Cosmos.State.BundleItemType? itemType = null)
+        public BundleItemData(global::System.String __typename, global::System.String? itemId = null, global::Dorbeza.Cosmos.BundleItemType? itemType = null)
         {
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
             ItemId = itemId;
@@ -46,7 +46,7 @@ namespace Dorbeza.Cosmos.State
 
         public global::System.String __typename { get; }
         public global::System.String? ItemId { get; }
-        public global::Dorbeza.Cosmos.State.BundleItemType? ItemType { get; }
+        public global::Dorbeza.Cosmos.BundleItemType? ItemType { get; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "12.15.2.0")]

@@ -20,7 +20,7 @@ namespace Dorbeza.Cosmos.State
         /// </summary>
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.State.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.OperatingSystem> _operatingSystemParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<int, int> _intParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
@@ -37,7 +37,7 @@ namespace Dorbeza.Cosmos.State
 
             // Each parser is resolved here and a missing one throws ArgumentException naming the
             // scalar, so a registration gap shows at construction.
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.State.OperatingSystem>("OperatingSystem")
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.OperatingSystem>("OperatingSystem")
                 ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String")
                 ?? throw new global::System.ArgumentException("No serializer for type `String` found.");

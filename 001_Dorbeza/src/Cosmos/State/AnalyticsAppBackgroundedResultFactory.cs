@@ -9,7 +9,7 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsAppBackgroundedResultFactory :
-        IOperationResultDataFactory<global::Dorbeza.Cosmos.State.AnalyticsAppBackgroundedResult>
+        IOperationResultDataFactory<global::Dorbeza.Cosmos.AnalyticsAppBackgroundedResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -20,7 +20,7 @@ namespace Dorbeza.Cosmos.State
 
         Type IOperationResultDataFactory.ResultType => typeof(IAnalyticsAppBackgroundedResult);
 
-        public global::Dorbeza.Cosmos.State.AnalyticsAppBackgroundedResult Create(
+        public global::Dorbeza.Cosmos.AnalyticsAppBackgroundedResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot snapshot = null)
         {
@@ -28,7 +28,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is AnalyticsAppBackgroundedResultInfo typedDataInfo)
             {
-                return new global::Dorbeza.Cosmos.State.AnalyticsAppBackgroundedResult(typedDataInfo.AnalyticsEvents_track_appBackgrounded);
+                return new global::Dorbeza.Cosmos.AnalyticsAppBackgroundedResult(typedDataInfo.AnalyticsEvents_track_appBackgrounded);
             }
 
             throw new ArgumentException($"{nameof(AnalyticsAppBackgroundedResultInfo)} expected.");

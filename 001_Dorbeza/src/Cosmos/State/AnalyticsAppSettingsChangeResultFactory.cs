@@ -9,7 +9,7 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsAppSettingsChangeResultFactory :
-        IOperationResultDataFactory<global::Dorbeza.Cosmos.State.AnalyticsAppSettingsChangeResult>
+        IOperationResultDataFactory<global::Dorbeza.Cosmos.AnalyticsAppSettingsChangeResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -20,7 +20,7 @@ namespace Dorbeza.Cosmos.State
 
         Type IOperationResultDataFactory.ResultType => typeof(IAnalyticsAppSettingsChangeResult);
 
-        public global::Dorbeza.Cosmos.State.AnalyticsAppSettingsChangeResult Create(
+        public global::Dorbeza.Cosmos.AnalyticsAppSettingsChangeResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot snapshot = null)
         {
@@ -28,7 +28,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is AnalyticsAppSettingsChangeResultInfo typedDataInfo)
             {
-                return new global::Dorbeza.Cosmos.State.AnalyticsAppSettingsChangeResult(typedDataInfo.AnalyticsEvents_track_appSettingsChange);
+                return new global::Dorbeza.Cosmos.AnalyticsAppSettingsChangeResult(typedDataInfo.AnalyticsEvents_track_appSettingsChange);
             }
 
             throw new ArgumentException($"{nameof(AnalyticsAppSettingsChangeResultInfo)} expected.");

@@ -9,7 +9,7 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsProductClosePageResultFactory :
-        IOperationResultDataFactory<global::Dorbeza.Cosmos.State.AnalyticsProductClosePageResult>
+        IOperationResultDataFactory<global::Dorbeza.Cosmos.AnalyticsProductClosePageResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -20,7 +20,7 @@ namespace Dorbeza.Cosmos.State
 
         Type IOperationResultDataFactory.ResultType => typeof(IAnalyticsProductClosePageResult);
 
-        public global::Dorbeza.Cosmos.State.AnalyticsProductClosePageResult Create(
+        public global::Dorbeza.Cosmos.AnalyticsProductClosePageResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot snapshot = null)
         {
@@ -28,7 +28,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is AnalyticsProductClosePageResultInfo typedDataInfo)
             {
-                return new global::Dorbeza.Cosmos.State.AnalyticsProductClosePageResult(typedDataInfo.AnalyticsEvents_track_productClosePage);
+                return new global::Dorbeza.Cosmos.AnalyticsProductClosePageResult(typedDataInfo.AnalyticsEvents_track_productClosePage);
             }
 
             throw new ArgumentException($"{nameof(AnalyticsProductClosePageResultInfo)} expected.");

@@ -20,8 +20,8 @@ namespace Dorbeza.Cosmos.State
         /// </summary>
         private readonly global::StrawberryShake.IEntityStore _entityStore;
         private readonly global::StrawberryShake.IEntityIdSerializer _idSerializer;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.State.OperatingSystem> _operatingSystemParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.State.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.OperatingSystem> _operatingSystemParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Dorbeza.Cosmos.ProductType> _productTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
 
@@ -38,9 +38,9 @@ namespace Dorbeza.Cosmos.State
             // Each parser is resolved here, including the one for ProductType, and a missing one
             // throws ArgumentException naming the scalar, so a registration gap shows at
             // construction.
-            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.State.OperatingSystem>("OperatingSystem")
+            _operatingSystemParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.OperatingSystem>("OperatingSystem")
                 ?? throw new global::System.ArgumentException("No serializer for type `OperatingSystem` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.State.ProductType>("ProductType")
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Dorbeza.Cosmos.ProductType>("ProductType")
                 ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String")
                 ?? throw new global::System.ArgumentException("No serializer for type `String` found.");

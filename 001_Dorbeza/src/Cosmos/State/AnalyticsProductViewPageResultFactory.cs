@@ -9,7 +9,7 @@ namespace Dorbeza.Cosmos.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsProductViewPageResultFactory :
-        IOperationResultDataFactory<global::Dorbeza.Cosmos.State.AnalyticsProductViewPageResult>
+        IOperationResultDataFactory<global::Dorbeza.Cosmos.AnalyticsProductViewPageResult>
     {
         private readonly IEntityStore _entityStore;
 
@@ -20,7 +20,7 @@ namespace Dorbeza.Cosmos.State
 
         Type IOperationResultDataFactory.ResultType => typeof(IAnalyticsProductViewPageResult);
 
-        public global::Dorbeza.Cosmos.State.AnalyticsProductViewPageResult Create(
+        public global::Dorbeza.Cosmos.AnalyticsProductViewPageResult Create(
             IOperationResultDataInfo dataInfo,
             IEntityStoreSnapshot snapshot = null)
         {
@@ -28,7 +28,7 @@ namespace Dorbeza.Cosmos.State
 
             if (dataInfo is AnalyticsProductViewPageResultInfo typedDataInfo)
             {
-                return new global::Dorbeza.Cosmos.State.AnalyticsProductViewPageResult(typedDataInfo.AnalyticsEvents_track_productPageView);
+                return new global::Dorbeza.Cosmos.AnalyticsProductViewPageResult(typedDataInfo.AnalyticsEvents_track_productPageView);
             }
 
             throw new ArgumentException($"{nameof(AnalyticsProductViewPageResultInfo)} expected.");

@@ -74,6 +74,27 @@ namespace Microsoft.Extensions.DependencyInjection
                 .GetRequiredService<Dorbeza.Cosmos.SearchTutorialsQuery>());
             services.AddSingleton(sp => sp
                 .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppLaunchMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppCloseMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppForegroundedMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppBackgroundedMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppSettingsChangeMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsProductViewPageMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsProductClosePageMutation>());
+            services.AddSingleton(sp => sp
+                .GetRequiredService<ClientServiceProvider>()
                 .GetRequiredService<Dorbeza.Cosmos.CosmosApi>());
             services.AddSingleton(sp => sp
                 .GetRequiredService<ClientServiceProvider>()
@@ -130,6 +151,8 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<StrawberryShake.Serialization.ISerializer, Dorbeza.Cosmos.LibraryVersionStatusSerializer>();
             services.AddSingleton<StrawberryShake.Serialization.ISerializer, Dorbeza.Cosmos.ProjectSearchOrderByFieldSerializer>();
             services.AddSingleton<StrawberryShake.Serialization.ISerializer, Dorbeza.Cosmos.TutorialSearchOrderByFieldSerializer>();
+            services.AddSingleton<StrawberryShake.Serialization.ISerializer, Dorbeza.Cosmos.OperatingSystemSerializer>();
+            services.AddSingleton<StrawberryShake.Serialization.ISerializer, Dorbeza.Cosmos.ProductTypeSerializer>();
             services.AddSingleton<StrawberryShake.Serialization.ISerializer, StrawberryShake.Serialization.StringSerializer>();
             services.AddSingleton<StrawberryShake.Serialization.ISerializer, StrawberryShake.Serialization.BooleanSerializer>();
             services.AddSingleton<StrawberryShake.Serialization.ISerializer, StrawberryShake.Serialization.ByteSerializer>();
@@ -331,6 +354,104 @@ namespace Microsoft.Extensions.DependencyInjection
             services.AddSingleton<Dorbeza.Cosmos.SearchTutorialsQuery>();
             services.AddSingleton<Dorbeza.Cosmos.ISearchTutorialsQuery>(sp => sp
                 .GetRequiredService<Dorbeza.Cosmos.SearchTutorialsQuery>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppLaunchResult>, Dorbeza.Cosmos.State.AnalyticsAppLaunchResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppLaunchResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsAppLaunchMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppLaunchResult>, Dorbeza.Cosmos.State.AnalyticsAppLaunchBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsAppLaunchResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppLaunchResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppLaunchResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsAppLaunchMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsAppLaunchMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppLaunchMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppCloseResult>, Dorbeza.Cosmos.State.AnalyticsAppCloseResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppCloseResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsAppCloseMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppCloseResult>, Dorbeza.Cosmos.State.AnalyticsAppCloseBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsAppCloseResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppCloseResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppCloseResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsAppCloseMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsAppCloseMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppCloseMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppForegroundedResult>, Dorbeza.Cosmos.State.AnalyticsAppForegroundedResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppForegroundedResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsAppForegroundedMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppForegroundedResult>, Dorbeza.Cosmos.State.AnalyticsAppForegroundedBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsAppForegroundedResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppForegroundedResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppForegroundedResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsAppForegroundedMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsAppForegroundedMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppForegroundedMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppBackgroundedResult>, Dorbeza.Cosmos.State.AnalyticsAppBackgroundedResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppBackgroundedResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsAppBackgroundedMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppBackgroundedResult>, Dorbeza.Cosmos.State.AnalyticsAppBackgroundedBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsAppBackgroundedResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppBackgroundedResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppBackgroundedResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsAppBackgroundedMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsAppBackgroundedMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppBackgroundedMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppSettingsChangeResult>, Dorbeza.Cosmos.State.AnalyticsAppSettingsChangeResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsAppSettingsChangeResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsAppSettingsChangeMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppSettingsChangeResult>, Dorbeza.Cosmos.State.AnalyticsAppSettingsChangeBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsAppSettingsChangeResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppSettingsChangeResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsAppSettingsChangeResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsAppSettingsChangeMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsAppSettingsChangeMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsAppSettingsChangeMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsProductViewPageResult>, Dorbeza.Cosmos.State.AnalyticsProductViewPageResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsProductViewPageResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsProductViewPageMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsProductViewPageResult>, Dorbeza.Cosmos.State.AnalyticsProductViewPageBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsProductViewPageResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsProductViewPageResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsProductViewPageResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsProductViewPageMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsProductViewPageMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsProductViewPageMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsProductClosePageResult>, Dorbeza.Cosmos.State.AnalyticsProductClosePageResultFactory>();
+            services.AddSingleton<StrawberryShake.IOperationResultDataFactory>(sp => sp
+                .GetRequiredService<StrawberryShake.IOperationResultDataFactory<Dorbeza.Cosmos.IAnalyticsProductClosePageResult>>());
+            services.AddSingleton<StrawberryShake.IOperationRequestFactory>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.IAnalyticsProductClosePageMutation>());
+            services.AddSingleton<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsProductClosePageResult>, Dorbeza.Cosmos.State.AnalyticsProductClosePageBuilder>();
+            services.AddSingleton<StrawberryShake.IOperationExecutor<Dorbeza.Cosmos.IAnalyticsProductClosePageResult>>(sp => new StrawberryShake.OperationExecutor<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsProductClosePageResult>(
+                sp.GetRequiredService<StrawberryShake.Transport.Http.IHttpConnection>(),
+                () => sp.GetRequiredService<StrawberryShake.IOperationResultBuilder<System.Text.Json.JsonDocument, Dorbeza.Cosmos.IAnalyticsProductClosePageResult>>(),
+                sp.GetRequiredService<StrawberryShake.IOperationStore>(),
+                strategy));
+            services.AddSingleton<Dorbeza.Cosmos.AnalyticsProductClosePageMutation>();
+            services.AddSingleton<Dorbeza.Cosmos.IAnalyticsProductClosePageMutation>(sp => sp
+                .GetRequiredService<Dorbeza.Cosmos.AnalyticsProductClosePageMutation>());
             services.AddSingleton<StrawberryShake.IEntityIdSerializer, Dorbeza.Cosmos.State.CosmosApiEntityIdFactory>();
             services.AddSingleton<Dorbeza.Cosmos.CosmosApi>();
             services.AddSingleton<Dorbeza.Cosmos.ICosmosApi>(sp => sp

@@ -1,0 +1,132 @@
+// The query class of the generated client that the first commit lacks (registered in
+// CosmosApiServiceCollectionExtensions), written from ISearchProjectsQuery in the form of the query
+// classes that are there (SearchEffectsQuery).
+using System;
+using System.Collections.Generic;
+using StrawberryShake;
+
+#nullable enable
+
+namespace Dorbeza.Cosmos
+{
+    [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]
+    public class SearchProjectsQuery
+        : global::Dorbeza.Cosmos.ISearchProjectsQuery
+        , global::StrawberryShake.IOperationRequestFactory
+    {
+        private readonly global::StrawberryShake.IOperationExecutor<global::Dorbeza.Cosmos.ISearchProjectsResult> _operationExecutor;
+        private readonly global::StrawberryShake.Serialization.IInputValueFormatter _projectFilterInputFormatter;
+        private readonly global::StrawberryShake.Serialization.IInputValueFormatter _projectSearchOrderByInputFormatter;
+        private readonly global::StrawberryShake.Serialization.IInputValueFormatter _pagingInputFormatter;
+        private readonly global::StrawberryShake.Serialization.IInputValueFormatter _stringFormatter;
+
+        public SearchProjectsQuery(
+            global::StrawberryShake.IOperationExecutor<global::Dorbeza.Cosmos.ISearchProjectsResult> operationExecutor,
+            global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
+        {
+            _operationExecutor = operationExecutor ??
+                throw new global::System.ArgumentNullException(nameof(operationExecutor));
+            _projectFilterInputFormatter = serializerResolver.GetInputValueFormatter("ProjectFilterInput");
+            _projectSearchOrderByInputFormatter = serializerResolver.GetInputValueFormatter("ProjectSearchOrderByInput");
+            _pagingInputFormatter = serializerResolver.GetInputValueFormatter("PagingInput");
+            _stringFormatter = serializerResolver.GetInputValueFormatter("String");
+        }
+
+        Type global::StrawberryShake.IOperationRequestFactory.ResultType => typeof(global::Dorbeza.Cosmos.ISearchProjectsResult);
+
+        public async global::System.Threading.Tasks.Task<global::StrawberryShake.IOperationResult<global::Dorbeza.Cosmos.ISearchProjectsResult>> ExecuteAsync(
+            global::Dorbeza.Cosmos.ProjectFilterInput filter,
+            global::Dorbeza.Cosmos.ProjectSearchOrderByInput orderBy,
+            global::Dorbeza.Cosmos.PagingInput paging,
+            string locale,
+            global::System.Threading.CancellationToken cancellationToken = default)
+        {
+            var request = CreateRequest(filter, orderBy, paging, locale);
+
+            return await _operationExecutor.ExecuteAsync(
+                request,
+                cancellationToken)
+                .ConfigureAwait(false);
+        }
+
+        public global::System.IObservable<global::StrawberryShake.IOperationResult<global::Dorbeza.Cosmos.ISearchProjectsResult>> Watch(
+            global::Dorbeza.Cosmos.ProjectFilterInput filter,
+            global::Dorbeza.Cosmos.ProjectSearchOrderByInput orderBy,
+            global::Dorbeza.Cosmos.PagingInput paging,
+            string locale,
+            global::System.Nullable<global::StrawberryShake.ExecutionStrategy> strategy = default)
+        {
+            var request = CreateRequest(filter, orderBy, paging, locale);
+
+            return _operationExecutor.Watch(request, strategy);
+        }
+
+        private global::StrawberryShake.OperationRequest CreateRequest(
+            global::Dorbeza.Cosmos.ProjectFilterInput filter,
+            global::Dorbeza.Cosmos.ProjectSearchOrderByInput orderBy,
+            global::Dorbeza.Cosmos.PagingInput paging,
+            string locale)
+        {
+            var variables = new Dictionary<string, object?>();
+            variables.Add("filter", FormatFilter(filter));
+            variables.Add("orderBy", FormatOrderBy(orderBy));
+            variables.Add("paging", FormatPaging(paging));
+            variables.Add("locale", FormatLocale(locale));
+            return CreateRequest(variables);
+        }
+
+        private global::StrawberryShake.OperationRequest CreateRequest(IReadOnlyDictionary<string, object?>? variables)
+        {
+            return new global::StrawberryShake.OperationRequest(SearchProjectsQueryDocument.Instance.Hash.Value, "SearchProjects", SearchProjectsQueryDocument.Instance, variables, null, global::StrawberryShake.RequestStrategy.Default);
+        }
+
+        private object? FormatFilter(
+            global::Dorbeza.Cosmos.ProjectFilterInput? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _projectFilterInputFormatter.Format(value);
+        }
+
+        private object? FormatOrderBy(
+            global::Dorbeza.Cosmos.ProjectSearchOrderByInput? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _projectSearchOrderByInputFormatter.Format(value);
+        }
+
+        private object? FormatPaging(
+            global::Dorbeza.Cosmos.PagingInput? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _pagingInputFormatter.Format(value);
+        }
+
+        private object? FormatLocale(
+            string? value)
+        {
+            if (value is null)
+            {
+                return value;
+            }
+
+            return _stringFormatter.Format(value);
+        }
+
+        global::StrawberryShake.OperationRequest global::StrawberryShake.IOperationRequestFactory.Create(IReadOnlyDictionary<string, object?>? variables)
+        {
+            return CreateRequest(variables);
+        }
+    }
+}
