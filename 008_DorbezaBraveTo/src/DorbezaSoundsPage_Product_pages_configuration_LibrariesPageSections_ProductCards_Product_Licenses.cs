@@ -1,7 +1,7 @@
 using StrawberryShake;
 using System;
 using System.Text.Json;
-using Client = Dorbeza.BraveTo.BraveToClient;
+using Client = Dorbeza.BraveTo.BraveToApi;
 
 namespace Dorbeza.BraveTo
 {

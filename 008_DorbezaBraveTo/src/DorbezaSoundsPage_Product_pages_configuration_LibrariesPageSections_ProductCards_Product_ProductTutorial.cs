@@ -2,7 +2,7 @@ using StrawberryShake;
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
-using Client = Dorbeza.BraveTo.BraveToClient;
+using Client = Dorbeza.BraveTo.BraveToApi;
 
 namespace Dorbeza.BraveTo
 {

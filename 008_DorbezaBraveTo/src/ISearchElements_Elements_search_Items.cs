@@ -10,7 +10,7 @@ namespace Dorbeza.BraveTo
     using StrawberryShake.Serialization;
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface ISearchElements_Elements_search_Items
+    public partial interface ISearchElements_Elements_search_Items : global::Dorbeza.BraveTo.IElement
     {
         /// <summary>
         /// Null when the element has no musical key.

@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsAppBackgroundedResultFactory
         : global::StrawberryShake.IOperationResultDataFactory
-        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AnalyticsAppBackgroundedResult>
+        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.AnalyticsAppBackgroundedResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
         // The type of the result.
         global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsAppBackgroundedResult);
 
-        public global::Dorbeza.BraveTo.State.AnalyticsAppBackgroundedResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
+        public global::Dorbeza.BraveTo.AnalyticsAppBackgroundedResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
             if (snapshot is null)
             {
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.AnalyticsAppBackgroundedResultInfo analyticsAppBackgroundedResultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.AnalyticsAppBackgroundedResult(
+                return new global::Dorbeza.BraveTo.AnalyticsAppBackgroundedResult(
                         analyticsAppBackgroundedResultInfo.AnalyticsEvents_track_appBackgrounded);
             }
 

@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsAppCloseResultFactory
         : global::StrawberryShake.IOperationResultDataFactory
-        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AnalyticsAppCloseResult>
+        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.AnalyticsAppCloseResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
         // The type of the result.
         global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsAppCloseResult);
 
-        public global::Dorbeza.BraveTo.State.AnalyticsAppCloseResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
+        public global::Dorbeza.BraveTo.AnalyticsAppCloseResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
             if (snapshot is null)
             {
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.AnalyticsAppCloseResultInfo analyticsAppCloseResultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.AnalyticsAppCloseResult(
+                return new global::Dorbeza.BraveTo.AnalyticsAppCloseResult(
                         analyticsAppCloseResultInfo.AnalyticsEvents_track_appClose);
             }
 

@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsAppForegroundedResultFactory
         : global::StrawberryShake.IOperationResultDataFactory
-        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AnalyticsAppForegroundedResult>
+        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.AnalyticsAppForegroundedResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
         // The type of the result.
         global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsAppForegroundedResult);
 
-        public global::Dorbeza.BraveTo.State.AnalyticsAppForegroundedResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
+        public global::Dorbeza.BraveTo.AnalyticsAppForegroundedResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
             if (snapshot is null)
             {
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.AnalyticsAppForegroundedResultInfo analyticsAppForegroundedResultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.AnalyticsAppForegroundedResult(
+                return new global::Dorbeza.BraveTo.AnalyticsAppForegroundedResult(
                         analyticsAppForegroundedResultInfo.AnalyticsEvents_track_appForegrounded);
             }
 

@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsAppLaunchResultFactory
         : global::StrawberryShake.IOperationResultDataFactory
-        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AnalyticsAppLaunchResult>
+        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.AnalyticsAppLaunchResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
         // The type of the result.
         global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsAppLaunchResult);
 
-        public global::Dorbeza.BraveTo.State.AnalyticsAppLaunchResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
+        public global::Dorbeza.BraveTo.AnalyticsAppLaunchResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
             if (snapshot is null)
             {
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.AnalyticsAppLaunchResultInfo analyticsAppLaunchResultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.AnalyticsAppLaunchResult(
+                return new global::Dorbeza.BraveTo.AnalyticsAppLaunchResult(
                         analyticsAppLaunchResultInfo.AnalyticsEvents_track_appLaunched);
             }
 

@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class AnalyticsProductViewPageResultFactory
         : global::StrawberryShake.IOperationResultDataFactory
-        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.AnalyticsProductViewPageResult>
+        , global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.AnalyticsProductViewPageResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
         // The type of the result.
         global::System.Type StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IAnalyticsProductViewPageResult);
 
-        public global::Dorbeza.BraveTo.State.AnalyticsProductViewPageResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
+        public global::Dorbeza.BraveTo.AnalyticsProductViewPageResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
             if (snapshot is null)
             {
@@ -28,7 +28,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.AnalyticsProductViewPageResultInfo analyticsProductViewPageResultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.AnalyticsProductViewPageResult(
+                return new global::Dorbeza.BraveTo.AnalyticsProductViewPageResult(
                         analyticsProductViewPageResultInfo.AnalyticsEvents_track_productPageView);
             }
 

@@ -17,7 +17,9 @@ namespace Dorbeza.BraveTo.State
             string? packageFileRefreshUrl = null,
             string? version = null,
             double? packageFileSize = null,
-            global::Dorbeza.BraveTo.OperatingSystem? os = null)
+            global::Dorbeza.BraveTo.OperatingSystem? os = null,
+            string? compatibleVersion = null,
+            global::Dorbeza.BraveTo.OperatingSystem? operatingSystem = null)
         {
             // Only __typename is validated; a null value throws ArgumentNullException.
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
@@ -26,7 +28,13 @@ namespace Dorbeza.BraveTo.State
             Version = version;
             PackageFileSize = packageFileSize;
             Os = os;
+            CompatibleVersion = compatibleVersion;
+            OperatingSystem = operatingSystem;
         }
+
+        public string? CompatibleVersion { get; }
+
+        public global::Dorbeza.BraveTo.OperatingSystem? OperatingSystem { get; }
 
         public string __typename { get; }
 

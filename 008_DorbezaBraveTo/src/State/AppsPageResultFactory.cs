@@ -65,7 +65,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IAppsPage_Product_pages_configuration_AppsPageSections>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IAppsPage_Product_pages_configuration_AppsPageSections>
             MapNonNullableIAppsPage_Product_pages_configuration_AppsPageSectionsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -75,7 +75,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IAppsPage_Product_pages_configuration_AppsPageSections>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IAppsPage_Product_pages_configuration_AppsPageSections>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPageSectionData role in list)
             {
@@ -88,12 +88,12 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IAppsPage_Product_pages_configuration_AppsPageSections
+        private global::Dorbeza.BraveTo.IAppsPage_Product_pages_configuration_AppsPageSections
             MapNonNullableIAppsPage_Product_pages_configuration_AppsPageSections(
                 global::Dorbeza.BraveTo.State.IProductPageSectionData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IAppsPage_Product_pages_configuration_AppsPageSections? entityInUnion = null;
+            global::Dorbeza.BraveTo.IAppsPage_Product_pages_configuration_AppsPageSections? entityInUnion = null;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPageSectionDynamicData v1p2)
             {
@@ -146,7 +146,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -156,7 +156,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData role in list)
             {
@@ -169,12 +169,12 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(
                 global::Dorbeza.BraveTo.State.IProductCardData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards? entityInUnion = null;
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData v1p2)
             {
@@ -245,12 +245,12 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(
                 global::Dorbeza.BraveTo.State.IProductData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product? entityInUnion = null;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData v1p4)
             {
@@ -403,14 +403,14 @@ namespace Dorbeza.BraveTo.State
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(
                         data.Name ?? throw new global::System.ArgumentNullException());
             }
 
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>?
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -420,7 +420,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductLicenseData role in list)
             {
@@ -433,17 +433,17 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(
                 global::Dorbeza.BraveTo.State.IProductLicenseData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses? entityInUnion = null;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData v1p2)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
                         v1p2.Id ?? throw new global::System.ArgumentNullException(),
                         MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
                             v1p2.Price,
@@ -469,7 +469,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
                 global::Dorbeza.BraveTo.State.LicensePricesData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -479,7 +479,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? entityInUnion = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -555,7 +555,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
                 global::Dorbeza.BraveTo.State.LicensePricesData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -565,7 +565,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? entityInUnion = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -644,14 +644,14 @@ namespace Dorbeza.BraveTo.State
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(
                         data.ApplicationId);
             }
 
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -661,7 +661,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPreviewData role in list)
             {
@@ -674,31 +674,31 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(
                 global::Dorbeza.BraveTo.State.IProductPreviewData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews? entityInUnion = null;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData v1p2)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(
                         v1p2.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData v1p3)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
                         v1p3.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData v1p4)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(
                         v1p4.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
 
@@ -767,7 +767,7 @@ namespace Dorbeza.BraveTo.State
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(
                         data.ApplicationId);
             }
 
@@ -784,7 +784,7 @@ namespace Dorbeza.BraveTo.State
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
                 entityInUnion =
-                    new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(
+                    new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(
                         data.CardImageUrl ?? throw new global::System.ArgumentNullException(),
                         data.CardVideoUrl ?? throw new global::System.ArgumentNullException());
             }
@@ -811,7 +811,7 @@ namespace Dorbeza.BraveTo.State
             return entityInUnion ?? throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -821,7 +821,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
+            var roles = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData role in list)
             {
@@ -834,12 +834,12 @@ namespace Dorbeza.BraveTo.State
             return roles;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1
             MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(
                 global::Dorbeza.BraveTo.State.IProductCardData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1? entityInUnion = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1? entityInUnion = null;
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData v1p2)
             {

@@ -69,7 +69,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("AskSupportResult", global::System.StringComparison.Ordinal))
             {
-                retVal = new global::Dorbeza.BraveTo.State.AskSupport_Help_askSupport_AskSupportResult(
+                retVal = new global::Dorbeza.BraveTo.AskSupport_Help_askSupport_AskSupportResult(
                     data.Status);
             }
             else

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class BetaProductsResultFactory
-    : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.BetaProductsResult>
+    : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.BetaProductsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
             typeof(global::Dorbeza.BraveTo.IBetaProductsResult);
 
-        public global::Dorbeza.BraveTo.State.BetaProductsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
+        public global::Dorbeza.BraveTo.BetaProductsResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
             if (snapshot is null)
             {
@@ -33,7 +33,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.BetaProductsResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.BetaProductsResult(MapNonNullableIBetaProducts_Customer_betaProducts_search(resultInfo.Customer_betaProducts_search, snapshot));
+                return new global::Dorbeza.BraveTo.BetaProductsResult(MapNonNullableIBetaProducts_Customer_betaProducts_search(resultInfo.Customer_betaProducts_search, snapshot));
             }
 
             throw new System.ArgumentException("BetaProductsResultInfo expected.");
@@ -60,14 +60,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IBetaProducts_Customer_betaProducts_search_Items> MapNonNullableIBetaProducts_Customer_betaProducts_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search_Items> MapNonNullableIBetaProducts_Customer_betaProducts_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new System.ArgumentNullException();
             }
-            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IBetaProducts_Customer_betaProducts_search_Items>();
+            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search_Items>();
             foreach (IProductData? item1_ in list)
             {
                 result_.Add(MapNonNullableIBetaProducts_Customer_betaProducts_search_Items(item1_, snapshot));
@@ -76,10 +76,10 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IBetaProducts_Customer_betaProducts_search_Items MapNonNullableIBetaProducts_Customer_betaProducts_search_Items(
+        private global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search_Items MapNonNullableIBetaProducts_Customer_betaProducts_search_Items(
             global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IBetaProducts_Customer_betaProducts_search_Items? result_;
+            global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search_Items? result_;
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData data0)
             {
                 if (data0.ProductType is null)
@@ -279,7 +279,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Partner_PartnerInfo(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Partner_PartnerInfo(
                     data.Name ??
                     throw new System.ArgumentNullException());
             }
@@ -291,14 +291,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>? MapIProductQuery_Products_Items_LicensesNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>? MapIProductQuery_Products_Items_LicensesNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 return null;
             }
-            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>();
+            var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>();
             foreach (IProductLicenseData? item1_ in list)
             {
                 result_.Add(MapNonNullableIProductQuery_Products_Items_Licenses(item1_, snapshot));
@@ -307,13 +307,13 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses MapNonNullableIProductQuery_Products_Items_Licenses(
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses MapNonNullableIProductQuery_Products_Items_Licenses(
             global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses result_;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses result_;
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData data0)
             {
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(
                     (data0.Id ??
                     throw new System.ArgumentNullException()),
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
@@ -342,14 +342,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
             global::Dorbeza.BraveTo.State.LicensePricesData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price result_ = default !;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price result_ = default !;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -436,14 +436,14 @@ namespace Dorbeza.BraveTo.State
             return result_;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
             global::Dorbeza.BraveTo.State.LicensePricesData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 result_ = default !;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 result_ = default !;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -518,7 +518,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinAppProps(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinAppProps(
                     data.ApplicationId);
             }
             else
@@ -583,7 +583,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                result_ = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinEffectProps(
+                result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinEffectProps(
                     data.ApplicationId);
             }
             else

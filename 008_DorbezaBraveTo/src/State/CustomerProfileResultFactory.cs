@@ -114,7 +114,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // A missing IsReviewer flag throws. It is never defaulted to false.
                 bool isReviewer = data.IsReviewer ?? throw new ArgumentNullException();
-                entity = new global::Dorbeza.BraveTo.State.CustomerProfile_Customer_profile_CosmosPlatformRoles_CustomerCosmosPlatformRoles(
+                entity = new global::Dorbeza.BraveTo.CustomerProfile_Customer_profile_CosmosPlatformRoles_CustomerCosmosPlatformRoles(
                     isReviewer
                 );
             }
@@ -144,7 +144,7 @@ namespace Dorbeza.BraveTo.State
                 // unknown country.
                 global::Dorbeza.BraveTo.CountryCode country =
                     data.Country ?? throw new ArgumentNullException();
-                entity = new global::Dorbeza.BraveTo.State.CustomerProfile_Customer_storeSettings_CustomerStoreSettings(
+                entity = new global::Dorbeza.BraveTo.CustomerProfile_Customer_storeSettings_CustomerStoreSettings(
                     country
                 );
             }

@@ -10,7 +10,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class DeleteProductReviewResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.DeleteProductReviewResult
+            global::Dorbeza.BraveTo.DeleteProductReviewResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
             typeof(global::Dorbeza.BraveTo.IDeleteProductReviewResult);
 
-        public global::Dorbeza.BraveTo.State.DeleteProductReviewResult Create(
+        public global::Dorbeza.BraveTo.DeleteProductReviewResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -42,7 +42,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // The nullable flag is passed through as is, so null still means the field was
                 // absent.
-                return new global::Dorbeza.BraveTo.State.DeleteProductReviewResult(
+                return new global::Dorbeza.BraveTo.DeleteProductReviewResult(
                     deleteProductReviewResult.ProductReviews_deleteCustomerReview
                 );
             }

@@ -91,7 +91,7 @@ namespace Dorbeza.BraveTo.State
                 // partial device.
                 string id = data.Id ?? throw new ArgumentNullException();
                 bool isActive = data.IsActive ?? throw new ArgumentNullException();
-                entity = new global::Dorbeza.BraveTo.State.Devices_Customer_getDevices_CustomerDevice(
+                entity = new global::Dorbeza.BraveTo.Devices_Customer_getDevices_CustomerDevice(
                     id,
                     isActive
                 );

@@ -58,14 +58,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections> MapNonNullableIDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSectionsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections> MapNonNullableIDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSectionsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new ArgumentNullException();
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections>();
             foreach (global::Dorbeza.BraveTo.State.IProductPageSectionData entityData in list)
             {
                 entityList.Add(MapNonNullableIDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections(entityData, snapshot));
@@ -74,9 +74,9 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections MapNonNullableIDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections(global::Dorbeza.BraveTo.State.IProductPageSectionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections MapNonNullableIDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections(global::Dorbeza.BraveTo.State.IProductPageSectionData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections entityData;
+            global::Dorbeza.BraveTo.IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections entityData;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPageSectionDynamicData dynamicData)
             {
@@ -116,14 +116,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new ArgumentNullException();
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
             foreach (global::Dorbeza.BraveTo.State.IProductCardData entityData in list)
             {
                 entityList.Add(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(entityData, snapshot));
@@ -132,9 +132,9 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(global::Dorbeza.BraveTo.State.IProductCardData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(global::Dorbeza.BraveTo.State.IProductCardData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards entityData;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards entityData;
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData productCardCompactData)
             {
@@ -174,9 +174,9 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product entityData;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product entityData;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData productApplicationData)
             {
@@ -258,7 +258,7 @@ namespace Dorbeza.BraveTo.State
                   
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo
                 (data.Name ?? throw new ArgumentNullException()
                 );
             }
@@ -270,14 +270,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 return default;
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
             foreach (global::Dorbeza.BraveTo.State.IProductLicenseData entityData in list)
             {
                 entityList.Add(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(entityData, snapshot));
@@ -286,13 +286,13 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses entityData;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses entityData;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData productPurchaseLicenseData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense
                 (productPurchaseLicenseData.Id ?? throw new ArgumentNullException(),MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(productPurchaseLicenseData.Price, snapshot)
                 );
             }
@@ -315,14 +315,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price entityData = null!;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -394,14 +394,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 entityData = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 entityData = null!;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -467,7 +467,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps
                 (data.ApplicationId
                 );
             }
@@ -479,14 +479,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new ArgumentNullException();
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
             foreach (global::Dorbeza.BraveTo.State.IProductPreviewData entityData in list)
             {
                 entityList.Add(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(entityData, snapshot));
@@ -495,25 +495,25 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews entityData;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews entityData;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData productPreviewAudioData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio
                 (productPreviewAudioData.AssetFileUrl ?? throw new ArgumentNullException()
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData productPreviewImageData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage
                 (productPreviewImageData.AssetFileUrl ?? throw new ArgumentNullException()
                 );
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData productPreviewVideoData)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo
                 (productPreviewVideoData.AssetFileUrl ?? throw new ArgumentNullException()
                 );
             }
@@ -575,7 +575,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps
                 (data.ApplicationId
                 );
             }
@@ -593,7 +593,7 @@ namespace Dorbeza.BraveTo.State
                   
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
-                entityData = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps
+                entityData = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps
                 (data.CardImageUrl ?? throw new ArgumentNullException(), data.CardVideoUrl ?? throw new ArgumentNullException()
                 );
             }
@@ -623,14 +623,14 @@ namespace Dorbeza.BraveTo.State
             return entityData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new ArgumentNullException();
             }
 
-            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
+            var entityList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
             foreach (global::Dorbeza.BraveTo.State.IProductCardData entityData in list)
             {
                 entityList.Add(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(entityData, snapshot));
@@ -639,9 +639,9 @@ namespace Dorbeza.BraveTo.State
             return entityList;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(global::Dorbeza.BraveTo.State.IProductCardData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(global::Dorbeza.BraveTo.State.IProductCardData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 entityData;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 entityData;
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData productCardCompactData)
             {

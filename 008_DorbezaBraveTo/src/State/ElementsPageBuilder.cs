@@ -459,7 +459,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // Price_1, used for subscription licences, does the same work as this method. Both
                 // yield LicensePricesData with a required base price and an optional discount.
-                return new LicensePricesData(__typename, Deserialize_NonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(obj.GetPropertyOrNull("basePrice")), Deserialize_IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(obj.GetPropertyOrNull("discountPrice")), default(string));
+                return new LicensePricesData(__typename, Deserialize_NonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(obj.GetPropertyOrNull("basePrice")), Deserialize_IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(obj.GetPropertyOrNull("discountPrice")), monthlyFormattedPrice: default(string));
             }
             throw new global::System.NotSupportedException();
         }
@@ -593,7 +593,7 @@ namespace Dorbeza.BraveTo.State
             __typename = obj.Value.GetProperty("__typename").GetString();
             if (__typename?.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
-                return new LicensePricesData(__typename, Deserialize_NonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(obj.GetPropertyOrNull("basePrice")), Deserialize_IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(obj.GetPropertyOrNull("discountPrice")), default(string));
+                return new LicensePricesData(__typename, Deserialize_NonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(obj.GetPropertyOrNull("basePrice")), Deserialize_IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(obj.GetPropertyOrNull("discountPrice")), monthlyFormattedPrice: default(string));
             }
             throw new global::System.NotSupportedException();
         }
@@ -636,7 +636,7 @@ namespace Dorbeza.BraveTo.State
                 // assetType is required, while version and packageFileSize are optional. The third
                 // argument (a double?) and the operating system are always null, because they are
                 // not read from the response.
-                return new ApplicationAssetInfoData(__typename, Deserialize_NonNullableApplicationAssetType(obj.GetPropertyOrNull("assetType")), default(double?), Deserialize_String(obj.GetPropertyOrNull("version")), Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), default(global::Dorbeza.BraveTo.OperatingSystem?));
+                return new ApplicationAssetInfoData(__typename, assetType: Deserialize_NonNullableApplicationAssetType(obj.GetPropertyOrNull("assetType")), version: Deserialize_String(obj.GetPropertyOrNull("version")), packageFileSize: Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), operatingSystem: default(global::Dorbeza.BraveTo.OperatingSystem?));
             }
             throw new global::System.NotSupportedException();
         }
@@ -674,7 +674,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // The first string slot is always default, and only applicationId, which may be
                 // null, comes from the response.
-                return new WinAppPropsData(__typename, default(string), Deserialize_String(obj.GetPropertyOrNull("applicationId")));
+                return new WinAppPropsData(__typename, applicationFileUrl: default(string), applicationId: Deserialize_String(obj.GetPropertyOrNull("applicationId")));
             }
             throw new global::System.NotSupportedException();
         }
@@ -767,7 +767,7 @@ namespace Dorbeza.BraveTo.State
                 // Same shape as the application asset: assetType is required, version and
                 // packageFileSize are optional, and the third argument and operating system are
                 // always null.
-                return new PluginAssetInfoData(__typename, Deserialize_NonNullablePluginAssetType(obj.GetPropertyOrNull("assetType")), default(double?), Deserialize_String(obj.GetPropertyOrNull("version")), Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), default(global::Dorbeza.BraveTo.OperatingSystem?));
+                return new PluginAssetInfoData(__typename, assetType: Deserialize_NonNullablePluginAssetType(obj.GetPropertyOrNull("assetType")), version: Deserialize_String(obj.GetPropertyOrNull("version")), packageFileSize: Deserialize_Double(obj.GetPropertyOrNull("packageFileSize")), operatingSystem: default(global::Dorbeza.BraveTo.OperatingSystem?));
             }
             throw new global::System.NotSupportedException();
         }
@@ -803,7 +803,7 @@ namespace Dorbeza.BraveTo.State
             __typename = obj.Value.GetProperty("__typename").GetString();
             if (__typename?.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                return new WinEffectPropsData(__typename, default(string), Deserialize_String(obj.GetPropertyOrNull("applicationId")));
+                return new WinEffectPropsData(__typename, aetherCoreFileUrl: default(string), applicationId: Deserialize_String(obj.GetPropertyOrNull("applicationId")));
             }
             throw new global::System.NotSupportedException();
         }

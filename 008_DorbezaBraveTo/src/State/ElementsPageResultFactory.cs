@@ -74,7 +74,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IElementsPage_Product_pages_configuration_ElementsPageSections> MapNonNullableIElementsPage_Product_pages_configuration_ElementsPageSectionsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IElementsPage_Product_pages_configuration_ElementsPageSections> MapNonNullableIElementsPage_Product_pages_configuration_ElementsPageSectionsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -85,7 +85,7 @@ namespace Dorbeza.BraveTo.State
 
             // Items are mapped in input order, so section order on the page matches the order the
             // service sent.
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IElementsPage_Product_pages_configuration_ElementsPageSections>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IElementsPage_Product_pages_configuration_ElementsPageSections>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPageSectionData item in list)
             {
@@ -97,11 +97,11 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IElementsPage_Product_pages_configuration_ElementsPageSections MapNonNullableIElementsPage_Product_pages_configuration_ElementsPageSections(
+        private global::Dorbeza.BraveTo.IElementsPage_Product_pages_configuration_ElementsPageSections MapNonNullableIElementsPage_Product_pages_configuration_ElementsPageSections(
             global::Dorbeza.BraveTo.State.IProductPageSectionData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IElementsPage_Product_pages_configuration_ElementsPageSections Instance = null!;
+            global::Dorbeza.BraveTo.IElementsPage_Product_pages_configuration_ElementsPageSections Instance = null!;
 
             // Dispatch is on the runtime data type, so a section kind with no case here ends in
             // NotSupportedException rather than being skipped; adding a kind means adding a case.
@@ -152,7 +152,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -161,7 +161,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
 
             // Card order is kept as received; shuffling is left to the consumer through the
             // section's IsShuffled flag.
@@ -175,11 +175,11 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(
             global::Dorbeza.BraveTo.State.IProductCardData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards Instance = null!;
             // Every card kind requires cover image, icon image and title; a null in any of them
             // throws ArgumentNullException and aborts the whole page, not just this card.
             switch (data)
@@ -241,11 +241,11 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(
             global::Dorbeza.BraveTo.State.IProductData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product Instance = null!;
             // Each product kind requires Id and ProductType; Subtitle may stay null. Each kind
             // then adds its own fields, and an unlisted kind throws NotSupportedException.
             switch (data)
@@ -380,7 +380,7 @@ namespace Dorbeza.BraveTo.State
             // the partner itself, so a product without a partner fails when __typename is read.
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(
                     data.Name ?? throw new global::System.ArgumentNullException()
                 );
             }
@@ -392,7 +392,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -404,7 +404,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductLicenseData item in list)
             {
@@ -416,15 +416,15 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(
             global::Dorbeza.BraveTo.State.IProductLicenseData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses Instance = null!;
             switch (data)
             {
                 case global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData PurchaseLicenseData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
                         PurchaseLicenseData.Id ?? throw new global::System.ArgumentNullException(),
                         MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
                             PurchaseLicenseData.Price, snapshot
@@ -450,7 +450,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
             global::Dorbeza.BraveTo.State.LicensePricesData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -459,7 +459,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price Instance = null!;
 
             // The earlier null return means the null-conditional here only ever sees non-null
             // data; the check is on the __typename only, and any name but "LicensePrices" throws.
@@ -531,7 +531,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
             global::Dorbeza.BraveTo.State.LicensePricesData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -540,7 +540,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 Instance = null!;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -618,7 +618,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(
                     data.ApplicationId);
             }
             else
@@ -629,7 +629,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -638,7 +638,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPreviewData item in list)
             {
@@ -650,26 +650,26 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(
             global::Dorbeza.BraveTo.State.IProductPreviewData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews Instance = null!;
 
             // Every preview kind needs a file URL; audio, image and video are kept as separate
             // types so the consumer can pick a player by type.
             switch (data)
             {
                 case global::Dorbeza.BraveTo.State.ProductPreviewAudioData AudioData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(
                         AudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
                     break;
                 case global::Dorbeza.BraveTo.State.ProductPreviewImageData ImageData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
                         ImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
                     break;
                 case global::Dorbeza.BraveTo.State.ProductPreviewVideoData VideoData:
-                    Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(
+                    Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(
                         VideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
                     break;
                 default:
@@ -736,7 +736,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(
                     data.ApplicationId);
             }
             else
@@ -756,7 +756,7 @@ namespace Dorbeza.BraveTo.State
             // Element pack cards must supply both a card image and a card video URL.
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
-                Instance = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(
+                Instance = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(
                     data.CardImageUrl ?? throw new global::System.ArgumentNullException(),
                     data.CardVideoUrl ?? throw new global::System.ArgumentNullException());
             }
@@ -790,7 +790,7 @@ namespace Dorbeza.BraveTo.State
             return Instance;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -799,7 +799,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
+            var l1 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData item in list)
             {
@@ -811,11 +811,11 @@ namespace Dorbeza.BraveTo.State
             return l1;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(
             global::Dorbeza.BraveTo.State.IProductCardData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 Instance = null!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 Instance = null!;
             switch (data)
             {
                 case global::Dorbeza.BraveTo.State.ProductCardCompactData CompactData:

@@ -23,7 +23,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class HomePageResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.HomePageResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.HomePageResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -44,7 +44,7 @@ namespace Dorbeza.BraveTo.State
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IHomePageResult);
 
         /// <inheritdoc />
-        public global::Dorbeza.BraveTo.State.HomePageResult Create(
+        public global::Dorbeza.BraveTo.HomePageResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -59,7 +59,7 @@ namespace Dorbeza.BraveTo.State
             // ArgumentException below, never a null result.
             if (dataInfo is global::Dorbeza.BraveTo.State.HomePageResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.HomePageResult(
+                return new global::Dorbeza.BraveTo.HomePageResult(
                     MapNonNullableIHomePage_Product_pages_configuration(
                         resultInfo.Product_pages_configuration, snapshot));
             }
@@ -98,7 +98,7 @@ namespace Dorbeza.BraveTo.State
         /// list yields an empty result list. Every element must map successfully, or the whole list
         /// fails.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections> MapNonNullableIHomePage_Product_pages_configuration_HomePageSectionsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections> MapNonNullableIHomePage_Product_pages_configuration_HomePageSectionsNonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -107,7 +107,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections>();
+            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPageSectionData retVal1 in list)
             {
@@ -118,11 +118,11 @@ namespace Dorbeza.BraveTo.State
             return retVal0;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections MapNonNullableIHomePage_Product_pages_configuration_HomePageSections(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections MapNonNullableIHomePage_Product_pages_configuration_HomePageSections(
             global::Dorbeza.BraveTo.State.IProductPageSectionData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections retVal2;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections retVal2;
 
             // Sections are told apart by the concrete data class rather than __typename. A new
             // section kind added to the data layer but not handled here falls through to
@@ -188,7 +188,7 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Card list for dynamic sections. A null list throws, and element order is kept.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -197,7 +197,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retVal3 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
+            var retVal3 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData retVal4 in list)
             {
@@ -213,11 +213,11 @@ namespace Dorbeza.BraveTo.State
         /// IconImageUrl and Title, and all share the same product mapper. ElementPack and Hero
         /// cards additionally require their props objects.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(
             global::Dorbeza.BraveTo.State.IProductCardData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards retVal5;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards retVal5;
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData ProductCardCompactData)
             {
@@ -283,11 +283,11 @@ namespace Dorbeza.BraveTo.State
         /// LatestVersion, libraries carry LatestVersion and DownloadSize, and plugins carry assets
         /// and WinProps_1.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(
             global::Dorbeza.BraveTo.State.IProductData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product retVal6;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product retVal6;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData ProductApplicationData)
             {
@@ -426,7 +426,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                retVal7 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(
+                retVal7 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(
                     data.Name ?? throw new global::System.ArgumentNullException());
             }
             else
@@ -441,7 +441,7 @@ namespace Dorbeza.BraveTo.State
         /// Unlike the other list mappers, a null license list returns null instead of throwing.
         /// Consumers must handle a product without licenses as null, not as an empty list.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -450,7 +450,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
+            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductLicenseData retVal1 in list)
             {
@@ -465,15 +465,15 @@ namespace Dorbeza.BraveTo.State
         /// Purchase licenses map with the Price mapper, and subscription licenses with Price_1,
         /// which also requires BillingCycle. Price is optional for both.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(
             global::Dorbeza.BraveTo.State.IProductLicenseData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses retVal2;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses retVal2;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData ProductPurchaseLicenseData)
             {
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
                     ProductPurchaseLicenseData.Id ?? throw new global::System.ArgumentNullException(),
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
                         ProductPurchaseLicenseData.Price, snapshot));
@@ -503,7 +503,7 @@ namespace Dorbeza.BraveTo.State
         /// Price is optional, so null data returns null before the typename check. The data?. test
         /// that follows can therefore never see null here.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
             global::Dorbeza.BraveTo.State.LicensePricesData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -512,7 +512,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price retVal3 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price retVal3 = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -607,7 +607,7 @@ namespace Dorbeza.BraveTo.State
         /// Same rules as the purchase price mapper, but it produces the _1 result types used by
         /// subscription licenses.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
             global::Dorbeza.BraveTo.State.LicensePricesData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -616,7 +616,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 retVal9 = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 retVal9 = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -705,7 +705,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                retVal12 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(
+                retVal12 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(
                     data.ApplicationId);
             }
             else
@@ -719,7 +719,7 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Previews are required for element packs: a null list throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -728,7 +728,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
+            var retVal0 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPreviewData retVal1 in list)
             {
@@ -743,25 +743,25 @@ namespace Dorbeza.BraveTo.State
         /// Every preview kind requires AssetFileUrl. Any other preview class throws
         /// NotSupportedException.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(
             global::Dorbeza.BraveTo.State.IProductPreviewData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews retVal2;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews retVal2;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(
                     ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData ProductPreviewImageData)
             {
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
                     ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData ProductPreviewVideoData)
             {
-                retVal2 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(
+                retVal2 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(
                     ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
             else
@@ -841,7 +841,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                retVal12 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(
+                retVal12 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(
                     data.ApplicationId);
             }
             else
@@ -864,7 +864,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("ProductCardElementPackProps", global::System.StringComparison.Ordinal))
             {
-                retVal15 = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(
+                retVal15 = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(
                     data.CardImageUrl ?? throw new global::System.ArgumentNullException(),
                     data.CardVideoUrl ?? throw new global::System.ArgumentNullException());
             }
@@ -903,7 +903,7 @@ namespace Dorbeza.BraveTo.State
         /// <summary>
         /// Card list for regular sections. A null list throws, and element order is kept.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(
              global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list,
              global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -912,7 +912,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retVal17 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
+            var retVal17 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData retVal18 in list)
             {
@@ -927,11 +927,11 @@ namespace Dorbeza.BraveTo.State
         /// Mirrors the dynamic-section card mapper field for field, but builds the _1 card types.
         /// Any change to card mapping must be made in both places.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(
             global::Dorbeza.BraveTo.State.IProductCardData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 retVal19;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 retVal19;
 
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData ProductCardCompactData)
             {

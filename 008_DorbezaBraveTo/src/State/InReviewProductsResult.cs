@@ -8,7 +8,7 @@ using StrawberryShake.Transport.Http;
 namespace Dorbeza.BraveTo.State
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
-    public class InReviewProductsResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.InReviewProductsResult>
+    public class InReviewProductsResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.InReviewProductsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
         /// </summary>
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IInReviewProductsResult);
 
-        public global::Dorbeza.BraveTo.State.InReviewProductsResult Create(
+        public global::Dorbeza.BraveTo.InReviewProductsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -35,7 +35,7 @@ namespace Dorbeza.BraveTo.State
             switch (dataInfo)
             {
                 case global::Dorbeza.BraveTo.State.InReviewProductsResultInfo typedDataInfo:
-                    return new global::Dorbeza.BraveTo.State.InReviewProductsResult(MapNonNullableIInReviewProducts_Customer_inReviewProducts_search(typedDataInfo.Customer_inReviewProducts_search, snapshot));
+                    return new global::Dorbeza.BraveTo.InReviewProductsResult(MapNonNullableIInReviewProducts_Customer_inReviewProducts_search(typedDataInfo.Customer_inReviewProducts_search, snapshot));
                 default:
                     // Any other data info type is rejected. This factory only understands the info
                     // type produced for this operation.
@@ -68,7 +68,7 @@ namespace Dorbeza.BraveTo.State
         /// Items keep the server's order, with exactly one mapped entry per input entry. If any
         /// single item throws, the exception propagates and no partial list is returned.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IInReviewProducts_Customer_inReviewProducts_search_Items> MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_ItemsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IInReviewProducts_Customer_inReviewProducts_search_Items> MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_ItemsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
@@ -76,7 +76,7 @@ namespace Dorbeza.BraveTo.State
             }
             // A new list is built on every call, so the result does not share its list instance
             // with the input data.
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IInReviewProducts_Customer_inReviewProducts_search_Items>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IInReviewProducts_Customer_inReviewProducts_search_Items>();
             foreach (var item in list)
             {
                 items.Add(MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_Items(item, snapshot));
@@ -84,9 +84,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IInReviewProducts_Customer_inReviewProducts_search_Items MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_Items(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IInReviewProducts_Customer_inReviewProducts_search_Items MapNonNullableIInReviewProducts_Customer_inReviewProducts_search_Items(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IInReviewProducts_Customer_inReviewProducts_search_Items entity = default!;
+            global::Dorbeza.BraveTo.IInReviewProducts_Customer_inReviewProducts_search_Items entity = default!;
             // Dispatch is on the runtime class of the product data, not on a __typename string.
             // Each case is a distinct sealed data type, so case order does not affect the outcome.
             // A product kind without a case here fails the whole result with NotSupportedException
@@ -207,7 +207,7 @@ namespace Dorbeza.BraveTo.State
             {
                 case "PartnerInfo":
                     {
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Partner_PartnerInfo(data.Name ?? throw new global::System.ArgumentNullException());
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Partner_PartnerInfo(data.Name ?? throw new global::System.ArgumentNullException());
                         break;
                     }
                 default:
@@ -221,13 +221,13 @@ namespace Dorbeza.BraveTo.State
         /// callers must tell "no licences field" apart from "zero licences". Entries inside a
         /// present list may not be null.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>? MapIProductQuery_Products_Items_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>? MapIProductQuery_Products_Items_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 return default;
             }
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>();
             foreach (var item in list)
             {
                 items.Add(MapNonNullableIProductQuery_Products_Items_Licenses(item, snapshot));
@@ -235,9 +235,9 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses MapNonNullableIProductQuery_Products_Items_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses MapNonNullableIProductQuery_Products_Items_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses entity = default!;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses entity = default!;
             // As with products, dispatch is on the data class. Only purchase and subscription
             // licences are recognised. Any other licence kind throws, which fails the enclosing
             // product and therefore the whole result.
@@ -248,7 +248,7 @@ namespace Dorbeza.BraveTo.State
                         // Purchase licences need only an id. Their price is optional and goes
                         // through the non-_1 price mapper, matching the constructor's expected
                         // interface.
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(localdata.Id ?? throw new global::System.ArgumentNullException(), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(localdata.Price, snapshot));
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(localdata.Id ?? throw new global::System.ArgumentNullException(), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(localdata.Price, snapshot));
                         break;
                     }
                 case global::Dorbeza.BraveTo.State.ProductSubscriptionLicenseData localdata:
@@ -275,13 +275,13 @@ namespace Dorbeza.BraveTo.State
         /// A missing price is allowed and yields null. A present price must have the __typename
         /// "LicensePrices" and a non-null BasePrice, while DiscountPrice stays optional.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price entity = default!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price entity = default!;
             switch (data?.__typename)
             {
                 case "LicensePrices":
@@ -353,13 +353,13 @@ namespace Dorbeza.BraveTo.State
         /// This mirrors the non-_1 price mapper step for step. A change to price validation must be
         /// made in both, or purchase and subscription licences will accept different data.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1? MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData? data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 entity = default!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 entity = default!;
             switch (data?.__typename)
             {
                 case "LicensePrices":
@@ -428,7 +428,7 @@ namespace Dorbeza.BraveTo.State
             {
                 case "WinAppProps":
                     {
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinAppProps(data.ApplicationId);
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinAppProps(data.ApplicationId);
                         break;
                     }
                 default:
@@ -490,7 +490,7 @@ namespace Dorbeza.BraveTo.State
             {
                 case "WinEffectProps":
                     {
-                        entity = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinEffectProps(data.ApplicationId);
+                        entity = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinEffectProps(data.ApplicationId);
                         break;
                     }
                 default:

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class OrderStatus_1ResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.OrderStatus_1Result>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.OrderStatus_1Result>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IOrderStatusResult);
 
-        public global::Dorbeza.BraveTo.State.OrderStatus_1Result Create(
+        public global::Dorbeza.BraveTo.OrderStatus_1Result Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -38,7 +38,7 @@ namespace Dorbeza.BraveTo.State
             // ArgumentException.
             if (dataInfo is Dorbeza.BraveTo.State.OrderStatus_1ResultInfo resultInfo)
             {
-                return new Dorbeza.BraveTo.State.OrderStatus_1Result(
+                return new Dorbeza.BraveTo.OrderStatus_1Result(
                     MapIOrderStatus_Store_getOrder(
                         resultInfo.Store_getOrder,
                         snapshot));
@@ -71,7 +71,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                ret = new Dorbeza.BraveTo.State.OrderStatus_Store_getOrder_Order(data.Status.Value);
+                ret = new Dorbeza.BraveTo.OrderStatus_Store_getOrder_Order(data.Status.Value);
             }
             else
             {

@@ -14,7 +14,9 @@ namespace Dorbeza.BraveTo.State
             string __typename,
             string? id = null,
             string? name = null,
-            string? supportEmail = null)
+            string? supportEmail = null,
+            string? backgroundImageFileUrl = null,
+            string? profileImageFileUrl = null)
         {
             // A null __typename throws ArgumentNullException; all other fields stay null when
             // absent.
@@ -22,7 +24,13 @@ namespace Dorbeza.BraveTo.State
             Id = id;
             Name = name;
             SupportEmail = supportEmail;
+            BackgroundImageFileUrl = backgroundImageFileUrl;
+            ProfileImageFileUrl = profileImageFileUrl;
         }
+
+        public string? BackgroundImageFileUrl { get; }
+
+        public string? ProfileImageFileUrl { get; }
 
         public string __typename { get; }
 

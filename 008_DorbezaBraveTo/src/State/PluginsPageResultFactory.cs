@@ -50,14 +50,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration_PluginsPageSections> MapNonNullableIPluginsPage_Product_pages_configuration_PluginsPageSectionsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration_PluginsPageSections> MapNonNullableIPluginsPage_Product_pages_configuration_PluginsPageSectionsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPageSectionData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            List<global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration_PluginsPageSections> nodes = new List<global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration_PluginsPageSections>();
+            List<global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration_PluginsPageSections> nodes = new List<global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration_PluginsPageSections>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPageSectionData child in list)
             {
@@ -69,9 +69,9 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration_PluginsPageSections MapNonNullableIPluginsPage_Product_pages_configuration_PluginsPageSections(global::Dorbeza.BraveTo.State.IProductPageSectionData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration_PluginsPageSections MapNonNullableIPluginsPage_Product_pages_configuration_PluginsPageSections(global::Dorbeza.BraveTo.State.IProductPageSectionData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IPluginsPage_Product_pages_configuration_PluginsPageSections returnValue;
+            global::Dorbeza.BraveTo.IPluginsPage_Product_pages_configuration_PluginsPageSections returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductPageSectionDynamicData specificData)
             {
                 if(!specificData.DynamicCardStyle.HasValue)
@@ -108,14 +108,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCardsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> nodes = new List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
+            List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards> nodes = new List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData child in list)
             {
@@ -127,9 +127,9 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(global::Dorbeza.BraveTo.State.IProductCardData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards(global::Dorbeza.BraveTo.State.IProductCardData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards returnValue;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData specificData)
             {
                 returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact(specificData.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData.IconImageUrl ?? throw new System.ArgumentNullException() , specificData.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData.Product , snapshot));
@@ -158,9 +158,9 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(global::Dorbeza.BraveTo.State.IProductData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(global::Dorbeza.BraveTo.State.IProductData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product returnValue;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData specificData)
             {
                 if (!specificData.ProductType.HasValue)
@@ -223,7 +223,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(data.Name ?? throw new System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Partner_PartnerInfo(data.Name ?? throw new System.ArgumentNullException());
             }
             else
             {
@@ -233,14 +233,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 return null;
             }
 
-            List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> nodes = new List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
+            List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses> nodes = new List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductLicenseData child in list)
             {
@@ -252,12 +252,12 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses returnValue;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData specificData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(specificData.Id ?? throw new System.ArgumentNullException() , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(specificData.Price , snapshot));
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(specificData.Id ?? throw new System.ArgumentNullException() , MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(specificData.Price , snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductSubscriptionLicenseData specificData1)
             {
@@ -275,14 +275,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price returnValue = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -348,14 +348,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -420,7 +420,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(data.ApplicationId);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinAppProps(data.ApplicationId);
             }
             else
             {
@@ -430,14 +430,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_PreviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> nodes = new List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
+            List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews> nodes = new List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductPreviewData child in list)
             {
@@ -449,20 +449,20 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(global::Dorbeza.BraveTo.State.IProductPreviewData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews(global::Dorbeza.BraveTo.State.IProductPreviewData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews returnValue;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData specificData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(specificData.AssetFileUrl ?? throw new System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewAudio(specificData.AssetFileUrl ?? throw new System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData specificData1)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(specificData1.AssetFileUrl ?? throw new System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(specificData1.AssetFileUrl ?? throw new System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData specificData2)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(specificData2.AssetFileUrl ?? throw new System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewVideo(specificData2.AssetFileUrl ?? throw new System.ArgumentNullException());
             }
             else
             {
@@ -523,7 +523,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(data.ApplicationId);
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_WinProps_WinEffectProps(data.ApplicationId);
             }
             else
             {
@@ -539,7 +539,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("ProductCardElementPackProps", StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(data.CardImageUrl ?? throw new System.ArgumentNullException(), data.CardVideoUrl ?? throw new System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ElementPackProps_ProductCardElementPackProps(data.CardImageUrl ?? throw new System.ArgumentNullException(), data.CardVideoUrl ?? throw new System.ArgumentNullException());
             }
             else
             {
@@ -565,14 +565,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductCardData> list , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> nodes = new List<global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
+            List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1> nodes = new List<global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1>();
 
             foreach (global::Dorbeza.BraveTo.State.IProductCardData child in list)
             {
@@ -584,9 +584,9 @@ namespace Dorbeza.BraveTo.State
 
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(global::Dorbeza.BraveTo.State.IProductCardData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_1(global::Dorbeza.BraveTo.State.IProductCardData data , global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 returnValue;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductCardCompactData specificData)
             {
                 returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_ProductCardCompact_1(specificData.CoverImageUrl ?? throw new System.ArgumentNullException() , specificData.IconImageUrl ?? throw new System.ArgumentNullException() , specificData.Title ?? throw new System.ArgumentNullException() , MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product(specificData.Product , snapshot));

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// NotSupportedException, so a partly valid response yields no result at all.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public class ProductQueryResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ProductQueryResult>
+    public class ProductQueryResultFactory : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ProductQueryResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -27,7 +27,7 @@ namespace Dorbeza.BraveTo.State
         /// When no snapshot is passed, the store's current snapshot is used, so callers that omit
         /// it read whatever state is current at call time.
         /// </summary>
-        public global::Dorbeza.BraveTo.State.ProductQueryResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
+        public global::Dorbeza.BraveTo.ProductQueryResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
             if (snapshot is null)
             {
@@ -36,7 +36,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.ProductQueryResultInfo typedInfo)
             {
-                return new global::Dorbeza.BraveTo.State.ProductQueryResult(MapNonNullableIProductQuery_Products(typedInfo.Products, snapshot));
+                return new global::Dorbeza.BraveTo.ProductQueryResult(MapNonNullableIProductQuery_Products(typedInfo.Products, snapshot));
             }
 
             // Any other info type is rejected, even another IOperationResultDataInfo, because this
@@ -67,14 +67,14 @@ namespace Dorbeza.BraveTo.State
         /// Mapping keeps the server order, and one bad item fails the whole list instead of being
         /// skipped.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items> MapNonNullableIProductQuery_Products_ItemsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items> MapNonNullableIProductQuery_Products_ItemsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items>();
 
             foreach (var item in list)
             {
@@ -89,9 +89,9 @@ namespace Dorbeza.BraveTo.State
         /// requires ProductType, ProductVersionType, Id, IconImageUrl and Title; the kinds differ
         /// only in the extra fields passed after them.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items MapNonNullableIProductQuery_Products_Items(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items MapNonNullableIProductQuery_Products_Items(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items returnValue;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items returnValue;
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData)
             {
                 var casted = data as global::Dorbeza.BraveTo.State.ProductApplicationData;
@@ -211,7 +211,7 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.IProductQuery_Products_Items_Partner returnValue = null;
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Partner_PartnerInfo(data.Name ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Partner_PartnerInfo(data.Name ?? throw new global::System.ArgumentNullException());
             }
             else
             {
@@ -225,14 +225,14 @@ namespace Dorbeza.BraveTo.State
         /// Unlike the other list mappers, a null licence list maps to null rather than throwing, so
         /// a product may have no licences at all, distinct from an empty list.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses> MapIProductQuery_Products_Items_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses> MapIProductQuery_Products_Items_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list is null)
             {
                 return null;
             }
 
-            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>();
+            var items = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>();
 
             foreach (var item in list)
             {
@@ -242,15 +242,15 @@ namespace Dorbeza.BraveTo.State
             return items;
         }
 
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses MapNonNullableIProductQuery_Products_Items_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses MapNonNullableIProductQuery_Products_Items_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses returnValue;
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses returnValue;
             // A purchase licence may have no price. A subscription licence must state its
             // BillingCycle and may also have no price.
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData)
             {
                 var casted = data as global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData;
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(casted.Id ?? throw new global::System.ArgumentNullException(), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(casted.Price, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(casted.Id ?? throw new global::System.ArgumentNullException(), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(casted.Price, snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductSubscriptionLicenseData)
             {
@@ -272,14 +272,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price returnValue = null;
             // data is already known non-null here, so the null-conditional only folds the typename
             // test into a single bool.
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
@@ -349,14 +349,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
                 returnValue = new global::Dorbeza.BraveTo.HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_LicensePrices_1(MapNonNullableIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_BasePrice(data.BasePrice ?? throw new global::System.ArgumentNullException(), snapshot), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_DiscountPrice(data.DiscountPrice, snapshot));
@@ -421,7 +421,7 @@ namespace Dorbeza.BraveTo.State
             // Only the typename is checked; ApplicationId is passed through and may be null.
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinAppProps(data.ApplicationId);
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinAppProps(data.ApplicationId);
             }
             else
             {
@@ -479,7 +479,7 @@ namespace Dorbeza.BraveTo.State
             // Plugins expect WinEffectProps; a WinAppProps typename here would throw.
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinEffectProps(data.ApplicationId);
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinEffectProps(data.ApplicationId);
             }
             else
             {
@@ -523,7 +523,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                returnValue = new global::Dorbeza.BraveTo.State.ProductQuery_Products_InvalidProductRefs_ProductRef(productId, data.ProductType.GetValueOrDefault());
+                returnValue = new global::Dorbeza.BraveTo.ProductQuery_Products_InvalidProductRefs_ProductRef(productId, data.ProductType.GetValueOrDefault());
             }
             else
             {

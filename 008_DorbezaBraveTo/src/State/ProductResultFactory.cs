@@ -7,7 +7,7 @@ namespace Dorbeza.BraveTo.State
 {
     [GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class ProductResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ProductResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ProductResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -19,7 +19,7 @@ namespace Dorbeza.BraveTo.State
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IProductResult);
 
-        public global::Dorbeza.BraveTo.State.ProductResult Create(
+        public global::Dorbeza.BraveTo.ProductResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot snapshot = null)
         {
@@ -29,15 +29,15 @@ namespace Dorbeza.BraveTo.State
             }
             if (dataInfo is global::Dorbeza.BraveTo.State.ProductResultInfo typedData)
             {
-                return new global::Dorbeza.BraveTo.State.ProductResult(MapNonNullableIProduct_Product(typedData.Product, snapshot));
+                return new global::Dorbeza.BraveTo.ProductResult(MapNonNullableIProduct_Product(typedData.Product, snapshot));
             }
 
             throw new global::System.ArgumentException("ProductResultInfo expected.");
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product MapNonNullableIProduct_Product(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product MapNonNullableIProduct_Product(global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product returnValue;
+            global::Dorbeza.BraveTo.IProduct_Product returnValue;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData ProductApplicationData)
             {
@@ -100,7 +100,7 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.IProduct_Product_Partner returnValue = null;
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Partner_PartnerInfo(data.Id ?? throw new global::System.ArgumentNullException(), data.Name ?? throw new global::System.ArgumentNullException(), data.SupportEmail);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Partner_PartnerInfo(data.Id ?? throw new global::System.ArgumentNullException(), data.Name ?? throw new global::System.ArgumentNullException(), data.SupportEmail);
             }
             else
             {
@@ -110,14 +110,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_Licenses> MapIProduct_Product_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_Licenses> MapIProduct_Product_LicensesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 return null;
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_Licenses>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_Licenses>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_Licenses(item, snapshot));
@@ -126,13 +126,13 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_Licenses MapNonNullableIProduct_Product_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_Licenses MapNonNullableIProduct_Product_Licenses(global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_Licenses returnValue;
+            global::Dorbeza.BraveTo.IProduct_Product_Licenses returnValue;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData ProductPurchaseLicenseData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Licenses_ProductPurchaseLicense(ProductPurchaseLicenseData.Id ?? throw new global::System.ArgumentNullException(), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(ProductPurchaseLicenseData.Price, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Licenses_ProductPurchaseLicense(ProductPurchaseLicenseData.Id ?? throw new global::System.ArgumentNullException(), MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(ProductPurchaseLicenseData.Price, snapshot));
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductSubscriptionLicenseData ProductSubscriptionLicenseData)
             {
@@ -150,14 +150,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price returnValue = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -217,14 +217,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(global::Dorbeza.BraveTo.State.LicensePricesData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 returnValue = null;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -249,7 +249,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("ProductRatingInfo", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_RatingInfo_ProductRatingInfo(data.LikesRatio);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_RatingInfo_ProductRatingInfo(data.LikesRatio);
             }
             else
             {
@@ -259,14 +259,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_CurrentUserReview MapIProduct_Product_CurrentUserReview(global::Dorbeza.BraveTo.State.ProductReviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_CurrentUserReview MapIProduct_Product_CurrentUserReview(global::Dorbeza.BraveTo.State.ProductReviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Dorbeza.BraveTo.State.IProduct_Product_CurrentUserReview returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_CurrentUserReview returnValue = null;
 
             if (data?.__typename.Equals("ProductReview", global::System.StringComparison.Ordinal) == true)
             {
@@ -288,14 +288,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_LatestReviews> MapIProduct_Product_LatestReviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ProductReviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_LatestReviews> MapIProduct_Product_LatestReviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ProductReviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 return null;
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_LatestReviews>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_LatestReviews>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_LatestReviews(item, snapshot));
@@ -304,9 +304,9 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_LatestReviews MapNonNullableIProduct_Product_LatestReviews(global::Dorbeza.BraveTo.State.ProductReviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_LatestReviews MapNonNullableIProduct_Product_LatestReviews(global::Dorbeza.BraveTo.State.ProductReviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_LatestReviews returnValue = null;
+            global::Dorbeza.BraveTo.IProduct_Product_LatestReviews returnValue = null;
 
             if (data.__typename.Equals("ProductReview", global::System.StringComparison.Ordinal))
             {
@@ -400,7 +400,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_WinProps_MinSupportedVersion_OsVersion(data.VersionName);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_WinProps_MinSupportedVersion_OsVersion(data.VersionName);
             }
             else
             {
@@ -421,7 +421,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("MacAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_MacProps_MacAppProps(MapIProduct_Product_MacProps_MinSupportedVersion(data.MinSupportedVersion, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_MacProps_MacAppProps(MapIProduct_Product_MacProps_MinSupportedVersion(data.MinSupportedVersion, snapshot));
             }
             else
             {
@@ -442,7 +442,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_MacProps_MinSupportedVersion_OsVersion(data.VersionName);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_MacProps_MinSupportedVersion_OsVersion(data.VersionName);
             }
             else
             {
@@ -452,14 +452,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_Previews> MapNonNullableIProduct_Product_PreviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_Previews> MapNonNullableIProduct_Product_PreviewsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_Previews>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_Previews>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_Previews(item, snapshot));
@@ -468,9 +468,9 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_Previews MapNonNullableIProduct_Product_Previews(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_Previews MapNonNullableIProduct_Product_Previews(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_Previews returnValue;
+            global::Dorbeza.BraveTo.IProduct_Product_Previews returnValue;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
@@ -492,14 +492,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_Previews_1> MapNonNullableIProduct_Product_Previews_1NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_Previews_1> MapNonNullableIProduct_Product_Previews_1NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_Previews_1>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_Previews_1>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_Previews_1(item, snapshot));
@@ -508,21 +508,21 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_Previews_1 MapNonNullableIProduct_Product_Previews_1(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_Previews_1 MapNonNullableIProduct_Product_Previews_1(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_Previews_1 returnValue;
+            global::Dorbeza.BraveTo.IProduct_Product_Previews_1 returnValue;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewAudio_1(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewAudio_1(ProductPreviewAudioData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewImageData ProductPreviewImageData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewImage_1(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewImage_1(ProductPreviewImageData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPreviewVideoData ProductPreviewVideoData)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_Previews_ProductPreviewVideo_1(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_Previews_ProductPreviewVideo_1(ProductPreviewVideoData.AssetFileUrl ?? throw new global::System.ArgumentNullException());
             }
             else
             {
@@ -542,7 +542,7 @@ namespace Dorbeza.BraveTo.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_CompatibleWith_LibraryCompatibilitySettings(data.StaffPad.GetValueOrDefault());
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_CompatibleWith_LibraryCompatibilitySettings(data.StaffPad.GetValueOrDefault());
             }
             else
             {
@@ -552,14 +552,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_Previews_2> MapNonNullableIProduct_Product_Previews_2NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_Previews_2> MapNonNullableIProduct_Product_Previews_2NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_Previews_2>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_Previews_2>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_Previews_2(item, snapshot));
@@ -568,9 +568,9 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_Previews_2 MapNonNullableIProduct_Product_Previews_2(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_Previews_2 MapNonNullableIProduct_Product_Previews_2(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_Previews_2 returnValue;
+            global::Dorbeza.BraveTo.IProduct_Product_Previews_2 returnValue;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {
@@ -664,7 +664,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_WinProps_MinSupportedVersion_OsVersion_1(data.VersionName);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_WinProps_MinSupportedVersion_OsVersion_1(data.VersionName);
             }
             else
             {
@@ -685,7 +685,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("MacEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_MacProps_MacEffectProps(MapIProduct_Product_MacProps_MinSupportedVersion_1(data.MinSupportedVersion, snapshot));
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_MacProps_MacEffectProps(MapIProduct_Product_MacProps_MinSupportedVersion_1(data.MinSupportedVersion, snapshot));
             }
             else
             {
@@ -706,7 +706,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
-                returnValue = new global::Dorbeza.BraveTo.State.Product_Product_MacProps_MinSupportedVersion_OsVersion_1(data.VersionName);
+                returnValue = new global::Dorbeza.BraveTo.Product_Product_MacProps_MinSupportedVersion_OsVersion_1(data.VersionName);
             }
             else
             {
@@ -716,14 +716,14 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProduct_Product_Previews_3> MapNonNullableIProduct_Product_Previews_3NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProduct_Product_Previews_3> MapNonNullableIProduct_Product_Previews_3NonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductPreviewData> list, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProduct_Product_Previews_3>();
+            var initialList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProduct_Product_Previews_3>();
             foreach (var item in list)
             {
                 initialList.Add(MapNonNullableIProduct_Product_Previews_3(item, snapshot));
@@ -732,9 +732,9 @@ namespace Dorbeza.BraveTo.State
             return initialList;
         }
 
-        private global::Dorbeza.BraveTo.State.IProduct_Product_Previews_3 MapNonNullableIProduct_Product_Previews_3(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
+        private global::Dorbeza.BraveTo.IProduct_Product_Previews_3 MapNonNullableIProduct_Product_Previews_3(global::Dorbeza.BraveTo.State.IProductPreviewData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProduct_Product_Previews_3 returnValue;
+            global::Dorbeza.BraveTo.IProduct_Product_Previews_3 returnValue;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPreviewAudioData ProductPreviewAudioData)
             {

@@ -13,7 +13,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class ProductReviewsResultFactory
-        : IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ProductReviewsResult>
+        : IOperationResultDataFactory<global::Dorbeza.BraveTo.ProductReviewsResult>
         , IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -26,7 +26,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IProductReviewsResult);
 
-        public global::Dorbeza.BraveTo.State.ProductReviewsResult Create(
+        public global::Dorbeza.BraveTo.ProductReviewsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -38,7 +38,7 @@ namespace Dorbeza.BraveTo.State
             // Any other info type is rejected with an ArgumentException.
             if (dataInfo is global::Dorbeza.BraveTo.State.ProductReviewsResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.ProductReviewsResult(
+                return new global::Dorbeza.BraveTo.ProductReviewsResult(
                     MapNonNullableIProductReviews_ProductReviews_search(
                         resultInfo.ProductReviews_search,
                         snapshot));

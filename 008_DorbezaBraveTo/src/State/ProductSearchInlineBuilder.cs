@@ -124,172 +124,69 @@ public class ProductSearchInlineBuilder
             case "ProductApplication":
                 return new global::Dorbeza.BraveTo.State.ProductApplicationData(
                     typeName,
-                    null,
-                    null,
-                    Deserialize_NonNullableString(
+                    id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
-                    Deserialize_NonNullableProductType(
+                    productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType")),
-                    null,
-                    null,
-                    null,
-                    null,
-                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
-                    Deserialize_NonNullableString(
+                    iconImageUrl: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
-                    Deserialize_NonNullableString(
-                        obj.GetPropertyOrNull("title")),
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IAssetData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IPluginData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductElementPackData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductProjectData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISessionData>?), 
-                    default(global::Dorbeza.BraveTo.State.IServiceData?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ITutorialData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISharedModelData>?));
+                    title: Deserialize_NonNullableString(
+                        obj.GetPropertyOrNull("title")));
             case "ProductElementPack":
                 return new global::Dorbeza.BraveTo.State.ProductElementPackData(
                     typeName,
-                    Deserialize_NonNullableString(
+                    id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
-                    Deserialize_NonNullableString(
+                    iconImageUrl: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
-                    Deserialize_NonNullableString(
+                    title: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("title")),
-                    null,
-                    null,
-                    Deserialize_NonNullableProductType(
-                        obj.GetPropertyOrNull("productType")),
-                    null,
-                    null,
-                    null,
-                    null,
-                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null,
-                    null);
+                    productType: Deserialize_NonNullableProductType(
+                        obj.GetPropertyOrNull("productType")));
             case "ProductLibrary":
                 return new global::Dorbeza.BraveTo.State.ProductLibraryData(
                     typeName,
-                    null,
-                    null,
-                    Deserialize_NonNullableString(
+                    id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
-                    Deserialize_NonNullableProductType(
+                    productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType")),
-                    default(string?), 
-                    default(string?), 
-                    default(string?), 
-                    default(double?), 
-                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
-                    Deserialize_NonNullableString(
+                    iconImageUrl: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
-                    Deserialize_NonNullableString(
-                        obj.GetPropertyOrNull("title")),
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IAssetData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IPluginData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductElementPackData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductProjectData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISessionData>?), 
-                    default(global::Dorbeza.BraveTo.State.IServiceData?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ITutorialData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISharedModelData>?));
+                    title: Deserialize_NonNullableString(
+                        obj.GetPropertyOrNull("title")));
             case "ProductPlugin":
                 return new global::Dorbeza.BraveTo.State.ProductPluginData(
                     typeName,
-                    null,
-                    null,
-                    Deserialize_NonNullableString(
+                    id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
-                    Deserialize_NonNullableProductType(
+                    productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType")),
-                    null,
-                    null,
-                    null,
-                    null,
-                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
-                    Deserialize_NonNullableString(
+                    iconImageUrl: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
-                    Deserialize_NonNullableString(
-                        obj.GetPropertyOrNull("title")),
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IAssetData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IPluginData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductElementPackData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductProjectData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISessionData>?), 
-                    default(global::Dorbeza.BraveTo.State.IServiceData?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ITutorialData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISharedModelData>?));
+                    title: Deserialize_NonNullableString(
+                        obj.GetPropertyOrNull("title")));
             case "ProductProject":
                 return new global::Dorbeza.BraveTo.State.ProductProjectData(
                     typeName,
-                    Deserialize_NonNullableString(
+                    id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
-                    Deserialize_NonNullableProductType(
+                    productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType")),
-                    null,
-                    null,
-                    null,
-                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
-                    Deserialize_NonNullableString(
+                    iconImageUrl: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
-                    Deserialize_NonNullableString(
-                        obj.GetPropertyOrNull("title")),
-                    null,
-                    null,
-                    null,
-                    null,
-                    null);
+                    title: Deserialize_NonNullableString(
+                        obj.GetPropertyOrNull("title")));
             case "ProductTutorial":
                 return new global::Dorbeza.BraveTo.State.ProductTutorialData(
                     typeName,
-                    Deserialize_NonNullableString(
+                    id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
-                    Deserialize_NonNullableProductType(
+                    productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType")),
-                    null,
-                    null,
-                    null,
-                    default(global::Dorbeza.BraveTo.ProductVersionType?), 
-                    Deserialize_NonNullableString(
+                    iconImageUrl: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("iconImageUrl")),
-                    Deserialize_NonNullableString(
-                        obj.GetPropertyOrNull("title")),
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<string>?), 
-                    default(string?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ITutorialData>?), 
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.ISharedModelData>?));
+                    title: Deserialize_NonNullableString(
+                        obj.GetPropertyOrNull("title")));
             default:
                 throw new global::System.NotSupportedException();
         }

@@ -85,7 +85,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductUpdates_Products_Items>
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductUpdates_Products_Items>
             MapNonNullableIProductUpdates_Products_ItemsNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductData> list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -95,7 +95,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductUpdates_Products_Items>();
+            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductUpdates_Products_Items>();
 
             foreach (var item in list)
             {
@@ -104,12 +104,12 @@ namespace Dorbeza.BraveTo.State
 
             return retList;
         }
-        private global::Dorbeza.BraveTo.State.IProductUpdates_Products_Items
+        private global::Dorbeza.BraveTo.IProductUpdates_Products_Items
             MapNonNullableIProductUpdates_Products_Items(
                 global::Dorbeza.BraveTo.State.IProductData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductUpdates_Products_Items
+            global::Dorbeza.BraveTo.IProductUpdates_Products_Items
                  retVal;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData applicationData)
@@ -300,7 +300,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("PartnerInfo", global::System.StringComparison.Ordinal))
             {
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Partner_PartnerInfo(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Partner_PartnerInfo(
                     data.Name ?? throw new global::System.ArgumentNullException());
             }
             else
@@ -312,7 +312,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>?
+        private global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>?
             MapIProductQuery_Products_Items_LicensesNonNullableArray(
                 global::System.Collections.Generic.IReadOnlyList<global::Dorbeza.BraveTo.State.IProductLicenseData>? list,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -322,7 +322,7 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses>();
+            var retList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>();
 
             foreach (var item in list)
             {
@@ -331,17 +331,17 @@ namespace Dorbeza.BraveTo.State
 
             return retList;
         }
-        private global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses
+        private global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses
             MapNonNullableIProductQuery_Products_Items_Licenses(
                 global::Dorbeza.BraveTo.State.IProductLicenseData data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IProductQuery_Products_Items_Licenses
+            global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses
                  retVal;
 
             if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData productPurchaseLicenseData)
             {
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(
                     productPurchaseLicenseData.Id ?? throw new global::System.ArgumentNullException(),
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
                          productPurchaseLicenseData.Price,
@@ -370,7 +370,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
                 global::Dorbeza.BraveTo.State.LicensePricesData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -380,8 +380,8 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price?
-                 retVal = default(global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price)!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price?
+                 retVal = default(global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price)!;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -471,7 +471,7 @@ namespace Dorbeza.BraveTo.State
             return retVal;
         }
 
-        private global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1?
+        private global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1?
             MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
                 global::Dorbeza.BraveTo.State.LicensePricesData? data,
                 global::StrawberryShake.IEntityStoreSnapshot snapshot)
@@ -481,8 +481,8 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             
-            global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1?
-                 retVal = default(global::Dorbeza.BraveTo.State.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1)!;
+            global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1?
+                 retVal = default(global::Dorbeza.BraveTo.IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1)!;
 
             if (data?.__typename.Equals("LicensePrices", global::System.StringComparison.Ordinal) == true)
             {
@@ -566,7 +566,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinAppProps(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinAppProps(
                     data.ApplicationId);
             }
             else
@@ -641,7 +641,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                retVal = new global::Dorbeza.BraveTo.State.ProductQuery_Products_Items_WinProps_WinEffectProps(
+                retVal = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_WinProps_WinEffectProps(
                     data.ApplicationId);
             }
             else
@@ -692,7 +692,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ProductUpdates_Products_InvalidProductRefs_ProductRef(
+                retVal = new global::Dorbeza.BraveTo.ProductUpdates_Products_InvalidProductRefs_ProductRef(
                     data.ProductId ?? default!,
                     data.ProductType ?? default);
             }

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class PurchaseElementsPreviewResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PurchaseElementsPreviewResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.PurchaseElementsPreviewResult>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IPurchaseElementsPreviewResult);
 
-        public global::Dorbeza.BraveTo.State.PurchaseElementsPreviewResult Create(
+        public global::Dorbeza.BraveTo.PurchaseElementsPreviewResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -37,7 +37,7 @@ namespace Dorbeza.BraveTo.State
             // A wrong info type is rejected outright, and nothing is mapped.
             if (dataInfo is global::Dorbeza.BraveTo.State.PurchaseElementsPreviewResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PurchaseElementsPreviewResult(
+                return new global::Dorbeza.BraveTo.PurchaseElementsPreviewResult(
                     MapNonNullableIPurchaseElementsPreview_Store_checkoutElementsPreview(
                         resultInfo.Store_checkoutElementsPreview,
                         snapshot));
@@ -97,7 +97,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                ret = new global::Dorbeza.BraveTo.State.PurchaseElementsPreview_Store_checkoutElementsPreview_Tax_TaxInfo(data.TaxBehaviour.Value);
+                ret = new global::Dorbeza.BraveTo.PurchaseElementsPreview_Store_checkoutElementsPreview_Tax_TaxInfo(data.TaxBehaviour.Value);
             }
             else
             {

@@ -11,7 +11,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class PurchaseElementsResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PurchaseElementsResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.PurchaseElementsResult>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IPurchaseElementsResult);
 
-        public global::Dorbeza.BraveTo.State.PurchaseElementsResult Create(
+        public global::Dorbeza.BraveTo.PurchaseElementsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -36,7 +36,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.PurchaseElementsResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PurchaseElementsResult(
+                return new global::Dorbeza.BraveTo.PurchaseElementsResult(
                     MapNonNullableIPurchaseElements_Store_checkoutElements(
                         resultInfo.Store_checkoutElements,
                         snapshot));
@@ -62,7 +62,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
 
-                ret = new global::Dorbeza.BraveTo.State.PurchaseElements_Store_checkoutElements_CheckoutResult(data.Status.Value);
+                ret = new global::Dorbeza.BraveTo.PurchaseElements_Store_checkoutElements_CheckoutResult(data.Status.Value);
             }
             else
             {

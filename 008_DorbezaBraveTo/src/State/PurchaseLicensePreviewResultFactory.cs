@@ -13,7 +13,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class PurchaseLicensePreviewResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PurchaseLicensePreviewResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.PurchaseLicensePreviewResult>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -26,7 +26,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IPurchaseLicensePreviewResult);
 
-        public global::Dorbeza.BraveTo.State.PurchaseLicensePreviewResult Create(
+        public global::Dorbeza.BraveTo.PurchaseLicensePreviewResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -38,7 +38,7 @@ namespace Dorbeza.BraveTo.State
             // A mismatched info type raises an ArgumentException, and nothing is built from it.
             if (dataInfo is global::Dorbeza.BraveTo.State.PurchaseLicensePreviewResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PurchaseLicensePreviewResult(
+                return new global::Dorbeza.BraveTo.PurchaseLicensePreviewResult(
                     MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview(
                         resultInfo.Store_orderLicensePreview,
                         snapshot));

@@ -11,7 +11,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class PurchaseLicenseResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PurchaseLicenseResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.PurchaseLicenseResult>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IPurchaseLicenseResult);
 
-        public global::Dorbeza.BraveTo.State.PurchaseLicenseResult Create(
+        public global::Dorbeza.BraveTo.PurchaseLicenseResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -36,7 +36,7 @@ namespace Dorbeza.BraveTo.State
 
             if (dataInfo is global::Dorbeza.BraveTo.State.PurchaseLicenseResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PurchaseLicenseResult(
+                return new global::Dorbeza.BraveTo.PurchaseLicenseResult(
                     MapNonNullableIPurchaseLicense_Store_orderLicense(
                         resultInfo.Store_orderLicense,
                         snapshot));

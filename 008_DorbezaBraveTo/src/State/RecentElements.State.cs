@@ -270,7 +270,7 @@ namespace Dorbeza.BraveTo.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Items> MapNonNullableIRecentElements_Elements_recent_search_ItemsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Items> MapNonNullableIRecentElements_Elements_recent_search_ItemsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<ElementData>? list,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
@@ -279,7 +279,7 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.State.IRecentElements_Elements_recent_search_Items>();
+            var internalList = new global::System.Collections.Generic.List<Dorbeza.BraveTo.IRecentElements_Elements_recent_search_Items>();
 
             foreach (var item in list)
             {

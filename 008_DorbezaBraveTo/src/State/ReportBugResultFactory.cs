@@ -69,7 +69,7 @@ namespace Dorbeza.BraveTo.State
 
             if (data.__typename.Equals("ReportBugResult", global::System.StringComparison.Ordinal))
             {
-                retVal = new global::Dorbeza.BraveTo.State.ReportBug_Help_reportBug_ReportBugResult(
+                retVal = new global::Dorbeza.BraveTo.ReportBug_Help_reportBug_ReportBugResult(
                     data.Status);
             }
             else

@@ -74,7 +74,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ResolveProduct_Product_ProductApplication(
+                retVal = new global::Dorbeza.BraveTo.ResolveProduct_Product_ProductApplication(
                     applicationData.Id ?? throw new global::System.ArgumentNullException(),
                     applicationData.ProductType ?? default);
             }
@@ -85,7 +85,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ResolveProduct_Product_ProductElementPack(
+                retVal = new global::Dorbeza.BraveTo.ResolveProduct_Product_ProductElementPack(
                     elementPackData.Id ?? throw new global::System.ArgumentNullException(),
                     elementPackData.ProductType ?? default);
             }
@@ -96,7 +96,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ResolveProduct_Product_ProductLibrary(
+                retVal = new global::Dorbeza.BraveTo.ResolveProduct_Product_ProductLibrary(
                     libraryData.Id ?? throw new global::System.ArgumentNullException(),
                     libraryData.ProductType ?? default);
             }
@@ -107,7 +107,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ResolveProduct_Product_ProductPlugin(
+                retVal = new global::Dorbeza.BraveTo.ResolveProduct_Product_ProductPlugin(
                     pluginData.Id ?? throw new global::System.ArgumentNullException(),
                     pluginData.ProductType ?? default);
             }
@@ -118,7 +118,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ResolveProduct_Product_ProductProject(
+                retVal = new global::Dorbeza.BraveTo.ResolveProduct_Product_ProductProject(
                     projectData.Id ?? throw new global::System.ArgumentNullException(),
                     projectData.ProductType ?? default);
             }
@@ -129,7 +129,7 @@ namespace Dorbeza.BraveTo.State
                     throw new global::System.ArgumentNullException();
                 }
                 
-                retVal = new global::Dorbeza.BraveTo.State.ResolveProduct_Product_ProductTutorial(
+                retVal = new global::Dorbeza.BraveTo.ResolveProduct_Product_ProductTutorial(
                     tutorialData.Id ?? throw new global::System.ArgumentNullException(),
                     tutorialData.ProductType ?? default);
             }

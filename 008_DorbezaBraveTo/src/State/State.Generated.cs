@@ -1,11 +1,11 @@
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// A factory for <see cref="global::Dorbeza.BraveTo.State.ElementsForPackResult"/> instances.
+    /// A factory for <see cref="global::Dorbeza.BraveTo.ElementsForPackResult"/> instances.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ElementsForPackResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ElementsForPackResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ElementsForPackResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -34,15 +34,15 @@ namespace Dorbeza.BraveTo.State
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IElementsForPackResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.ElementsForPackResult"/>.
+        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.ElementsForPackResult"/>.
         /// </summary>
         /// <returns>
-        /// Returns the <see cref="global::Dorbeza.BraveTo.State.ElementsForPackResult"/> instance.
+        /// Returns the <see cref="global::Dorbeza.BraveTo.ElementsForPackResult"/> instance.
         /// </returns>
         /// <exception cref="global::System.ArgumentException">
         /// <paramref name="dataInfo"/> is not of the expected type. The expected type is: <see cref="global::Dorbeza.BraveTo.State.ElementsForPackResultInfo"/>.
         /// </exception>
-        public global::Dorbeza.BraveTo.State.ElementsForPackResult Create(
+        public global::Dorbeza.BraveTo.ElementsForPackResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -55,7 +55,7 @@ namespace Dorbeza.BraveTo.State
             // partly mapped.
             if (dataInfo is global::Dorbeza.BraveTo.State.ElementsForPackResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.ElementsForPackResult(
+                return new global::Dorbeza.BraveTo.ElementsForPackResult(
                     MapIElementsForPack_Elements_search(
                         resultInfo.Elements_search,
                         snapshot));
@@ -137,7 +137,7 @@ namespace Dorbeza.BraveTo.State
             {
                 // Id, Title and AudioFileRefreshUrl are all required. A missing one throws, so
                 // every mapped element always carries all three.
-                result = new global::Dorbeza.BraveTo.State.ElementsForPack_Elements_search_Items_Element(
+                result = new global::Dorbeza.BraveTo.ElementsForPack_Elements_search_Items_Element(
                     data.Id ??
                         throw new global::System.ArgumentNullException(),
                     data.Title ??
@@ -166,7 +166,7 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.State.ElementsForPackResult"/>.
+    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.ElementsForPackResult"/>.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ElementsForPackResultInfo
@@ -223,11 +223,11 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// A factory for <see cref="global::Dorbeza.BraveTo.State.PartnerDetailsResult"/> instances.
+    /// A factory for <see cref="global::Dorbeza.BraveTo.PartnerDetailsResult"/> instances.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class PartnerDetailsResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PartnerDetailsResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.PartnerDetailsResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -251,15 +251,15 @@ namespace Dorbeza.BraveTo.State
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IPartnerDetailsResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.PartnerDetailsResult"/>.
+        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.PartnerDetailsResult"/>.
         /// </summary>
         /// <returns>
-        /// Returns the <see cref="global::Dorbeza.BraveTo.State.PartnerDetailsResult"/> instance.
+        /// Returns the <see cref="global::Dorbeza.BraveTo.PartnerDetailsResult"/> instance.
         /// </returns>
         /// <exception cref="global::System.ArgumentException">
         /// <paramref name="dataInfo"/> is not of the expected type. The expected type is: <see cref="global::Dorbeza.BraveTo.State.PartnerDetailsResultInfo"/>.
         /// </exception>
-        public global::Dorbeza.BraveTo.State.PartnerDetailsResult Create(
+        public global::Dorbeza.BraveTo.PartnerDetailsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -271,7 +271,7 @@ namespace Dorbeza.BraveTo.State
             // ArgumentException.
             if (dataInfo is global::Dorbeza.BraveTo.State.PartnerDetailsResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PartnerDetailsResult(
+                return new global::Dorbeza.BraveTo.PartnerDetailsResult(
                     MapIPartnerDetails_Partner(
                         resultInfo.Partner,
                         snapshot));
@@ -322,7 +322,7 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.State.PartnerDetailsResult"/>.
+    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.PartnerDetailsResult"/>.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class PartnerDetailsResultInfo
@@ -373,11 +373,11 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// A factory for <see cref="global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult"/> instances.
+    /// A factory for <see cref="global::Dorbeza.BraveTo.ApplicationDownloadInfoResult"/> instances.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ApplicationDownloadInfoResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ApplicationDownloadInfoResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -401,15 +401,15 @@ namespace Dorbeza.BraveTo.State
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IApplicationDownloadInfoResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult"/>.
+        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.ApplicationDownloadInfoResult"/>.
         /// </summary>
         /// <returns>
-        /// Returns the <see cref="global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult"/> instance.
+        /// Returns the <see cref="global::Dorbeza.BraveTo.ApplicationDownloadInfoResult"/> instance.
         /// </returns>
         /// <exception cref="global::System.ArgumentException">
         /// <paramref name="dataInfo"/> is not of the expected type. The expected type is: <see cref="global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResultInfo"/>.
         /// </exception>
-        public global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult Create(
+        public global::Dorbeza.BraveTo.ApplicationDownloadInfoResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -421,7 +421,7 @@ namespace Dorbeza.BraveTo.State
             // ArgumentException.
             if (dataInfo is global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult(
+                return new global::Dorbeza.BraveTo.ApplicationDownloadInfoResult(
                     MapNonNullableIApplicationDownloadInfo_Product(
                         resultInfo.Product,
                         snapshot));
@@ -436,11 +436,11 @@ namespace Dorbeza.BraveTo.State
         /// carries fields, and every other kind of product maps to an empty marker object. A null
         /// product matches no branch and ends in NotSupportedException.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product MapNonNullableIApplicationDownloadInfo_Product(
+        private global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product MapNonNullableIApplicationDownloadInfo_Product(
             global::Dorbeza.BraveTo.State.IProductData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IApplicationDownloadInfo_Product result;
+            global::Dorbeza.BraveTo.IApplicationDownloadInfo_Product result;
 
             // Assets are required, since the list mapper throws on null. WinProps is optional and
             // maps to null when absent.
@@ -456,23 +456,23 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_ProductElementPack();
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_ProductElementPack();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_ProductLibrary();
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_ProductLibrary();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPluginData)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_ProductPlugin();
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_ProductPlugin();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductProjectData)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_ProductProject();
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_ProductProject();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_ProductTutorial();
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_ProductTutorial();
             }
             else
             {
@@ -517,7 +517,7 @@ namespace Dorbeza.BraveTo.State
             // required, and Version may be null.
             if (data.__typename.Equals("ApplicationAssetInfo", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_Assets_ApplicationAssetInfo(
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_Assets_ApplicationAssetInfo(
                     data.AssetType ??
                         throw new global::System.ArgumentNullException(),
                     data.PackageFileRefreshUrl ??
@@ -547,7 +547,7 @@ namespace Dorbeza.BraveTo.State
             // Only "WinAppProps" maps. Its minimum version is optional in turn.
             if (data?.__typename.Equals("WinAppProps", global::System.StringComparison.Ordinal) == true)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_WinProps_WinAppProps(
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_WinProps_WinAppProps(
                     MapIApplicationDownloadInfo_Product_WinProps_MinSupportedVersion(
                         data.MinSupportedVersion,
                         snapshot));
@@ -576,7 +576,7 @@ namespace Dorbeza.BraveTo.State
             // present.
             if (data?.__typename.Equals("OsVersion", global::System.StringComparison.Ordinal) == true)
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_OsVersion(
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_OsVersion(
                     data.VersionName,
                     MapNonNullableIApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber(
                         data.VersionNumber ??
@@ -601,7 +601,7 @@ namespace Dorbeza.BraveTo.State
             // minor or patch is kept as given, not filled with zeros.
             if (data.__typename.Equals("OsVersionNumber", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.BraveTo.State.ApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber_OsVersionNumber(
+                result = new global::Dorbeza.BraveTo.ApplicationDownloadInfo_Product_WinProps_MinSupportedVersion_VersionNumber_OsVersionNumber(
                     data.Major ??
                         throw new global::System.ArgumentNullException(),
                     data.Minor,
@@ -624,7 +624,7 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.State.ApplicationDownloadInfoResult"/>.
+    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.ApplicationDownloadInfoResult"/>.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ApplicationDownloadInfoResultInfo
@@ -676,11 +676,11 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// A factory for <see cref="global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult"/> instances.
+    /// A factory for <see cref="global::Dorbeza.BraveTo.LibraryDownloadInfoResult"/> instances.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class LibraryDownloadInfoResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.LibraryDownloadInfoResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -704,15 +704,15 @@ namespace Dorbeza.BraveTo.State
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.ILibraryDownloadInfoResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult"/>.
+        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.LibraryDownloadInfoResult"/>.
         /// </summary>
         /// <returns>
-        /// Returns the <see cref="global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult"/> instance.
+        /// Returns the <see cref="global::Dorbeza.BraveTo.LibraryDownloadInfoResult"/> instance.
         /// </returns>
         /// <exception cref="global::System.ArgumentException">
         /// <paramref name="dataInfo"/> is not of the expected type. The expected type is: <see cref="global::Dorbeza.BraveTo.State.LibraryDownloadInfoResultInfo"/>.
         /// </exception>
-        public global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult Create(
+        public global::Dorbeza.BraveTo.LibraryDownloadInfoResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -724,7 +724,7 @@ namespace Dorbeza.BraveTo.State
             // ArgumentException.
             if (dataInfo is global::Dorbeza.BraveTo.State.LibraryDownloadInfoResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult(
+                return new global::Dorbeza.BraveTo.LibraryDownloadInfoResult(
                     MapNonNullableILibraryDownloadInfo_Product(
                         resultInfo.Product,
                         snapshot));
@@ -738,25 +738,25 @@ namespace Dorbeza.BraveTo.State
         /// Only library products carry data in this result, and every other product kind maps to an
         /// empty marker. A null product ends in NotSupportedException.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product MapNonNullableILibraryDownloadInfo_Product(
+        private global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product MapNonNullableILibraryDownloadInfo_Product(
             global::Dorbeza.BraveTo.State.IProductData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.ILibraryDownloadInfo_Product result;
+            global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product result;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData)
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_ProductApplication();
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_ProductApplication();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData)
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_ProductElementPack();
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_ProductElementPack();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData productLibraryData)
             {
                 // LatestVersion is required and throws when missing. The instruments list must be
                 // present but may be empty.
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_ProductLibrary(
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_ProductLibrary(
                     productLibraryData.LatestVersion ??
                         throw new global::System.ArgumentNullException(),
                     MapNonNullableILibraryDownloadInfo_Product_InstrumentsNonNullableArray(
@@ -765,15 +765,15 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPluginData)
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_ProductPlugin();
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_ProductPlugin();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductProjectData)
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_ProductProject();
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_ProductProject();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData)
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_ProductTutorial();
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_ProductTutorial();
             }
             else
             {
@@ -817,7 +817,7 @@ namespace Dorbeza.BraveTo.State
             // asset shape.
             if (data.__typename.Equals("LibraryInstrument", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_Instruments_LibraryInstrument(
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_Instruments_LibraryInstrument(
                     MapNonNullableILibraryDownloadInfo_Product_Instruments_DefinitionFileInfo(
                         data.DefinitionFileInfo ??
                             throw new global::System.ArgumentNullException(),
@@ -844,7 +844,7 @@ namespace Dorbeza.BraveTo.State
             // definition file can always be checked against its checksum.
             if (data.__typename.Equals("LibraryInstrumentAssetInfo", global::System.StringComparison.Ordinal))
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_Instruments_DefinitionFileInfo_LibraryInstrumentAssetInfo(
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_Instruments_DefinitionFileInfo_LibraryInstrumentAssetInfo(
                     data.FileRefreshUrl ??
                         throw new global::System.ArgumentNullException(),
                     data.LocalPath ??
@@ -876,7 +876,7 @@ namespace Dorbeza.BraveTo.State
             // throws just as it does for the definition file.
             if (data?.__typename.Equals("LibraryInstrumentAssetInfo", global::System.StringComparison.Ordinal) == true)
             {
-                result = new global::Dorbeza.BraveTo.State.LibraryDownloadInfo_Product_Instruments_SamplesFileInfo_LibraryInstrumentAssetInfo(
+                result = new global::Dorbeza.BraveTo.LibraryDownloadInfo_Product_Instruments_SamplesFileInfo_LibraryInstrumentAssetInfo(
                     data.FileRefreshUrl ??
                         throw new global::System.ArgumentNullException(),
                     data.LocalPath ??
@@ -901,7 +901,7 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.State.LibraryDownloadInfoResult"/>.
+    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.LibraryDownloadInfoResult"/>.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class LibraryDownloadInfoResultInfo
@@ -953,11 +953,11 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// A factory for <see cref="global::Dorbeza.BraveTo.State.PluginDownloadInfoResult"/> instances.
+    /// A factory for <see cref="global::Dorbeza.BraveTo.PluginDownloadInfoResult"/> instances.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class PluginDownloadInfoResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.PluginDownloadInfoResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.PluginDownloadInfoResult>
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
 
@@ -981,15 +981,15 @@ namespace Dorbeza.BraveTo.State
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Dorbeza.BraveTo.IPluginDownloadInfoResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.State.PluginDownloadInfoResult"/>.
+        /// Creates a new instance of <see cref="global::Dorbeza.BraveTo.PluginDownloadInfoResult"/>.
         /// </summary>
         /// <returns>
-        /// Returns the <see cref="global::Dorbeza.BraveTo.State.PluginDownloadInfoResult"/> instance.
+        /// Returns the <see cref="global::Dorbeza.BraveTo.PluginDownloadInfoResult"/> instance.
         /// </returns>
         /// <exception cref="global::System.ArgumentException">
         /// <paramref name="dataInfo"/> is not of the expected type. The expected type is: <see cref="global::Dorbeza.BraveTo.State.PluginDownloadInfoResultInfo"/>.
         /// </exception>
-        public global::Dorbeza.BraveTo.State.PluginDownloadInfoResult Create(
+        public global::Dorbeza.BraveTo.PluginDownloadInfoResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -1001,7 +1001,7 @@ namespace Dorbeza.BraveTo.State
             // ArgumentException.
             if (dataInfo is global::Dorbeza.BraveTo.State.PluginDownloadInfoResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.PluginDownloadInfoResult(
+                return new global::Dorbeza.BraveTo.PluginDownloadInfoResult(
                     MapNonNullableIPluginDownloadInfo_Product(
                         resultInfo.Product,
                         snapshot));
@@ -1015,29 +1015,29 @@ namespace Dorbeza.BraveTo.State
         /// Only plugin products carry data here, and every other kind maps to an empty marker. A
         /// null product ends in NotSupportedException.
         /// </summary>
-        private global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product MapNonNullableIPluginDownloadInfo_Product(
+        private global::Dorbeza.BraveTo.IPluginDownloadInfo_Product MapNonNullableIPluginDownloadInfo_Product(
             global::Dorbeza.BraveTo.State.IProductData data,
             global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
-            global::Dorbeza.BraveTo.State.IPluginDownloadInfo_Product result;
+            global::Dorbeza.BraveTo.IPluginDownloadInfo_Product result;
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_ProductApplication();
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_ProductApplication();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_ProductElementPack();
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_ProductElementPack();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_ProductLibrary();
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_ProductLibrary();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductPluginData productPluginData)
             {
                 // Assets are required and WinProps is optional. This mirrors the application
                 // branch, but the Windows properties here come from the effect-props type.
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_ProductPlugin(
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_ProductPlugin(
                     MapNonNullableIPluginDownloadInfo_Product_AssetsNonNullableArray(
                         productPluginData.Assets,
                         snapshot),
@@ -1047,11 +1047,11 @@ namespace Dorbeza.BraveTo.State
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductProjectData)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_ProductProject();
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_ProductProject();
             }
             else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_ProductTutorial();
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_ProductTutorial();
             }
             else
             {
@@ -1122,7 +1122,7 @@ namespace Dorbeza.BraveTo.State
             // NotSupportedException here.
             if (data?.__typename.Equals("WinEffectProps", global::System.StringComparison.Ordinal) == true)
             {
-                result = new global::Dorbeza.BraveTo.State.PluginDownloadInfo_Product_WinProps_WinEffectProps(
+                result = new global::Dorbeza.BraveTo.PluginDownloadInfo_Product_WinProps_WinEffectProps(
                     MapIPluginDownloadInfo_Product_WinProps_MinSupportedVersion(
                         data.MinSupportedVersion,
                         snapshot));
@@ -1197,7 +1197,7 @@ namespace Dorbeza.BraveTo.State
 namespace Dorbeza.BraveTo.State
 {
     /// <summary>
-    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.State.PluginDownloadInfoResult"/>.
+    /// Represents the result data info for <see cref="global::Dorbeza.BraveTo.PluginDownloadInfoResult"/>.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class PluginDownloadInfoResultInfo

@@ -9,7 +9,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class StoreCountrySupportedResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.StoreCountrySupportedResult
+            global::Dorbeza.BraveTo.StoreCountrySupportedResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -24,7 +24,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
             typeof(global::Dorbeza.BraveTo.IStoreCountrySupportedResult);
 
-        public global::Dorbeza.BraveTo.State.StoreCountrySupportedResult Create(
+        public global::Dorbeza.BraveTo.StoreCountrySupportedResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -39,7 +39,7 @@ namespace Dorbeza.BraveTo.State
             )
             {
                 // The flag here is a plain bool, so unlike the review flags it is never null.
-                return new global::Dorbeza.BraveTo.State.StoreCountrySupportedResult(
+                return new global::Dorbeza.BraveTo.StoreCountrySupportedResult(
                     storeCountrySupportedResult.Store_isCountrySupported
                 );
             }

@@ -153,13 +153,17 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ProductPurchaseLicenseData : IProductLicenseData, global::Dorbeza.BraveTo.State.IProductLicenseBaseData
     {
-        public ProductPurchaseLicenseData(string __typename, string? id = default, global::Dorbeza.BraveTo.State.LicensePricesData? price = default, string? name = default)
+        public ProductPurchaseLicenseData(string __typename, string? id = default, global::Dorbeza.BraveTo.State.LicensePricesData? price = default, string? name = default,
+            string? summary = null)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Id = id;
             Price = price;
             Name = name;
+            Summary = summary;
         }
+
+        public string? Summary { get; }
 
         public string __typename { get; }
 
@@ -177,14 +181,18 @@ namespace Dorbeza.BraveTo.State
         /// BillingCycle is nullable even on a subscription, so code may not assume that a
         /// subscription licence always comes with a cycle.
         /// </summary>
-        public ProductSubscriptionLicenseData(string __typename, string? id = default, global::Dorbeza.BraveTo.BillingCycle? billingCycle = default, global::Dorbeza.BraveTo.State.LicensePricesData? price = default, string? name = default)
+        public ProductSubscriptionLicenseData(string __typename, string? id = default, global::Dorbeza.BraveTo.BillingCycle? billingCycle = default, global::Dorbeza.BraveTo.State.LicensePricesData? price = default, string? name = default,
+            string? summary = null)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             Id = id;
             BillingCycle = billingCycle;
             Price = price;
             Name = name;
+            Summary = summary;
         }
+
+        public string? Summary { get; }
 
         public string __typename { get; }
 
@@ -204,13 +212,21 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ProductPreviewAudioData : IProductPreviewData, global::Dorbeza.BraveTo.State.IProductPreviewBaseData
     {
-        public ProductPreviewAudioData(string __typename, string? assetFileUrl = default, string? title = default, string? waveFormAsciiString = default)
+        public ProductPreviewAudioData(string __typename, string? assetFileUrl = default, string? title = default, string? waveFormAsciiString = default,
+            string? backgroundImageFileUrl = null,
+            string? caption = null)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             AssetFileUrl = assetFileUrl;
             Title = title;
             WaveFormAsciiString = waveFormAsciiString;
+            BackgroundImageFileUrl = backgroundImageFileUrl;
+            Caption = caption;
         }
+
+        public string? BackgroundImageFileUrl { get; }
+
+        public string? Caption { get; }
 
         public string __typename { get; }
 
@@ -224,12 +240,16 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ProductPreviewImageData : IProductPreviewData, global::Dorbeza.BraveTo.State.IProductPreviewBaseData
     {
-        public ProductPreviewImageData(string __typename, string? assetFileUrl = default, string? title = default)
+        public ProductPreviewImageData(string __typename, string? assetFileUrl = default, string? title = default,
+            string? caption = null)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             AssetFileUrl = assetFileUrl;
             Title = title;
+            Caption = caption;
         }
+
+        public string? Caption { get; }
 
         public string __typename { get; }
 
@@ -241,13 +261,21 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class ProductPreviewVideoData : IProductPreviewData, global::Dorbeza.BraveTo.State.IProductPreviewBaseData
     {
-        public ProductPreviewVideoData(string __typename, string? assetFileUrl = default, string? title = default, string? thumbnailImageUrl = default)
+        public ProductPreviewVideoData(string __typename, string? assetFileUrl = default, string? title = default, string? thumbnailImageUrl = default,
+            string? backgroundImageFileUrl = null,
+            string? caption = null)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             AssetFileUrl = assetFileUrl;
             Title = title;
             ThumbnailImageUrl = thumbnailImageUrl;
+            BackgroundImageFileUrl = backgroundImageFileUrl;
+            Caption = caption;
         }
+
+        public string? BackgroundImageFileUrl { get; }
+
+        public string? Caption { get; }
 
         public string __typename { get; }
 
@@ -266,13 +294,17 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "14.0.0.0")]
     public class LicensePricesData
     {
-        public LicensePricesData(string __typename, global::Dorbeza.BraveTo.State.LicensePriceData? basePrice = default, global::Dorbeza.BraveTo.State.LicensePriceData? discountPrice = default, global::Dorbeza.BraveTo.State.LicensePriceData? activePrice = default)
+        public LicensePricesData(string __typename, global::Dorbeza.BraveTo.State.LicensePriceData? basePrice = default, global::Dorbeza.BraveTo.State.LicensePriceData? discountPrice = default, global::Dorbeza.BraveTo.State.LicensePriceData? activePrice = default,
+            string? monthlyFormattedPrice = null)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             BasePrice = basePrice;
             DiscountPrice = discountPrice;
             ActivePrice = activePrice;
+            MonthlyFormattedPrice = monthlyFormattedPrice;
         }
+
+        public string? MonthlyFormattedPrice { get; }
 
         public string __typename { get; }
 

@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class SubmitProductReviewResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.SubmitProductReviewResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.SubmitProductReviewResult>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.ISubmitProductReviewResult);
 
-        public global::Dorbeza.BraveTo.State.SubmitProductReviewResult Create(
+        public global::Dorbeza.BraveTo.SubmitProductReviewResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -39,7 +39,7 @@ namespace Dorbeza.BraveTo.State
             if (dataInfo is Dorbeza.BraveTo.State.SubmitProductReviewResultInfo resultInfo)
             {
                 // The value from ProductReviews_submit goes into the result as it is.
-                return new Dorbeza.BraveTo.State.SubmitProductReviewResult(
+                return new Dorbeza.BraveTo.SubmitProductReviewResult(
                     resultInfo.ProductReviews_submit);
             }
 

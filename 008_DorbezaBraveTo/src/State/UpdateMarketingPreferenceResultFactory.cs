@@ -10,7 +10,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class UpdateMarketingPreferenceResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.UpdateMarketingPreferenceResult
+            global::Dorbeza.BraveTo.UpdateMarketingPreferenceResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
             typeof(global::Dorbeza.BraveTo.IUpdateMarketingPreferenceResult);
 
-        public global::Dorbeza.BraveTo.State.UpdateMarketingPreferenceResult Create(
+        public global::Dorbeza.BraveTo.UpdateMarketingPreferenceResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -39,7 +39,7 @@ namespace Dorbeza.BraveTo.State
                     updateMarketingPreferenceResult
             )
             {
-                return new global::Dorbeza.BraveTo.State.UpdateMarketingPreferenceResult(
+                return new global::Dorbeza.BraveTo.UpdateMarketingPreferenceResult(
                     MapIUpdateMarketingPreference_Customer_savePreferences(
                         updateMarketingPreferenceResult.Customer_savePreferences,
                         snapshot
@@ -70,7 +70,7 @@ namespace Dorbeza.BraveTo.State
             )
             {
                 // The nullable marketing flag is passed through unchanged.
-                entity = new global::Dorbeza.BraveTo.State.UpdateMarketingPreference_Customer_savePreferences_CustomerPreferences(
+                entity = new global::Dorbeza.BraveTo.UpdateMarketingPreference_Customer_savePreferences_CustomerPreferences(
                     data.IsMarketingOptedIn
                 );
             }

@@ -10,7 +10,7 @@ namespace Dorbeza.BraveTo.State
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class UpdateSharingWithPartnersPreferenceResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<
-            global::Dorbeza.BraveTo.State.UpdateSharingWithPartnersPreferenceResult
+            global::Dorbeza.BraveTo.UpdateSharingWithPartnersPreferenceResult
         >
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -25,7 +25,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType =>
             typeof(global::Dorbeza.BraveTo.IUpdateSharingWithPartnersPreferenceResult);
 
-        public global::Dorbeza.BraveTo.State.UpdateSharingWithPartnersPreferenceResult Create(
+        public global::Dorbeza.BraveTo.UpdateSharingWithPartnersPreferenceResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null
         )
@@ -39,7 +39,7 @@ namespace Dorbeza.BraveTo.State
                     updateSharingWithPartnersPreferenceResult
             )
             {
-                return new global::Dorbeza.BraveTo.State.UpdateSharingWithPartnersPreferenceResult(
+                return new global::Dorbeza.BraveTo.UpdateSharingWithPartnersPreferenceResult(
                     MapIUpdateSharingWithPartnersPreference_Customer_savePreferences(
                         updateSharingWithPartnersPreferenceResult.Customer_savePreferences,
                         snapshot
@@ -73,7 +73,7 @@ namespace Dorbeza.BraveTo.State
             )
             {
                 // The nullable sharing flag is passed through without defaulting.
-                entity = new global::Dorbeza.BraveTo.State.UpdateSharingWithPartnersPreference_Customer_savePreferences_CustomerPreferences(
+                entity = new global::Dorbeza.BraveTo.UpdateSharingWithPartnersPreference_Customer_savePreferences_CustomerPreferences(
                     data.IsSharingProfileWithPartners
                 );
             }

@@ -14,13 +14,17 @@ namespace Dorbeza.BraveTo.State
         public WinAppPropsData(
             string __typename,
             global::Dorbeza.BraveTo.State.OsVersionData? minSupportedVersion = null,
-            string? applicationId = null)
+            string? applicationId = null,
+            string? applicationFileUrl = null)
         {
             // A null __typename throws ArgumentNullException.
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
             MinSupportedVersion = minSupportedVersion;
             ApplicationId = applicationId;
+            ApplicationFileUrl = applicationFileUrl;
         }
+
+        public string? ApplicationFileUrl { get; }
 
         public string __typename { get; }
 

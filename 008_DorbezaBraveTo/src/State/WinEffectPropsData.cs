@@ -14,13 +14,17 @@ namespace Dorbeza.BraveTo.State
         public WinEffectPropsData(
             string __typename,
             global::Dorbeza.BraveTo.State.OsVersionData? minSupportedVersion = null,
-            string? applicationId = null)
+            string? applicationId = null,
+            string? aetherCoreFileUrl = null)
         {
             // A null __typename throws ArgumentNullException.
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
             MinSupportedVersion = minSupportedVersion;
             ApplicationId = applicationId;
+            AetherCoreFileUrl = aetherCoreFileUrl;
         }
+
+        public string? AetherCoreFileUrl { get; }
 
         public string __typename { get; }
 

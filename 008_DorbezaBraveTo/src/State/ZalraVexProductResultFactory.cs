@@ -12,7 +12,7 @@ namespace Dorbeza.BraveTo.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public class ZalraVexProductResultFactory
-        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.State.ZalraVexProductResult>
+        : global::StrawberryShake.IOperationResultDataFactory<global::Dorbeza.BraveTo.ZalraVexProductResult>
         , global::StrawberryShake.IOperationResultDataFactory
     {
         private readonly global::StrawberryShake.IEntityStore _entityStore;
@@ -29,7 +29,7 @@ namespace Dorbeza.BraveTo.State
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType { get; } =
             typeof(global::Dorbeza.BraveTo.IZalraVexProductResult);
 
-        public global::Dorbeza.BraveTo.State.ZalraVexProductResult Create(
+        public global::Dorbeza.BraveTo.ZalraVexProductResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
             global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -43,7 +43,7 @@ namespace Dorbeza.BraveTo.State
             // Any other info type is rejected here rather than mapped partly.
             if (dataInfo is global::Dorbeza.BraveTo.State.ZalraVexProductResultInfo resultInfo)
             {
-                return new global::Dorbeza.BraveTo.State.ZalraVexProductResult(
+                return new global::Dorbeza.BraveTo.ZalraVexProductResult(
                     MapNonNullableIZalraVexProduct_Product_getHidden(resultInfo.Product_getHidden, snapshot));
             }
 
@@ -63,27 +63,27 @@ namespace Dorbeza.BraveTo.State
 
             if (data is global::Dorbeza.BraveTo.State.ProductApplicationData productApplicationData)
             {
-                ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductApplication(productApplicationData.WhatIsNew);
+                ret = new global::Dorbeza.BraveTo.ZalraVexProduct_Product_getHidden_ProductApplication(productApplicationData.WhatIsNew);
             }
             else if (data is ProductElementPackData productElementPackData)
             {
-                ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductElementPack();
+                ret = new global::Dorbeza.BraveTo.ZalraVexProduct_Product_getHidden_ProductElementPack();
             }
             else if (data is ProductLibraryData productLibraryData)
             {
-                ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductLibrary();
+                ret = new global::Dorbeza.BraveTo.ZalraVexProduct_Product_getHidden_ProductLibrary();
             }
             else if (data is ProductPluginData productPluginData)
             {
-                ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductPlugin();
+                ret = new global::Dorbeza.BraveTo.ZalraVexProduct_Product_getHidden_ProductPlugin();
             }
             else if (data is ProductProjectData productProjectData)
             {
-                ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductProject();
+                ret = new global::Dorbeza.BraveTo.ZalraVexProduct_Product_getHidden_ProductProject();
             }
             else if (data is ProductTutorialData productTutorialData)
             {
-                ret = new global::Dorbeza.BraveTo.State.ZalraVexProduct_Product_getHidden_ProductTutorial();
+                ret = new global::Dorbeza.BraveTo.ZalraVexProduct_Product_getHidden_ProductTutorial();
             }
             else
             {

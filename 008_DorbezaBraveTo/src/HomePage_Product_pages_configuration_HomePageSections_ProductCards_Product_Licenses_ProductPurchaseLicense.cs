@@ -1,0 +1,30 @@
+// Result-path class of the HomePage operation that its result factory builds (IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense).
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense : IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses
+    {
+        string Id { get; }
+        IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? Price { get; }
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial class HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense : IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense
+    {
+        public HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductPurchaseLicense(
+            string id,
+            IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? price)
+        {
+            Id = id;
+            Price = price;
+        }
+
+        public string Id { get; }
+
+        public IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? Price { get; }
+    }
+}

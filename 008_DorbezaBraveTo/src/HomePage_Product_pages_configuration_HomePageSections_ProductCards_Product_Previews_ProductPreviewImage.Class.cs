@@ -1,0 +1,19 @@
+// Result-path class of the HomePage operation that its result factory builds (IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage, IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews).
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial class HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage : IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage, IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews
+    {
+        public HomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Previews_ProductPreviewImage(
+            string assetFileUrl)
+        {
+            AssetFileUrl = assetFileUrl;
+        }
+
+        public string AssetFileUrl { get; }
+    }
+}

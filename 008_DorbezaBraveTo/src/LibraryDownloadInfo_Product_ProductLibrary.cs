@@ -1,0 +1,23 @@
+// Result-path class of the LibraryDownloadInfo operation that its result factory builds (ILibraryDownloadInfo_Product_ProductLibrary, ILibraryDownloadInfo_Product).
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial class LibraryDownloadInfo_Product_ProductLibrary : ILibraryDownloadInfo_Product_ProductLibrary, ILibraryDownloadInfo_Product
+    {
+        public LibraryDownloadInfo_Product_ProductLibrary(
+            string latestVersion,
+            IReadOnlyList<global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments> instruments)
+        {
+            LatestVersion = latestVersion;
+            Instruments = instruments;
+        }
+
+        public string LatestVersion { get; }
+
+        public IReadOnlyList<global::Dorbeza.BraveTo.ILibraryDownloadInfo_Product_Instruments> Instruments { get; }
+    }
+}

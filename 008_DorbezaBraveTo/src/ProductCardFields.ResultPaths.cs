@@ -1,0 +1,18 @@
+// Result-path interfaces of the ProductCardFields operation that the generated classes implement and the
+// factories return; each lists the fields common to every type that implements it.
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IProductCardFields
+    {
+        string CoverImageUrl { get; }
+        string IconImageUrl { get; }
+        IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product Product { get; }
+        string Title { get; }
+    }
+
+}

@@ -1,0 +1,17 @@
+// Result-path interfaces of the ProductLicense operation that the generated classes implement and the
+// factories return; each lists the fields common to every type that implements it.
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IProductLicense
+    {
+        BillingCycle BillingCycle { get; }
+        string Id { get; }
+        IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 Price { get; }
+    }
+
+}

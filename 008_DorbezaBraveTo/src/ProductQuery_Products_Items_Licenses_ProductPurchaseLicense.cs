@@ -1,0 +1,30 @@
+// Result-path class of the ProductQuery operation that its result factory builds (IProductQuery_Products_Items_Licenses_ProductPurchaseLicense).
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IProductQuery_Products_Items_Licenses_ProductPurchaseLicense : IProductQuery_Products_Items_Licenses
+    {
+        string Id { get; }
+        IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? Price { get; }
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial class ProductQuery_Products_Items_Licenses_ProductPurchaseLicense : IProductQuery_Products_Items_Licenses_ProductPurchaseLicense
+    {
+        public ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(
+            string id,
+            IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? price)
+        {
+            Id = id;
+            Price = price;
+        }
+
+        public string Id { get; }
+
+        public IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? Price { get; }
+    }
+}

@@ -1,0 +1,17 @@
+// Result-path interfaces of the PurchaseElementsPreview operation that the generated classes implement and the
+// factories return; each lists the fields common to every type that implements it.
+#nullable enable
+using System.Collections.Generic;
+using Dorbeza.BraveTo.State;
+
+namespace Dorbeza.BraveTo
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
+    public partial interface IPurchaseElementsPreview_Store_checkoutElementsPreview_CheckoutPreview : IPurchaseElementsPreview_Store_checkoutElementsPreview
+    {
+        IPurchaseElementsPreview_Store_checkoutElementsPreview_Tax Tax { get; }
+        string TotalAmount { get; }
+        double TotalAmountRaw { get; }
+    }
+
+}
