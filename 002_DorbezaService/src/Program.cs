@@ -13,7 +13,7 @@ using Dorbeza.Common;
 using Dorbeza.Common.Helpers;
 using Dorbeza.Common.Services;
 using Dorbeza.Service.Services;
-using Dorbeza.Service.Interop;
+using Dorbeza.Common.Interop;
 using NLog.Extensions.Logging;
 
 namespace Dorbeza.Service
@@ -51,9 +51,15 @@ namespace Dorbeza.Service
 
                 })
                 .ConfigureServices(
-                    cb => cb.AddSingleton<IAppManager, WindowsAppManager>()
+                    cb => cb
+#if WINDOWS
+                        .AddSingleton<IAppManager, WindowsAppManager>()
                         .AddSingleton<IZalraVexManager, WindowsZalraVexManager>()
                         .AddSingleton<AppInstaller>()
+#else
+                        .AddSingleton<IAppManager, LinuxAppManager>()
+                        .AddSingleton<IZalraVexManager, LinuxZalraVexManager>()
+#endif
                         .AddSingleton<ServiceCore>()
                         .AddSingleton<ZalraVexStateManager>()
                         .AddSingleton<MemoryCacheManager>()

@@ -49,6 +49,17 @@ public static class Constants
           Environment.GetFolderPath(Environment.SpecialFolder.UserProfile),
           ".local/share/DorbezaSampler/lib/");
 
+    /// Where content for the sampler is installed.
+    public static string DefaultContentInstallLocation => Path.Join(CommonAppDataPath, "Content".PlatformAdjust());
+
+    /// Where effects (VST3 plugins) are installed: the user's VST3 folder.
+    public static string DefaultEffectInstallLocation => Path.Join(
+          Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".vst3");
+
+    /// Where applications are installed (used on Windows only).
+    public static string DefaultApplicationInstallLocation =>
+          Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "Dorbeza");
+
     /// An optimized method for determining where the image cache is stored at.
     public static string ImagesCachePath => Path.Join(CachePath, "Images".PlatformAdjust());
 

@@ -1,6 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Dorbeza.Common.Messages.Actions;
-using Dorbeza.Service.Interop;
+using Dorbeza.Common.Interop;
 
 namespace Dorbeza.Service.ActionHandlers;
 

@@ -1,7 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using Dorbeza.Common.Messages;
 using Dorbeza.Common.Messages.Actions;
-using Dorbeza.Service.Interop;
+using Dorbeza.Common.Interop;
 using Dorbeza.Service.Services;
 
 namespace Dorbeza.Service.ActionHandlers;

@@ -1,7 +1,5 @@
 using System.Collections.Concurrent;
 using Dorbeza.Common.Models;
-using Dorbeza.Service.Models.GameInfo;
-using Dorbeza.Service.ScreenCast;
 
 namespace Dorbeza.Service.Services;
 

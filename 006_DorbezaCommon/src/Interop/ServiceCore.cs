@@ -1,4 +1,5 @@
 using Microsoft.Extensions.Logging;
+using Dorbeza.Common.Helpers;
 using Dorbeza.Common.Models;
 using Dorbeza.Common.Services;
 using System.Diagnostics;
@@ -508,7 +509,7 @@ namespace Dorbeza.Common.Interop
 
         // Locals
         private readonly ILogger<ServiceCore> _logger;
-        private readonly SettingsService _settingsService;
+        private readonly CommonSettingsService _settingsService;
         private readonly ZalraVexStateManager _zalraVexStateManager;
         /// <summary>
         /// Set only after dorbeza_Downloader_init returns, and cleared by Close before finalize.
@@ -516,17 +517,23 @@ namespace Dorbeza.Common.Interop
         private bool _init;
 
         /// <summary>
-        /// Only binds the callback delegates; no native call is made until Init.
+        /// Loads the common settings and follows their changes, and binds the callback delegates;
+        /// no native call is made until Init.
         /// </summary>
         public unsafe ServiceCore(
             ILogger<ServiceCore> logger,
-            SettingsService settingService,
+            CommonSettingsService settingService,
             ZalraVexStateManager zalraVexStateManager
         )
         {
             _logger = logger;
             _settingsService = settingService;
             _zalraVexStateManager = zalraVexStateManager;
+
+            _settingsService.Reload(true);
+            _settingsService.SettingChanged += CommonSettingsService_SettingChanged;
+
+            _settingsService.ApplyFilePermissions();
 
             _dorbezaDownloaderInitialStateCallback = DorbezaDownloaderInitialStateCallbackHandler;
             _dorbezaDownloaderUpdateCallback = DorbezaDownloaderUpdateCallbackHandler;
@@ -546,6 +553,17 @@ namespace Dorbeza.Common.Interop
         {
             if (_init)
                 return new SuccessResult();
+
+            // Certificate paths are set on Linux before the engine starts. A failure is only
+            // logged, and initialization continues.
+            if (OperatingSystem.IsLinux())
+            {
+                Result sslResult = PathHelpers.SetOpenSSLCertsPath(_logger);
+                if (sslResult is ErrorResult sslError)
+                {
+                    _logger.LogWarning("Unable to set OpenSSL Paths: {Message}", sslError.Message);
+                }
+            }
 
             try
             {
@@ -605,6 +623,8 @@ namespace Dorbeza.Common.Interop
             // probe. The returned SetFolderResult is not checked.
             SetDownloadLocation(_settingsService.DorbezaDownloadLocation);
             SetInstallLocation(DorbezaDownloaderItemType.Sampler, Constants.DefaultSamplerInstallLocation);
+            SetInstallLocation(DorbezaDownloaderItemType.Effect, _settingsService.EffectInstallLocation);
+            SetInstallLocation(DorbezaDownloaderItemType.Content, Constants.DefaultContentInstallLocation);
 
             var communityDistributionState = _settingsService.EnableCommunityAcceleration ? DorbezaDownloaderCommunityDistributionState.On : DorbezaDownloaderCommunityDistributionState.Off;
 
@@ -650,6 +670,38 @@ namespace Dorbeza.Common.Interop
             _init = false;
 
             dorbeza_Downloader_finalize();
+        }
+
+        private void CommonSettingsService_SettingChanged(object? sender, string e)
+        {
+            // Only the download location, the effect install location and community acceleration
+            // are forwarded after startup. Sampler and content install locations are fixed at
+            // Init.
+            if (e == nameof(CommonSettingsService.DorbezaDownloadLocation))
+            {
+                // A location nested under the default folder, but not the default itself, is reset
+                // to the default, and the handler stops there. The prefix test is case-sensitive,
+                // while the equality test is not.
+                if (_settingsService.DorbezaDownloadLocation.StartsWith(Constants.DefaultDorbezaDownloadLocation) && !_settingsService.DorbezaDownloadLocation.Equals(Constants.DefaultDorbezaDownloadLocation, StringComparison.OrdinalIgnoreCase))
+                {
+                    _settingsService.DorbezaDownloadLocation = Constants.DefaultDorbezaDownloadLocation;
+                    return;
+                }
+
+                SetDownloadLocation(_settingsService.DorbezaDownloadLocation);
+                return;
+            }
+
+            if (e == nameof(CommonSettingsService.EffectInstallLocation))
+            {
+                SetInstallLocation(DorbezaDownloaderItemType.Effect, _settingsService.EffectInstallLocation);
+                return;
+            }
+
+            if (e == nameof(CommonSettingsService.EnableCommunityAcceleration))
+            {
+                SetCommunityDistributionState(_settingsService.EnableCommunityAcceleration ? DorbezaDownloaderCommunityDistributionState.On : DorbezaDownloaderCommunityDistributionState.Off);
+            }
         }
 
         /// <summary>
@@ -704,10 +756,10 @@ namespace Dorbeza.Common.Interop
         }
 
         /// <summary>
-        /// The native result is ignored; success or failure is only seen through later update
-        /// callbacks.
+        /// Returns true only when the engine reports Success; progress, and a failure after the
+        /// start, arrive later through the update event.
         /// </summary>
-        public void StartDownload(DorbezaDownloaderItemType type, string id, string name, DorbezaVersion version, string p2pInfoFile)
+        public bool StartDownload(DorbezaDownloaderItemType type, string id, string name, DorbezaVersion version, string p2pInfoFile)
         {
             if (!_init)
                 throw new Exception("ServiceCore is not initialized. Call Init()!");
@@ -721,7 +773,7 @@ namespace Dorbeza.Common.Interop
                         _logger.LogInformation("Downloading Item (Type: {Type}, id: {Id}, Name: {Name})...",
                                                type, id, name);
 
-                        dorbeza_Downloader_startDownload(type, strId.Value, strName.Value, version, strP2PInfoFile.Value);
+                        return dorbeza_Downloader_startDownload(type, strId.Value, strName.Value, version, strP2PInfoFile.Value) == DorbezaDownloaderResult.Success;
                     }
                 }
             }
@@ -822,8 +874,14 @@ namespace Dorbeza.Common.Interop
                 string.Equals(downloadLocation, "/srv/dorbeza-hub/downloads", StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>
+        /// Unsubscribing first stops setting changes from calling into the engine while or after it
+        /// is finalized.
+        /// </summary>
         public void Dispose()
         {
+            _settingsService.SettingChanged -= CommonSettingsService_SettingChanged;
+
             Close();
         }
     }

@@ -23,6 +23,8 @@ public static class MessageTypes
         { 110, typeof(UpdateAppStateAction) },
         { 121, typeof(SetCoreLocationAction) },
         { 122, typeof(SetCommunityAccelerationAction) },
+        { 123, typeof(CommonSettingChangedAction) },
+        { 124, typeof(UpdateServiceCacheAction) },
         //
         // Messages
         { 201, typeof(DownloadStatusMessage) },

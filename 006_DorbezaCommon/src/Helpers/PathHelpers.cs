@@ -3,13 +3,13 @@ using System.Runtime.Versioning;
 using Microsoft.Extensions.Logging;
 using Dorbeza.Common;
 
-namespace Dorbeza.Service.Helpers;
+namespace Dorbeza.Common.Helpers;
 
 /// <summary>
 /// Only for Linux, where OpenSSL reads its trusted roots from SSL_CERT_FILE and SSL_CERT_DIR.
 /// </summary>
 [SupportedOSPlatform("linux")]
-internal static class PathHelpers
+public static class PathHelpers
 {
     private const string ENV_CERT_FILE = "SSL_CERT_FILE";
     private const string ENV_CERT_DIR = "SSL_CERT_DIR";
