@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Dorbeza.Common;
 
 namespace Dorbeza.Client.Common.Helpers;
 
@@ -14,7 +15,7 @@ public static class UnitHelpers
     /// <param name="bytes">A number of bytes to attempt to convert.</param>
     /// <param name="digits">A number of digits to consider when rounding to the nearest unit in value.</param>
     /// <returns>A number and a corresponding unit suffix as a string.</returns>
-    public static (double, string) GetFriendlyByteString(double bytes, int digits = 2)
+    public static (double value, string measure) GetFriendlyByteString(double bytes, int digits = 2)
     {
         // Abs lets negative values pick a unit too. For example, 1,500,000 gives (1.5, "MB") and
         // 999 gives (999, "B").

@@ -6,6 +6,7 @@ using System.Text.Json.Serialization;
 using System.Timers;
 using System.Windows.Input;
 using Dorbeza.Common.Models;
+using Dorbeza.Common;
 
 namespace Dorbeza.Client.Common.Models
 {
@@ -18,7 +19,7 @@ namespace Dorbeza.Client.Common.Models
         public string Id { get; set; }
         public string Name { get; set; }
         [JsonIgnore]
-        public string ViewDetailText => Localizer.Localized("View") + " " + Name;
+        public string ViewDetailText => L.Localized("View") + " " + Name;
         public bool IsHidden { get; set; }
         public bool IsHero { get; set; }
         public string Description { get; set; }
@@ -38,7 +39,7 @@ namespace Dorbeza.Client.Common.Models
         public bool IsBeta { get; }
         public string HeroText { get; set; }
         [JsonIgnore]
-        public string PriceFormatted => Localizer.Localized("Get");
+        public string PriceFormatted => L.Localized("Get");
 
 
         public ApplicationModel() { }

@@ -28,8 +28,7 @@ namespace Dorbeza.Client.Common.Models
             // Any app type not listed falls back to Msix.
             ApplicationType = data.AppType switch
             {
-                WinApplicationType.PortableCompressed => ApplicationType.Zip,
-                WinApplicationType.InstallerExecutable => ApplicationType.Exe,
+                WinApplicationType.Exe => ApplicationType.Exe,
                 WinApplicationType.Msix => ApplicationType.Msix,
                 _ => ApplicationType.Msix,
             };

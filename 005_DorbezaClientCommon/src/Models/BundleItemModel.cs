@@ -26,9 +26,8 @@ namespace Dorbeza.Client.Common.Models
         {
             var type = data.ItemType switch
             {
-                BundleItemType.Application => DorbezaDownloaderItemType.App,
+                BundleItemType.Application => DorbezaDownloaderItemType.Application,
                 BundleItemType.Effect => DorbezaDownloaderItemType.Effect,
-                BundleItemType.EffectResource => DorbezaDownloaderItemType.EffectResource,
                 _ => null as DorbezaDownloaderItemType?,
             };
             if (!type.HasValue)

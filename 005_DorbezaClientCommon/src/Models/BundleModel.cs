@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;
 using System.Windows.Input;
+using Dorbeza.Common;
 
 namespace Dorbeza.Client.Common.Models
 {
@@ -19,7 +20,7 @@ namespace Dorbeza.Client.Common.Models
         public string Id { get; set; }
         public string Name { get; set; }
         [JsonIgnore]
-        public string ViewDetailText => Localizer.Localized("View") + " " + Name;
+        public string ViewDetailText => L.Localized("View") + " " + Name;
         public string Description { get; set; }
         public ImageSet Image { get; set; }
         public bool IsHero { get; set; }
@@ -38,7 +39,7 @@ namespace Dorbeza.Client.Common.Models
         [JsonIgnore]
         public UIProgressModel Progress { get; } = new UIProgressModel();
         [JsonIgnore]
-        public string PriceFormatted => Localizer.Localized("Get");
+        public string PriceFormatted => L.Localized("Get");
 
         public BundleModel() { }
 

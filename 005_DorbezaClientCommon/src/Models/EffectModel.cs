@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text.Json.Serialization;
 using System.Timers;
 using System.Windows.Input;
+using Dorbeza.Common;
 
 namespace Dorbeza.Client.Common.Models
 {
@@ -47,7 +48,7 @@ namespace Dorbeza.Client.Common.Models
         /// Formats with the current culture, so 4.99 shows as "$4.99", or "$4,99" under a
         /// comma-decimal culture. A null price shows "Get".
         /// </summary>
-        public string PriceFormatted => Price is not null ? $"${Price.Value}" : Localizer.Localized("Get");
+        public string PriceFormatted => Price is not null ? $"${Price.Value}" : L.Localized("Get");
 
         public EffectModel() { }
 

@@ -26,8 +26,7 @@ public class LibraryGenre : ObservableObject
             Image = new ImageSet(
                 $"library_genre_image_{data.Id}",
                 new Uri(data.ImageUrl),
-                data.ImageMirrorUrls.Select(x => new Uri(x)).ToArray(),
-                isElementsImage: false
+                data.ImageMirrorUrls.Select(x => new Uri(x)).ToArray()
             );
         }
     }

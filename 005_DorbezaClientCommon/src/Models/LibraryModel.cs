@@ -4,6 +4,7 @@ using Dorbeza.Common.Models;
 using System.Text.Json.Serialization;
 using System.Windows.Input;
 using Dorbeza.Client.Common.Helpers;
+using Dorbeza.Common;
 
 namespace Dorbeza.Client.Common.Models;
 
@@ -108,16 +109,13 @@ public class LibraryModel : ObservableObject, IHeroModel
             );
         }
         
-        // The hero image is created with isElementsImage set to false, unlike the plain and logo
-        // images.
         if(!String.IsNullOrEmpty(data.HeroImageUrl))
         {
             HeroImage = new ImageSet(
                 $"library_hero_{data.Id}",
                 new Uri(data.HeroImageUrl),
                 data.HeroImageMirrorUrls.Select(x => new Uri(x)).ToArray(),
-                DateTime.Parse(data.UpdatedDate), 
-                isElementsImage: false);
+                DateTime.Parse(data.UpdatedDate));
         }
         
         // If there is no released version, LatestVersion stays null and IsValid is false.

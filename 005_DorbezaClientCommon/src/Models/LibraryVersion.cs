@@ -35,10 +35,10 @@ public class LibraryVersion : ObservableObject
     public double FileSize { get; set; }
 
     [JsonIgnore]
-    public string DownloadSizeFormatted => UnitHelpers.GetFriendlyByteString(DownloadSize, decimalPoints: 2).value.ToString();
+    public string DownloadSizeFormatted => UnitHelpers.GetFriendlyByteString(DownloadSize, digits: 2).value.ToString();
 
     [JsonIgnore]
-    public string DownloadSizeUnit => UnitHelpers.GetFriendlyByteString(DownloadSize, decimalPoints: 2).measure.ToString();
+    public string DownloadSizeUnit => UnitHelpers.GetFriendlyByteString(DownloadSize, digits: 2).measure.ToString();
 
     [JsonIgnore]
     public bool HasDemos => Demos.Any();

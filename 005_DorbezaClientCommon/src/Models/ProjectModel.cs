@@ -43,8 +43,7 @@ namespace Dorbeza.Client.Common.Models
                     $"project_image_{data.Id}",
                     new Uri(data.ImageUrl),
                     data.ImageMirrorUrls.Select(x => new Uri(x)).ToArray(),
-                    DateTime.Parse(data.UpdatedDate),
-                    isElementsImage: false
+                    DateTime.Parse(data.UpdatedDate)
                 );
             }
             ProjectFileUrl = data.ProjectFileUrl;

@@ -2,6 +2,8 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
 using Dorbeza.Client.Common.MvvmMessages;
 using Dorbeza.Client.Common.Services;
+using Dorbeza.Common.Models;
+using Dorbeza.Common.Services;
 
 namespace Dorbeza.Client.Common.Models;
 

@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Dorbeza.Cosmos;
 using System.Windows.Input;
 using System.Text.Json.Serialization;
+using Dorbeza.Common;
 
 namespace Dorbeza.Client.Common.Models;
 
@@ -41,8 +42,7 @@ public class TutorialModel : ObservableObject
                 $"tutorial_image_{data.Id}",
                 new Uri(data.ImageUrl),
                 data.ImageMirrorUrls.Select(x => new Uri(x)).ToArray(),
-                DateTime.Parse(data.UpdatedDate),
-                isElementsImage: false
+                DateTime.Parse(data.UpdatedDate)
             );
         }
         VideoUrl = data.VideoUrl;

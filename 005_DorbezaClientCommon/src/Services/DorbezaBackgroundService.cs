@@ -11,9 +11,11 @@ using Dorbeza.Common;
 using Dorbeza.Common.Messages;
 
 using ProtoBuf;
+#if WINDOWS
 using Windows.Win32;
 using Windows.Win32.Security;
 using Windows.Win32.Foundation;
+#endif
 
 namespace Dorbeza.Client.Common.Services;
 
@@ -29,6 +31,7 @@ public class DorbezaBackgroundService : IDisposable
     NamedPipeClientStream _pipeClient = default!;
 
     private readonly ILogger<DorbezaBackgroundService> _logger;
+    private readonly IServiceManager? _serviceManager;
 
     public bool IsConnected
     {
@@ -46,14 +49,15 @@ public class DorbezaBackgroundService : IDisposable
     CancellationTokenSource? _backgroundProcessThreadCTS;
     bool _isConnected;
 
-    public DorbezaBackgroundService(ILogger<DorbezaBackgroundService> logger)
+    public DorbezaBackgroundService(ILogger<DorbezaBackgroundService> logger, IServiceManager? serviceManager = null)
     {
         _logger = logger;
+        _serviceManager = serviceManager;
     }
 
     public async Task<Result> ManuallyStartBackgroundServiceAsync(CancellationToken cancellationToken)
     {
-        return await Task.Run(async () =>
+        return await Task.Run<Result>(async () =>
         {
             try
             {
@@ -72,6 +76,7 @@ public class DorbezaBackgroundService : IDisposable
 
                 _logger.LogInformation("Attempting to start the background windows service...");
 
+#if WINDOWS
                 // SC_MANAGER_CONNECT
                 SC_HANDLE scm = PInvoke.OpenSCManager(null, null, 1u);
                 if (scm == nint.Zero)
@@ -108,6 +113,18 @@ public class DorbezaBackgroundService : IDisposable
                 {
                     PInvoke.CloseServiceHandle(scm);
                 }
+#else
+                // Off Windows the platform's IServiceManager starts the service.
+                if (_serviceManager == null)
+                {
+                    return new ErrorResult("No service manager is available to start the background service");
+                }
+
+                if (await _serviceManager.TryStartServiceAsync(cancellationToken) is ErrorResult startError)
+                {
+                    return startError;
+                }
+#endif
                 
                 _logger.LogInformation("Attempting to connect to background service");
                 // This returns success as soon as the loop is restarted. It does not wait for the
@@ -162,7 +179,7 @@ public class DorbezaBackgroundService : IDisposable
                     // This returns false at end of stream, when the service closes the pipe. A
                     // field number missing from MessageTypes.Map makes the indexer throw, which
                     // ends the loop through the catch below.
-                    if (!Serializer.NonGeneric.TryDeserializeWithLengthPrefix(_pipeClient, PrefixStyle.Fixed32LittleEndian, field =>
+                    if (!Serializer.NonGeneric.TryDeserializeWithLengthPrefix(_pipeClient, PrefixStyle.Base128, field =>
                         {
                             return MessageTypes.Map[field];
                         }, out object? result))
@@ -240,8 +257,8 @@ public class DorbezaBackgroundService : IDisposable
                 int modelTypeId = MessageTypes.Map.First(x => x.Value == message.GetType()).Key;
 
                 // The field number written here is the key the reader passes to MessageTypes.Map.
-                // Both sides must use the same map and the same Fixed32LittleEndian prefix.
-                Serializer.SerializeWithLengthPrefix(_pipeClient, message, PrefixStyle.Fixed32LittleEndian, modelTypeId);
+                // Both sides must use the same map and the same Base128 prefix.
+                Serializer.SerializeWithLengthPrefix(_pipeClient, message, PrefixStyle.Base128, modelTypeId);
                 await _pipeClient.FlushAsync(cancellationToken);
 
                 return new SuccessResult();

@@ -46,7 +46,7 @@ public class ItemManager
                     // resets to Installed, even if the launch throws or returns an error.
                     application.Progress.State = DorbezaDownloaderDownloadState.Installing;
                     _logger.LogInformation("Microsoft Store App ({MSIXPackageName}) is installed. Launching...", application.ApplicationId);
-                    var launchAppResult = await _appManager.LaunchAppAsync(application.ApplicationId, application.Name, null, ApplicationType.MSIX);
+                    var launchAppResult = await _appManager.LaunchAppAsync(application.ApplicationId, application.Name, default, ApplicationType.MSIX);
                     if (launchAppResult is ErrorResult error)
                     {
                         await _dialogService.AlertQueuedAsync(error.Message, $"Unable to launch {application.Name}");
@@ -76,7 +76,7 @@ public class ItemManager
             // second one.
             if (stateFromCache is not null && (stateFromCache.State is DorbezaDownloaderDownloadState.Queued or DorbezaDownloaderDownloadState.Paused))
             {
-                await HandlePauseResumeAsync(stateFromCache.State, application.Id, DorbezaDownloaderItemType.Application, isAltState, cancellationToken);
+                await HandlePauseResumeAsync(stateFromCache.State, application.Id, application.Name, DorbezaDownloaderItemType.Application, isAltState, cancellationToken);
                 return;
             }
 
@@ -105,7 +105,7 @@ public class ItemManager
                 if (isAltState)
                 {
                     _logger.LogInformation("Application ({AppId} - {AppType}) is installed. User has requested to uninstall, attempting to uninstall...", application.ApplicationId, application.LatestVersion.ApplicationType);
-                    await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(application.Id, DorbezaDownloaderItemType.Application), cancellationToken);
+                    await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(application.Id, application.Name, DorbezaDownloaderItemType.Application, true), cancellationToken);
                 }
                 else
                 {
@@ -153,12 +153,12 @@ public class ItemManager
             return;
         }
 
-        await InvokeItemAsync(DorbezaDownloaderItemType.Plugin, library.Id, library.Name, library.LatestVersion.DorbezaDownloadUrl, library.LatestVersion.Version, isAltState, library.LatestVersion.FileSize, cancellationToken);
+        await InvokeItemAsync(DorbezaDownloaderItemType.Library, library.Id, library.Name, library.LatestVersion.DorbezaDownloadUrl, library.LatestVersion.Version, isAltState, library.LatestVersion.FileSize, cancellationToken);
     }
 
     public async Task InvokeContentAsync(ProjectModel content, CancellationToken cancellationToken)
     {
-        await _dorbezaBackgroundService.SendMessageAsync(new StartDownloadAction(content.Id, DorbezaDownloaderItemType.Project, content.Name, content.ProjectFileUrl, null), cancellationToken);
+        await _dorbezaBackgroundService.SendMessageAsync(new StartDownloadAction(content.Id, DorbezaDownloaderItemType.Project, content.Name, content.ProjectFileUrl, default), cancellationToken);
     }
 
     public async Task InvokeBundleAsync(BundleModel bundle, bool isAltState, CancellationToken cancellationToken)
@@ -178,7 +178,7 @@ public class ItemManager
             {
                 foreach (var item in bundle.Items)
                 {
-                    await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(item.Id, item.Type), cancellationToken);
+                    await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(item.Id, item.Name, item.Type, true), cancellationToken);
                 }
             }
             else if ((bundle.Progress.State is DorbezaDownloaderDownloadState.Paused or DorbezaDownloaderDownloadState.Queued) && isAltState)
@@ -189,7 +189,7 @@ public class ItemManager
                 foreach (var item in uninstalls)
                 {
                     if (item is not null)
-                        await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(item.Id, item.ItemType), cancellationToken);
+                        await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(item.Id, item.Name, item.ItemType, false), cancellationToken);
                 }
             }
             else if (bundle.Progress.State is DorbezaDownloaderDownloadState.Paused)
@@ -200,7 +200,7 @@ public class ItemManager
                 foreach (var item in resume)
                 {
                     if (item is not null)
-                        await _dorbezaBackgroundService.SendMessageAsync(new ResumeDownloadAction(item.Id, item.ItemType), cancellationToken);
+                        await _dorbezaBackgroundService.SendMessageAsync(new ResumeDownloadAction(item.Id, item.Name, item.ItemType), cancellationToken);
                 }
             }
             else if (bundle.Progress.State is DorbezaDownloaderDownloadState.Queued)
@@ -211,7 +211,7 @@ public class ItemManager
                 foreach (var item in pause)
                 {
                     if (item is not null)
-                        await _dorbezaBackgroundService.SendMessageAsync(new PauseDownloadAction(item.Id, item.ItemType), cancellationToken);
+                        await _dorbezaBackgroundService.SendMessageAsync(new PauseDownloadAction(item.Id, item.Name, item.ItemType), cancellationToken);
                 }
             }
             else
@@ -269,17 +269,17 @@ public class ItemManager
                 await _dialogService.AlertQueuedAsync(L.Localized("noFreeSpaceDialog.message"), L.Localized("noFreeSpaceDialog.title"));
                 return;
             }
-            await _dorbezaBackgroundService.SendMessageAsync(new StartDownloadAction(id, itemType, title, downloadUrl, version), cancellationToken);
+            await _dorbezaBackgroundService.SendMessageAsync(new StartDownloadAction(id, itemType, title, downloadUrl, version ?? default), cancellationToken);
         }
         else
         {
             // Pause, resume and cancel are handled first; only an Installed item with the alt
             // state falls through to be deleted.
-            if (await HandlePauseResumeAsync(itemState.State, id, itemType, isAltState, cancellationToken)) return;
+            if (await HandlePauseResumeAsync(itemState.State, id, title, itemType, isAltState, cancellationToken)) return;
 
             if (isAltState && itemState.State == DorbezaDownloaderDownloadState.Installed)
             {
-                await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(id, itemType), cancellationToken);
+                await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(id, title, itemType, true), cancellationToken);
             }
         }
     }
@@ -288,23 +288,23 @@ public class ItemManager
     /// Returns true when an action was sent for a Queued or Paused item and false for every other
     /// state, letting callers continue with their own handling.
     /// </summary>
-    private async Task<bool> HandlePauseResumeAsync(DorbezaDownloaderDownloadState state, string id, DorbezaDownloaderItemType itemType, bool isAltState, CancellationToken cancellationToken)
+    private async Task<bool> HandlePauseResumeAsync(DorbezaDownloaderDownloadState state, string id, string name, DorbezaDownloaderItemType itemType, bool isAltState, CancellationToken cancellationToken)
     {
         // With the alt state a pending download is cancelled by deleting it rather than paused or
         // resumed.
         if ((state is DorbezaDownloaderDownloadState.Queued or DorbezaDownloaderDownloadState.Paused) && isAltState)
         {
-            await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(id, itemType), cancellationToken);
+            await _dorbezaBackgroundService.SendMessageAsync(new DeleteDownloadAction(id, name, itemType, false), cancellationToken);
             return true;
         }
 
         switch (state)
         {
             case DorbezaDownloaderDownloadState.Queued:
-                await _dorbezaBackgroundService.SendMessageAsync(new PauseDownloadAction(id, itemType), cancellationToken);
+                await _dorbezaBackgroundService.SendMessageAsync(new PauseDownloadAction(id, name, itemType), cancellationToken);
                 return true;
             case DorbezaDownloaderDownloadState.Paused:
-                await _dorbezaBackgroundService.SendMessageAsync(new ResumeDownloadAction(id, itemType), cancellationToken);
+                await _dorbezaBackgroundService.SendMessageAsync(new ResumeDownloadAction(id, name, itemType), cancellationToken);
                 return true;
             default:
                 return false;

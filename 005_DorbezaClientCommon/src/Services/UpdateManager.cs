@@ -4,8 +4,10 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Polly.CircuitBreaker;
 using Polly.Timeout;
+#if WINDOWS
 using Windows.Management.Deployment;
 using Windows.Networking.Connectivity;
+#endif
 using Microsoft.Extensions.Logging;
 using Dorbeza.Client.Common.Models;
 using Dorbeza.Common;
@@ -263,7 +265,7 @@ public class UpdateManager : ObservableObject
             //
             // Handle effect
             //
-            if (OperatingSystem.IsWindows())
+            if (System.OperatingSystem.IsWindows())
             {
                 Result<List<UpdatableItemModel>> effectResult = await effectTask;
 
@@ -314,13 +316,17 @@ public class UpdateManager : ObservableObject
             //
             // If we're on a non-metered connection or if the user has allowed it, automatically update the items if the user has toggled it on
             //
+            bool isMetered = false;
+#if WINDOWS
             ConnectionProfile? connection = NetworkInformation.GetInternetConnectionProfile();
+            isMetered = (connection != null) && (connection.GetConnectionCost().NetworkCostType != NetworkCostType.Unrestricted);
+#endif
 
-            // Auto-update runs when there is no connection profile, when the connection cost is
-            // Unrestricted, or when metered updates are allowed. For example, a null profile with
-            // the setting off still runs it, while a Fixed or Variable cost with the setting off
-            // skips it.
-            if (!((connection != null) && (connection.GetConnectionCost().NetworkCostType != NetworkCostType.Unrestricted)) || _commonSettingsService.AutomaticallyUpdateOnMeteredConnections)
+            // Auto-update runs when there is no connection profile (always so off Windows), when
+            // the connection cost is Unrestricted, or when metered updates are allowed. For
+            // example, a null profile with the setting off still runs it, while a Fixed or Variable
+            // cost with the setting off skips it.
+            if (!isMetered || _commonSettingsService.AutomaticallyUpdateOnMeteredConnections)
             {
                 await AutomaticallyUpdateAllItemsAsync(silent, cancellationToken);
             }
@@ -361,6 +367,7 @@ public class UpdateManager : ObservableObject
         {
             try
             {
+#if WINDOWS
                 PackageManager  pm    = new();
                 DeploymentResult state = await pm.RegisterPackageByFullNameAsync(_zalraVexPendingUpdatePackageName,
                     new List<string>(),
@@ -373,6 +380,10 @@ public class UpdateManager : ObservableObject
                 {
                     result = new SuccessResult();
                 }
+#else
+                // Pending hub updates are MSIX packages, registered only on Windows.
+                result = new ErrorResult("ZalraVex updates are only applied on Windows.");
+#endif
             }
             catch (Exception exception)
             {

@@ -6,6 +6,7 @@ using System.Text.Json.Serialization;
 using Microsoft.Extensions.Logging;
 using Dorbeza.Client.Common.Models;
 using Dorbeza.Common;
+using Dorbeza.Common.Models;
 using Dorbeza.Common.Services;
 
 namespace Dorbeza.Client.Common.Services;

@@ -12,9 +12,11 @@ using Dorbeza.Common.Services;
 using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
+#if WINDOWS
 using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.Security;
+#endif
 
 namespace Dorbeza.Client.Common.ViewModels;
 
@@ -130,7 +132,7 @@ public class MainViewModel : ObservableRecipient
                     // start a second one.
                     _hasCheckedForUpdatesOnStartup = true;
 
-                    if (await UpdateManager.CheckForUpdatesAsync() is ErrorResult error)
+                    if (await UpdateManager.CheckForUpdatesAsync(true, CancellationToken.None) is ErrorResult error)
                     {
                         // A failed check clears the flag, so the next connection tries again.
                         _hasCheckedForUpdatesOnStartup = false;
@@ -152,7 +154,7 @@ public class MainViewModel : ObservableRecipient
         });
 
         // Update items and tell UI
-        WeakReferenceMessenger.Default.Register<DownloadStatusMessage>(this, async (sender, m) =>
+        WeakReferenceMessenger.Default.Register<MainViewModel, DownloadStatusMessage>(this, async (sender, m) =>
         {
             // Update the state
             sender._zalraVexStateManager.UpdateItemState(m.ItemType, m.Id, m.Name, m.Version, m.Progress, m.State, m.BytesPerSecond, m.SecondsRemaining);
@@ -171,7 +173,7 @@ public class MainViewModel : ObservableRecipient
         });
 
         // Update our state with the server state
-        WeakReferenceMessenger.Default.Register<UpdateAppStateAction>(this, (sender, m) =>
+        WeakReferenceMessenger.Default.Register<MainViewModel, UpdateAppStateAction>(this, (sender, m) =>
         {
             // These handlers use the recipient argument instead of capturing this, so the weak
             // registration does not keep the view model alive.
@@ -179,10 +181,10 @@ public class MainViewModel : ObservableRecipient
         });
 
         // Attempt to alert the user
-        WeakReferenceMessenger.Default.Register<AlertMessage>(this, async (sender, m) => await sender._dispatcherService.RunOnUIThreadAsync(async () => await sender._dialogService.AlertQueuedAsync(m.Description, m.Title)));
+        WeakReferenceMessenger.Default.Register<MainViewModel, AlertMessage>(this, async (sender, m) => await sender._dispatcherService.RunOnUIThreadAsync(async () => await sender._dialogService.AlertQueuedAsync(m.Description, m.Title)));
 
         // Handle launch application
-        WeakReferenceMessenger.Default.Register<LaunchApplicationMessage>(this, async (sender, m) => await sender._dispatcherService.RunOnUIThreadAsync(async () =>
+        WeakReferenceMessenger.Default.Register<MainViewModel, LaunchApplicationMessage>(this, async (sender, m) => await sender._dispatcherService.RunOnUIThreadAsync(async () =>
         {
             if (await sender._appManager.LaunchAppAsync(m.ApplicationId, m.ApplicationName, m.ApplicationVersion, m.ApplicationType) is ErrorResult error)
             {
@@ -245,14 +247,14 @@ public class MainViewModel : ObservableRecipient
 
         // Format the time remaining
         StatusPaneFormattedTime = timeRemaining is not null && timeRemaining.Value.Days <= 30
-            ? timeRemaining.Value.GetFriendlyTimeSpan()
+            ? UnitHelpers.GetFriendlyTimeSpan(timeRemaining.Value)
             : null;
 
         // Format the speed
         if (bytesPerSecond is not null)
         {
             // Example: the speed and its unit are joined with a space, such as "1.5 MB/s".
-            var (speed, unitString) = bytesPerSecond.Value.GetFriendlyBytesSpeed();
+            var (speed, unitString) = UnitHelpers.GetFriendlyBytesSpeed(bytesPerSecond.Value);
             StatusPaneFormattedSpeed = $"{speed} {unitString}";
         }
         else

@@ -212,7 +212,7 @@ public abstract class SectionBaseViewModel : ObservableRecipient
     }
 
     /// <summary>
-    /// Primary action: passes alwaysOpen false to the item manager. Types other than the four below
+    /// Primary action: passes isAltState false to the item manager. Types other than the four below
     /// are ignored.
     /// </summary>
     private async Task OnItemInvokedAsync(object? item, CancellationToken cancellationToken)
@@ -220,45 +220,45 @@ public abstract class SectionBaseViewModel : ObservableRecipient
         switch (item)
         {
             case BundleModel b: {
-                await _itemManager.InvokeBundleAsync(b, alwaysOpen: false, cancellationToken);
+                await _itemManager.InvokeBundleAsync(b, isAltState: false, cancellationToken);
                 return;
             }
             case ApplicationModel a: {
-                await _itemManager.InvokeApplicationAsync(a, alwaysOpen: false, cancellationToken);
+                await _itemManager.InvokeApplicationAsync(a, isAltState: false, cancellationToken);
                 return;
             }
             case LibraryModel l: {
-                await _itemManager.InvokeLibraryAsync(l, alwaysOpen: false, cancellationToken);
+                await _itemManager.InvokeLibraryAsync(l, isAltState: false, cancellationToken);
                 return;
             }
             case EffectModel e: {
-                await _itemManager.InvokeEffectAsync(e, alwaysOpen: false, cancellationToken);
+                await _itemManager.InvokeEffectAsync(e, isAltState: false, cancellationToken);
                 return;
             }
         }
     }
 
     /// <summary>
-    /// Same dispatch as OnItemInvokedAsync, except that alwaysOpen is true.
+    /// Same dispatch as OnItemInvokedAsync, except that isAltState is true.
     /// </summary>
     private async Task OnItemAlternateInvokedAsync(object? item, CancellationToken cancellationToken)
     {
         switch (item)
         {
             case BundleModel b: {
-                await _itemManager.InvokeBundleAsync(b, alwaysOpen: true, cancellationToken);
+                await _itemManager.InvokeBundleAsync(b, isAltState: true, cancellationToken);
                 return;
             }
             case ApplicationModel a: {
-                await _itemManager.InvokeApplicationAsync(a, alwaysOpen: true, cancellationToken);
+                await _itemManager.InvokeApplicationAsync(a, isAltState: true, cancellationToken);
                 return;
             }
             case LibraryModel l: {
-                await _itemManager.InvokeLibraryAsync(l, alwaysOpen: true, cancellationToken);
+                await _itemManager.InvokeLibraryAsync(l, isAltState: true, cancellationToken);
                 return;
             }
             case EffectModel e: {
-                await _itemManager.InvokeEffectAsync(e, alwaysOpen: true, cancellationToken);
+                await _itemManager.InvokeEffectAsync(e, isAltState: true, cancellationToken);
                 return;
             }
         }

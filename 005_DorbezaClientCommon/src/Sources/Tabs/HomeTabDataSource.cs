@@ -196,7 +196,7 @@ public class HomeTabDataSource : IHomeTabDataSource
                             });
 
                     var heroBundlesTask =
-                        CosmosHelper.CacheRequestAsync(
+                        CosmosHelper.CacheRequestAsync<BundleModel>(
                             $"home_hero_bundles_{Constants.AppDorbezaVersion}",
                             async () =>
                             {
@@ -280,7 +280,7 @@ public class HomeTabDataSource : IHomeTabDataSource
                                 // bundles are left as the bundle search returned them, because
                                 // nothing in this method sets their name, version or validity.
                                 if (applicationIds.Any() &&
-                                    OperatingSystem.IsWindows())
+                                    System.OperatingSystem.IsWindows())
                                 {
                                     applicationsQuery =
                                         _cosmos.Applications.ExecuteAsync(
