@@ -51,7 +51,7 @@ public partial class App : Application
         var settingsService = Services.GetRequiredService<SettingsService>();
         // Settings are loaded before the language call, which reads AppLanguage from them.
         settingsService.Reload(true);
-        var navService = Services.GetRequiredService<NavigationService>();
+        var navService = Services.GetRequiredService<LinuxNavigationService>();
         navService.RegisterModal<LibraryDetailModalViewModel, LibraryDetailModal>();
         navService.RegisterModal<SettingsModalViewModel, SettingsModal>();
         L.SetApplicationLanguage(settingsService.AppLanguage, Services.GetRequiredService<ILogger<App>>());

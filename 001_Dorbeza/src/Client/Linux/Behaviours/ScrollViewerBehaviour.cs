@@ -24,7 +24,7 @@ public class ScrollViewerBehaviour : AvaloniaObject
     public static void SetUseHorizontalScrolling(AvaloniaObject element, bool value) => element.SetValue(UseHorizontalScrollingProperty, value);
     public static bool GetUseHorizontalScrolling(AvaloniaObject element) => element.GetValue(UseHorizontalScrollingProperty);
 
-    private static void HandleUseHorizontalScrollingChanged(IAvaloniaObject element, bool newValue)
+    private static void HandleUseHorizontalScrollingChanged(AvaloniaObject element, bool newValue)
     {
         // The property is registered for ScrollViewer, so any other element is ignored.
         if (element is ScrollViewer scrollViewer)

@@ -7,7 +7,7 @@ using Dorbeza.Client.Common.Models;
 
 namespace Dorbeza.Client.Linux.Controls
 {
-    public class HeroControl : UserControl
+    public partial class HeroControl : UserControl
     {
         /// <summary>
         /// Binding defaults to one-way, so changes made inside the control never flow back to the
@@ -23,19 +23,13 @@ namespace Dorbeza.Client.Linux.Controls
         /// </summary>
         public ObservableCollection<IHeroModel>? Items
         {
-            get => GetValue(ItemsProperty);
+            get => (ObservableCollection<IHeroModel>?)GetValue(ItemsProperty);
             set => SetValue(ItemsProperty, value);
         }
 
         public HeroControl()
         {
             InitializeComponent();
-        }
-
-        public void InitializeComponent(bool loadXaml = true)
-        {
-            if (loadXaml)
-                AvaloniaXamlLoader.Load(this);
         }
     }
 }

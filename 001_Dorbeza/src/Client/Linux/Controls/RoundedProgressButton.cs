@@ -3,7 +3,7 @@ using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Avalonia.Media;
 using Dorbeza.Client.Linux.Extensions;
-using Dorbeza.Client.Linux.Interop.ZalraVexDownloader;
+using Dorbeza.Common.Models;
 using System.Windows.Input;
 
 namespace Dorbeza.Client.Linux.Controls;
@@ -48,14 +48,14 @@ public partial class RoundedProgressButton : UserControl
     public static readonly StyledProperty<object> CommandParameterProperty =
         AvaloniaProperty.Register<RoundedProgressButton, object>(nameof(CommandParameter));
 
-    public ZalraVexDownloader.DownloadState DownloadState
+    public DorbezaDownloaderDownloadState DownloadState
     {
         get => GetValue(DownloadStateProperty);
         set => SetValue(DownloadStateProperty, value);
     }
 
-    public static readonly StyledProperty<ZalraVexDownloader.DownloadState> DownloadStateProperty =
-        AvaloniaProperty.Register<RoundedProgressButton, ZalraVexDownloader.DownloadState>(nameof(DownloadState), ZalraVexDownloader.DownloadState.Uninstalled);
+    public static readonly StyledProperty<DorbezaDownloaderDownloadState> DownloadStateProperty =
+        AvaloniaProperty.Register<RoundedProgressButton, DorbezaDownloaderDownloadState>(nameof(DownloadState), DorbezaDownloaderDownloadState.Uninstalled);
 
     public double DownloadProgress
     {
@@ -127,14 +127,14 @@ public partial class RoundedProgressButton : UserControl
 
         switch (DownloadState)
         {
-            case ZalraVexDownloader.DownloadState.Uninstalled:
+            case DorbezaDownloaderDownloadState.Uninstalled:
                 DescriptiveString = L.Localized("Download") + productSuffix;
                 UninstallButton.IsVisible = false;
                 GetButton.IsVisible = true;
                 PauseResumeButton.IsVisible = false;
 
                 break;
-            case ZalraVexDownloader.DownloadState.Downloading:
+            case DorbezaDownloaderDownloadState.Downloading:
                 DescriptiveString = L.Localized("Stop") + productSuffix;
                 UninstallButton.IsVisible = false;
                 GetButton.IsVisible = false;
@@ -142,7 +142,7 @@ public partial class RoundedProgressButton : UserControl
 
                 PauseResumeButtonIcon.Value = "fa-solid fa-stop";
                 break;
-            case ZalraVexDownloader.DownloadState.Installing:
+            case DorbezaDownloaderDownloadState.Installing:
                 // Installing has no action verb, so the tooltip is just the product name, which
                 // may be null.
                 DescriptiveString = Product;
@@ -153,14 +153,14 @@ public partial class RoundedProgressButton : UserControl
                 PauseResumeButton.IsVisible = false;
 
                 break;
-            case ZalraVexDownloader.DownloadState.Installed:
+            case DorbezaDownloaderDownloadState.Installed:
                 DescriptiveString = L.Localized("Uninstall") + productSuffix;
                 UninstallButton.IsVisible = true;
                 GetButton.IsVisible = false;
                 PauseResumeButton.IsVisible = false;
 
                 break;
-            case ZalraVexDownloader.DownloadState.Paused:
+            case DorbezaDownloaderDownloadState.Paused:
                 DescriptiveString = L.Localized("Resume") + productSuffix;
                 UninstallButton.IsVisible = false;
                 GetButton.IsVisible = false;
@@ -182,14 +182,14 @@ public partial class RoundedProgressButton : UserControl
         // and any other state show one of the two rings behind the round button.
         bool shouldDisplay = DownloadState switch
         {
-            ZalraVexDownloader.DownloadState.Uninstalled => false,
-            ZalraVexDownloader.DownloadState.Installed => false,
+            DorbezaDownloaderDownloadState.Uninstalled => false,
+            DorbezaDownloaderDownloadState.Installed => false,
             _ => true,
         };
         bool isIndeterminate = DownloadState switch
         {
-            ZalraVexDownloader.DownloadState.Downloading => DownloadProgress == 0,
-            ZalraVexDownloader.DownloadState.Installing => true,
+            DorbezaDownloaderDownloadState.Downloading => DownloadProgress == 0,
+            DorbezaDownloaderDownloadState.Installing => true,
             _ => false,
         };
 

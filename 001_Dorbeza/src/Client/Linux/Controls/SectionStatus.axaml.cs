@@ -12,7 +12,7 @@ using Avalonia.Markup.Xaml;
 
 namespace Dorbeza.Client.Linux.Controls;
 
-public class SectionStatus : UserControl
+public partial class SectionStatus : UserControl
 {
     public static readonly AvaloniaProperty<bool> IsLoadingProperty =
         AvaloniaProperty.Register<SectionStatus, bool>(
@@ -81,29 +81,4 @@ public class SectionStatus : UserControl
         ErrorPane!.IsVisible = IsError;
         LoadingPane!.IsVisible = IsLoading && !IsError;
     }
-
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.1.3.0")]
-    [ExcludeFromCodeCoverage]
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-            AvaloniaXamlLoader.Load(this);
-        var nameScope = this.FindNameScope();
-        RootPane = nameScope?.Find<Grid>("RootPane")!;
-        LoadingPane = nameScope?.Find<StackPanel>("LoadingPane")!;
-        ProgressRing = nameScope?.Find<Projektanker.Icons.Avalonia.Icon>("ProgressRing")!;
-        ErrorPane = nameScope?.Find<StackPanel>("ErrorPane")!;
-    }
-
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.1.3.0")]
-    internal Grid? RootPane;
-
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.1.3.0")]
-    internal StackPanel? LoadingPane;
-
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.1.3.0")]
-    internal Projektanker.Icons.Avalonia.Icon? ProgressRing;
-
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.1.3.0")]
-    internal StackPanel? ErrorPane;
 }

@@ -11,7 +11,7 @@ using Polly;
 using Polly.Extensions.Http;
 using Polly.Timeout;
 using Polly.CircuitBreaker;
-using L = Dorbeza.Client.Linux.Helpers.LanguageHelper;
+using L = Dorbeza.Common.L;
 
 namespace Dorbeza.Client.Linux.Helpers;
 

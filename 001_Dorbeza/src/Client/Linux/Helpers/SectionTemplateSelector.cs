@@ -14,7 +14,7 @@ public class SectionTemplateSelector : IDataTemplate
     /// Build must accept the same types that Match accepts. An unset template property gives a null
     /// control.
     /// </summary>
-    public IControl? Build(object param) =>
+    public Control? Build(object? param) =>
         param switch
         {
             HeroSectionModel => HeroTemplate?.Build(param),
@@ -25,5 +25,5 @@ public class SectionTemplateSelector : IDataTemplate
     /// <summary>
     /// Keep this list in step with the cases in Build.
     /// </summary>
-    public bool Match(object data) => data is HeroSectionModel or LibrariesSectionModel;
+    public bool Match(object? data) => data is HeroSectionModel or LibrariesSectionModel;
 }

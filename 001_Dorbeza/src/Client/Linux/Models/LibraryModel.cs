@@ -72,26 +72,27 @@ namespace Dorbeza.Client.Linux.Models
         [System.Text.Json.Serialization.JsonIgnore]
         public ICommand InvokedCommand { get; set; }
 
-        public LibraryModel(ISearchLibraries_Products_search_Items_ProductLibrary data)
+        public LibraryModel(ISearchLibraries_Libraries_search_Items data)
         {
+            var release = data.LatestReleasedVersion;
             Id = data.Id;
             Title = data.Title;
-            Subtitle = data.Subtitle;
-            Description = data.Description;
-            Partner = data.Partner.Name;
-            PartnerWebsite = data.Partner.WebsiteUrl;
-            if (!string.IsNullOrEmpty(data.IconImageUrl))
-                IconImage = new ImageSet(new Uri(data.IconImageUrl));
+            Subtitle = data.HeroText;
+            Description = release?.Overview;
+            Partner = release?.Partner;
+            PartnerWebsite = release?.PartnerWebsite;
+            if (!string.IsNullOrEmpty(data.ImageUrl))
+                IconImage = new ImageSet(new Uri(data.ImageUrl));
             // Parsed with the invariant culture so the catalog's date text is read the same way
             // whatever the user's locale is.
-            ReleaseDate = DateTime.Parse(data.ReleaseDate, CultureInfo.InvariantCulture);
+            ReleaseDate = DateTime.Parse(release?.ReleaseDate ?? data.UpdatedDate, CultureInfo.InvariantCulture);
             // A missing size counts as zero bytes.
-            DownloadSize = data.DownloadSize ?? 0;
-            Version = new DorbezaVersion(data.LatestVersion);
-            Features = new ObservableCollection<string>(data.Features ?? []);
+            DownloadSize = release?.DownloadSize ?? 0;
+            Version = new DorbezaVersion(release?.Version);
+            Features = new ObservableCollection<string>(release?.Features ?? []);
             // Preview kinds that From does not recognise come back as null and are dropped here,
             // so the list only holds audio and video.
-            Previews = new ObservableCollection<LibraryPreview>(data.Previews.Select(x =>
+            Previews = new ObservableCollection<LibraryPreview>((release?.Demos ?? []).Select(x =>
             {
                 return LibraryPreview.From(x);
             }).Where(x => x != null));

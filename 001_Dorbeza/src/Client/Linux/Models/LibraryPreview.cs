@@ -20,30 +20,23 @@ namespace Dorbeza.Client.Linux.Models
             _ => ""
         };
         
-        public LibraryPreview(ISearchLibraries_Products_search_Items_Previews_ProductPreviewAudio audio)
+        public LibraryPreview(ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos demo, string type)
         {
-            Name = audio.Title;
-            Type = "audio";
-            Url = audio.AssetFileUrl;
-        }
-        
-        public LibraryPreview(ISearchLibraries_Products_search_Items_Previews_ProductPreviewVideo video)
-        {
-            Name = video.Title;
-            Type = "video";
-            Url = video.AssetFileUrl;
+            Name = demo.Title;
+            Type = type;
+            Url = demo.Url;
         }
 
         /// <summary>
-        /// Maps a preview by its concrete kind; any other kind returns null, and callers must
-        /// filter those out.
+        /// Maps a demo by its kind; any other kind returns null, and callers must filter those
+        /// out.
         /// </summary>
-        public static LibraryPreview From(ISearchLibraries_Products_search_Items_Previews x)
+        public static LibraryPreview From(ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos x)
         {
-            return x switch
+            return x.Type?.ToLowerInvariant() switch
             {
-                ISearchLibraries_Products_search_Items_Previews_ProductPreviewAudio audio => new LibraryPreview(audio),
-                ISearchLibraries_Products_search_Items_Previews_ProductPreviewVideo video => new LibraryPreview(video),
+                "audio" => new LibraryPreview(x, "audio"),
+                "video" => new LibraryPreview(x, "video"),
                 _ => null
             };
         }

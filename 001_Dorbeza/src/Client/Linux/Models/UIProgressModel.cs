@@ -8,9 +8,9 @@ namespace Dorbeza.Client.Linux.Models
     /// </summary>
     public class UIProgressModel : ObservableObject
     {
-        private ZalraVexDownloader.DownloadState _state;
+        private DorbezaDownloaderDownloadState _state;
 
-        public ZalraVexDownloader.DownloadState State
+        public DorbezaDownloaderDownloadState State
         {
             get => _state;
             set => SetProperty(ref _state, value);
@@ -28,7 +28,7 @@ namespace Dorbeza.Client.Linux.Models
             // No saved state means the item is shown as uninstalled with no progress.
             if (state == null)
             {
-                State = ZalraVexDownloader.DownloadState.Uninstalled;
+                State = DorbezaDownloaderDownloadState.Uninstalled;
                 DownloadProgress = 0.0;
                 return;
             }
@@ -38,10 +38,10 @@ namespace Dorbeza.Client.Linux.Models
             DownloadProgress = state.Progress * 100.0;
         }
 
-        public void Reset(ZalraVexDownloader.DownloadState to)
+        public void Reset(DorbezaDownloaderDownloadState to)
         {
             // Only an in-flight download or install is reset; any other state is left alone.
-            if (State is ZalraVexDownloader.DownloadState.Downloading or ZalraVexDownloader.DownloadState.Installing)
+            if (State is DorbezaDownloaderDownloadState.Downloading or DorbezaDownloaderDownloadState.Installing)
             {
                 State = to;
                 DownloadProgress = 0.0;

@@ -21,7 +21,7 @@ namespace Dorbeza.Client.Linux.Models
         public string Id { get; init; }
         public string Name { get; init; }
         public ImageSet Image { get; init; }
-        public ZalraVexDownloader.ItemType ItemType { get; init; }
+        public DorbezaDownloaderItemType ItemType { get; init; }
         public DorbezaVersion Version { get; init; }
         public string DownloadUrl { get; init; }
         public ICommand DownloadCommand { get; init; }

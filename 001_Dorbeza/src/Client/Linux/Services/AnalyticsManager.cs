@@ -69,7 +69,7 @@ namespace Dorbeza.Client.Linux.Services
 
 			// Counted on the calling thread before the call is queued, so the event reports the
 			// install count at the time of the call.
-			var installedItems = _zalraVexStateManger.GetItemStateList().Count(x => x.State == Interop.ZalraVexDownloader.DownloadState.Installed);
+			var installedItems = _zalraVexStateManger.GetItemStateList().Count(x => x.State == DorbezaDownloaderDownloadState.Installed);
 
 			_launchTime = DateTime.UtcNow;
 

@@ -6,6 +6,7 @@ using Avalonia.Controls;
 using Avalonia.Platform.Storage;
 using Avalonia.VisualTree;
 using MsBox.Avalonia.Enums;
+using Dorbeza.Client.Common.Services;
 
 namespace Dorbeza.Client.Linux.Services
 {
@@ -13,7 +14,7 @@ namespace Dorbeza.Client.Linux.Services
 	/// Shows message boxes and file or folder pickers. Message boxes are always shown on the UI
 	/// thread, no matter which thread calls.
 	/// </summary>
-	public class DialogService
+	public class DialogService : IDialogService
 	{
 		public async Task AlertQueuedAsync(string message, string title)
 		{

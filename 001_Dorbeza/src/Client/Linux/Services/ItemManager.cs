@@ -1,8 +1,6 @@
 using System.Collections.Concurrent;
 using System.Threading;
 using System.Threading.Tasks;
-using Dorbeza.Client.Linux.Api.Queries;
-using Dorbeza.Client.Linux.Api;
 using Dorbeza.Client.Linux.Interop;
 using Dorbeza.Client.Linux.Models;
 using StrawberryShake;
@@ -32,14 +30,14 @@ public class ItemManager
     /// </summary>
     public async Task InvokeLibraryAsync(LibraryModel library, CancellationToken cancellationToken)
     {
-        var itemState = _zalraVexStateManager.GetItemState(ZalraVexDownloader.ItemType.Instrument, library.Id);
+        var itemState = _zalraVexStateManager.GetItemState(DorbezaDownloaderItemType.Library, library.Id);
 
         // A missing state (null) counts as not installed, so this branch also handles libraries
         // that were never seen.
-        if (itemState is not { State: ZalraVexDownloader.DownloadState.Installed })
+        if (itemState is not { State: DorbezaDownloaderDownloadState.Installed })
         {
             // start or stop download
-            if (itemState is not { State: not ZalraVexDownloader.DownloadState.NotDownloaded })
+            if (itemState is not { State: not DorbezaDownloaderDownloadState.None })
             {
                 var result = await _zalraVexDownloader.StartInstrumentLibraryDownloadAsync(library.Id, library.Title, library.Version);
                 if (result is ErrorResult error)
@@ -48,26 +46,26 @@ public class ItemManager
                 }
             }
 
-            else if (itemState.State == ZalraVexDownloader.DownloadState.Downloading)
+            else if (itemState.State == DorbezaDownloaderDownloadState.Downloading)
             {
-                var result = _zalraVexDownloader.DeleteDownload(ZalraVexDownloader.ItemType.Instrument, library.Id);
+                var result = _zalraVexDownloader.DeleteDownload(DorbezaDownloaderItemType.Library, library.Id);
                 if (result is ErrorResult error)
                 {
                     await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to stop downloading") + $" {library.Title}");
                 }
             }
-            else if (itemState.State == ZalraVexDownloader.DownloadState.Paused)
+            else if (itemState.State == DorbezaDownloaderDownloadState.Paused)
             {
-                var result = _zalraVexDownloader.ResumeDownload(ZalraVexDownloader.ItemType.Instrument, library.Id);
+                var result = _zalraVexDownloader.ResumeDownload(DorbezaDownloaderItemType.Library, library.Id);
                 if (result is ErrorResult error)
                 {
                     await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to resume downloading") + $" {library.Title}");
                 }
             }
         }
-        else if (itemState.State == ZalraVexDownloader.DownloadState.Installed)
+        else if (itemState.State == DorbezaDownloaderDownloadState.Installed)
         {
-            var result = _zalraVexDownloader.DeleteDownload(ZalraVexDownloader.ItemType.Instrument, library.Id);
+            var result = _zalraVexDownloader.DeleteDownload(DorbezaDownloaderItemType.Library, library.Id);
             if (result is ErrorResult error)
             {
                 await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to uninstall") + $" {library.Title}");

@@ -76,7 +76,7 @@ public class LinuxServiceManager : IServiceManager
     /// </summary>
     public async Task<Result> TryStartServiceAsync(CancellationToken cancellationToken = default)
     {
-        return await Task.Run(async () =>
+        return await Task.Run<Result>(async () =>
         {
             try
             {
@@ -119,7 +119,7 @@ public class LinuxServiceManager : IServiceManager
     /// </summary>
     public async Task<Result> TryStopServiceAsync(CancellationToken cancellationToken = default)
     {
-        return await Task.Run(async () =>
+        return await Task.Run<Result>(async () =>
         {
             try
             {

@@ -1,6 +1,6 @@
 using Avalonia;
 using Avalonia.Controls.ApplicationLifetimes;
-using Dorbeza.Client.Common.Services;
+using Dorbeza.Common.Services;
 using Dorbeza.Common;
 
 namespace Dorbeza.Client.Linux.Services;

@@ -1,5 +1,5 @@
-using Dorbeza.Client.Common.Models;
-using Dorbeza.Client.Common.Services;
+using Dorbeza.Common.Models;
+using Dorbeza.Common.Services;
 
 namespace Dorbeza.Client.Linux.Services;
 

@@ -15,6 +15,7 @@ using Polly;
 using Polly.CircuitBreaker;
 using Polly.Timeout;
 using Dorbeza.Cosmos;
+using StrawberryShake;
 
 namespace Dorbeza.Client.Linux.Services;
 
@@ -28,7 +29,7 @@ public class UpdateManager : ObservableObject
     private readonly ICosmosApi _cosmos;
     private readonly ZalraVexStateManager _zalraVexStateManager;
     private readonly SettingsService _settingsService;
-    private readonly DispatcherService _dispatcherService;
+    private readonly LinuxDispatcherService _dispatcherService;
     private readonly DialogService _dialogService;
     private readonly ZalraVexDownloader _zalraVexDownloader;
     /// <summary>
@@ -68,7 +69,7 @@ public class UpdateManager : ObservableObject
 
     public bool HasUpdateStatus => !string.IsNullOrEmpty(UpdateStatus);
 
-    public UpdateManager(ILogger<UpdateManager> logger, ICosmosApi cosmos, ZalraVexStateManager zalraVexStateManager, SettingsService settingsService, DispatcherService dispatcherService, DialogService dialogService, ZalraVexDownloader zalraVexDownloader)
+    public UpdateManager(ILogger<UpdateManager> logger, ICosmosApi cosmos, ZalraVexStateManager zalraVexStateManager, SettingsService settingsService, LinuxDispatcherService dispatcherService, DialogService dialogService, ZalraVexDownloader zalraVexDownloader)
     {
         _logger = logger;
         _cosmos = cosmos;
@@ -93,7 +94,7 @@ public class UpdateManager : ObservableObject
                 {
                     ItemType = e.ItemType,
                     Id = e.ItemId,
-                    State = ZalraVexDownloader.DownloadState.Uninstalled
+                    State = DorbezaDownloaderDownloadState.Uninstalled
                 };
             }
 
@@ -114,13 +115,13 @@ public class UpdateManager : ObservableObject
 
                     // Removed only when the installed version equals the catalogue version the
                     // item was listed with.
-                    if (state.State == ZalraVexDownloader.DownloadState.Installed && state.Version == itemToUpdate.Version)
+                    if (state.State == DorbezaDownloaderDownloadState.Installed && state.Version == itemToUpdate.Version)
                     {
                         UpdatableItems.Remove(itemToUpdate);
                         return;
                     }
 
-                    itemToUpdate.IsUpdating = state.State is ZalraVexDownloader.DownloadState.Downloading or ZalraVexDownloader.DownloadState.Installing or ZalraVexDownloader.DownloadState.Paused;
+                    itemToUpdate.IsUpdating = state.State is DorbezaDownloaderDownloadState.Downloading or DorbezaDownloaderDownloadState.Installing or DorbezaDownloaderDownloadState.Paused;
                 }
                 finally
                 {
@@ -194,7 +195,7 @@ public class UpdateManager : ObservableObject
                     var state = _zalraVexStateManager.GetItemState(item.ItemType, item.Id);
                     // Only starts downloads for items that are idle; items already downloading,
                     // installing or paused are left alone.
-                    if (state is null || state.State == ZalraVexDownloader.DownloadState.Installed)
+                    if (state is null || state.State == DorbezaDownloaderDownloadState.Installed)
                     {
                         // Silent timer runs suppress the alert, but every failing item still gets
                         // its own download attempt.
@@ -227,12 +228,11 @@ public class UpdateManager : ObservableObject
             var updates = new List<UpdatableItemModel>();
 
             // Downloading libraries are included so they stay listed, marked as updating.
-            var downloadedLibraries = _zalraVexStateManager.GetItemStateList().Where(x => (x.State == ZalraVexDownloader.DownloadState.Installed || x.State == ZalraVexDownloader.DownloadState.Downloading) && x.ItemType == ZalraVexDownloader.ItemType.Instrument);
+            var downloadedLibraries = _zalraVexStateManager.GetItemStateList().Where(x => (x.State == DorbezaDownloaderDownloadState.Installed || x.State == DorbezaDownloaderDownloadState.Downloading) && x.ItemType == DorbezaDownloaderItemType.Library);
 
-            var cosmosLibrariesResult = await _cosmos.SearchLibraries.ExecuteAsync(_settingsService.AppLanguage, cancellationToken);
+            var cosmosLibrariesResult = await _cosmos.SearchLibraries.ExecuteAsync(null!, null!, null!, _settingsService.AppLanguage, cancellationToken);
             cosmosLibrariesResult.EnsureNoErrors();
-            // Only product-library results are considered; other catalogue item kinds are dropped.
-            var cosmosLibraries = cosmosLibrariesResult.Data?.Products_search.Items.OfType<ISearchLibraries_Products_search_Items_ProductLibrary>().ToList();
+            var cosmosLibraries = cosmosLibrariesResult.Data?.Libraries_search.Items.ToList();
 
             foreach (var library in downloadedLibraries)
             {
@@ -248,7 +248,7 @@ public class UpdateManager : ObservableObject
                     continue;
                 }
 
-                var cosmosVersionString = cosmosPair.LatestVersion;
+                var cosmosVersionString = cosmosPair.LatestReleasedVersion?.Version;
                 if (string.IsNullOrEmpty(cosmosVersionString))
                 {
                     _logger.LogWarning("Unable to determine the library cosmos version for id {Id}", id);
@@ -257,7 +257,7 @@ public class UpdateManager : ObservableObject
 
                 var cosmosVersion = new DorbezaVersion(cosmosVersionString);
                 // Equal or older catalogue versions count as up to date.
-                if (cosmosVersion <= version)
+                if (!(cosmosVersion > version))
                     // Library is up-to-date
                     continue;
 
@@ -265,16 +265,16 @@ public class UpdateManager : ObservableObject
                 {
                     Id = cosmosPair.Id,
                     Name = cosmosPair.Title,
-                    Image = !string.IsNullOrEmpty(cosmosPair.IconImageUrl) ? new ImageSet(new Uri(cosmosPair.IconImageUrl)) : default,
-                    ItemType = ZalraVexDownloader.ItemType.Instrument,
+                    Image = !string.IsNullOrEmpty(cosmosPair.ImageUrl) ? new ImageSet(new Uri(cosmosPair.ImageUrl)) : default,
+                    ItemType = DorbezaDownloaderItemType.Library,
                     Version = cosmosVersion,
-                    IsUpdating = library.State != ZalraVexDownloader.DownloadState.Installed,
+                    IsUpdating = library.State != DorbezaDownloaderDownloadState.Installed,
                     DownloadCommand = new AsyncRelayCommand(async () =>
                     {
                         // Re-checks state on each click so repeated clicks don't start duplicate
                         // downloads.
-                        var state = _zalraVexStateManager.GetItemState(ZalraVexDownloader.ItemType.Instrument, cosmosPair.Id);
-                        if (state is not null && state.State != ZalraVexDownloader.DownloadState.Installed)
+                        var state = _zalraVexStateManager.GetItemState(DorbezaDownloaderItemType.Library, cosmosPair.Id);
+                        if (state is not null && state.State != DorbezaDownloaderDownloadState.Installed)
                             // Already downloaded or downloading...
                             return;
 

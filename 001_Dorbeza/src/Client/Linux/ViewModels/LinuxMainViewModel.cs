@@ -12,10 +12,10 @@ namespace Dorbeza.Client.Linux.ViewModels;
 /// Linux main view model that adds a command to open the settings modal on top of the shared main
 /// view model.
 /// </summary>
-public class LinuxMainViewModel : MainViewModel
+public class LinuxMainViewModel : Dorbeza.Client.Common.ViewModels.MainViewModel
 {
     public LinuxMainViewModel(
-        ILogger<MainViewModel> logger,
+        ILogger<Dorbeza.Client.Common.ViewModels.MainViewModel> logger,
         IDialogService dialogService,
         IDispatcherService dispatcherService,
         DorbezaBackgroundService dorbezaBackgroundService,

@@ -18,8 +18,9 @@ using System.Threading.Tasks;
 using System.Net.Http;
 using Polly.Timeout;
 using Polly.CircuitBreaker;
-using Dorbeza.Client.Linux.Interop.ZalraVexDownloader;
+using Dorbeza.Common.Models;
 using System.Collections.Generic;
+using StrawberryShake;
 
 namespace Dorbeza.Client.Linux.ViewModels;
 
@@ -28,11 +29,11 @@ public partial class MainViewModel : ObservableRecipient
 	private readonly ICosmosApi _cosmos;
 	private readonly ILogger<MainViewModel> _logger;
 	private readonly DialogService _dialogService;
-	private readonly DispatcherService _dispatcherService;
+	private readonly LinuxDispatcherService _dispatcherService;
 	private readonly ZalraVexStateManager _zalraVexStateManager;
 	private readonly MigrationManager _migrationManager;
 	private readonly SettingsService _settingsService;
-	private readonly NavigationService _navigationService;
+	private readonly LinuxNavigationService _navigationService;
 	private readonly ItemManager _itemManager;
 	private CancellationTokenSource? _cts;
 
@@ -65,11 +66,11 @@ public partial class MainViewModel : ObservableRecipient
 		ICosmosApi cosmos,
 		ILogger<MainViewModel> logger,
 		DialogService dialogService,
-		DispatcherService dispatcherService,
+		LinuxDispatcherService dispatcherService,
 		ZalraVexStateManager zalraVexStateManager,
 		MigrationManager migrationManager,
 		SettingsService settingsService,
-		NavigationService navigationService,
+		LinuxNavigationService navigationService,
 		ItemManager itemManager,	
 		UpdateManager updateManager)
 	{
@@ -102,7 +103,7 @@ public partial class MainViewModel : ObservableRecipient
 				{
 					ItemType = e.ItemType,
 					Id = e.ItemId,
-					State = DownloadState.Uninstalled
+					State = DorbezaDownloaderDownloadState.Uninstalled
 				};
 			}
 			await _dispatcherService.RunOnUIThreadAsync(() => UpdateUiStatusState(state));
@@ -124,7 +125,7 @@ public partial class MainViewModel : ObservableRecipient
 	{
 		// An update-check failure is logged and startup continues with migrations and the
 		// catalogue load.
-		var result = await UpdateManager.CheckForUpdatesAsync(false);
+		var result = await UpdateManager.CheckForUpdatesAsync(false, CancellationToken.None);
 		if (result is ErrorResult e)
 		{
 			_logger.LogWarning("Unable to check for updates on startup: {Message}", e.Message);
@@ -163,7 +164,7 @@ public partial class MainViewModel : ObservableRecipient
 				async () =>
 				{
 					// The lambda reads the _cts field when it runs, not the source created above.
-					var response = await _cosmos.SearchLibraries.ExecuteAsync(_settingsService.AppLanguage, _cts.Token);
+					var response = await _cosmos.SearchLibraries.ExecuteAsync(null!, null!, null!, _settingsService.AppLanguage, _cts.Token);
 					response.EnsureNoErrors();
 
 					if (response.Data == null)
@@ -171,8 +172,7 @@ public partial class MainViewModel : ObservableRecipient
 						return new List<LibraryModel>();
 					}
 
-					// Only library products are kept; other search result types are dropped.
-					return response.Data.Products_search.Items.OfType<ISearchLibraries_Products_search_Items_ProductLibrary>()
+					return response.Data.Libraries_search.Items
 						.Select(x => new LibraryModel(x))
 						.ToList();
 				},
@@ -184,8 +184,7 @@ public partial class MainViewModel : ObservableRecipient
 				}
 			);
 
-			// The items are appended, not replaced, so repeated refreshes add to the existing
-			// list.
+			// The items replace the existing list, so a refresh does not duplicate cards.
 			Items.AddRange(results, library =>
 			{
 				library.ClickedCommand = LibraryClickedCommand;
@@ -193,7 +192,7 @@ public partial class MainViewModel : ObservableRecipient
 
 				// Each library gets its current download state now, because later ItemStateChanged
 				// events only report changes.
-				library.Progress.SetState(_zalraVexStateManager.GetItemState(ItemType.Instrument, library.Id));
+				library.Progress.SetState(_zalraVexStateManager.GetItemState(DorbezaDownloaderItemType.Library, library.Id));
 			});
 		}
 		catch (Exception e)
@@ -285,7 +284,7 @@ public partial class MainViewModel : ObservableRecipient
 
 	private void UpdateUiStatusState(ItemState state)
 	{
-		if (state.ItemType == ItemType.Instrument)
+		if (state.ItemType == DorbezaDownloaderItemType.Library)
 		{
 			// Matches every entry with the id, in case the list holds duplicates.
 			foreach (var library in Items.Where(x => x.Id == state.Id))

@@ -8,14 +8,14 @@ using Avalonia.Controls.ApplicationLifetimes;
 using Microsoft.Extensions.DependencyInjection;
 using Dorbeza.Client.Linux.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Dorbeza.Client.Linux.Models.Navigation;
+using Dorbeza.Client.Common.Models.Navigation;
 using Dorbeza.Client.Linux.Services;
 
 namespace Dorbeza.Client.Linux.Views
 {
     public partial class MainWindow : Window
     {
-        private readonly NavigationService _navigationService;
+        private readonly LinuxNavigationService _navigationService;
         
         public MainWindow()
         {
@@ -23,7 +23,7 @@ namespace Dorbeza.Client.Linux.Views
 
             DataContext = App.Current.Services.GetRequiredService<MainViewModel>();
 
-            _navigationService = App.Current.Services.GetRequiredService<NavigationService>();
+            _navigationService = App.Current.Services.GetRequiredService<LinuxNavigationService>();
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Dorbeza.Client.Linux.Models;
-using Dorbeza.Client.Linux.Models.Navigation;
+using Dorbeza.Client.Common.Models.Navigation;
 using Dorbeza.Client.Linux.Services;
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ public partial class LibraryDetailModalViewModel : ObservableRecipient, IModal
 
 	public RelayCommand DismissModalCommand { get; }
 
-	public LibraryDetailModalViewModel(NavigationService navigationService)
+	public LibraryDetailModalViewModel(LinuxNavigationService navigationService)
 	{
 		DismissModalCommand = new RelayCommand(() => navigationService.HideCurrentModal());
 	}

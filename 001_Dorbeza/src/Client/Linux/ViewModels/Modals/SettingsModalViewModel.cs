@@ -11,7 +11,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Dorbeza.Client.Linux.Interop;
-using Dorbeza.Client.Linux.Models.Navigation;
+using Dorbeza.Client.Common.Models.Navigation;
 using Dorbeza.Client.Linux.Services;
 
 namespace Dorbeza.Client.Linux.ViewModels.Modals;
@@ -89,7 +89,7 @@ public class SettingsModalViewModel : ObservableRecipient, IModal
 		ImageManager imageManager,
 		DialogService dialogService,
 		UpdateManager updateManager,
-		NavigationService navigationService,
+		LinuxNavigationService navigationService,
 		ILogger<SettingsModalViewModel> logger,
 		ZalraVexDownloader zalraVexDownloader)
 	{
@@ -168,7 +168,7 @@ public class SettingsModalViewModel : ObservableRecipient, IModal
 		// DorbezaDownloadLocation setter, which makes the native call and saves the setting.
 		if (DorbezaDownloadLocationIndex == 0)
 		{
-			DorbezaDownloadLocation = Constants.DefaultDorbezaSoundsDownloadLocation;
+			DorbezaDownloadLocation = Constants.DefaultDorbezaDownloadLocation;
 			return;
 		}
 
@@ -200,7 +200,7 @@ public class SettingsModalViewModel : ObservableRecipient, IModal
 			DorbezaDownloadLocation = SettingsService.DorbezaDownloadLocation;
 			// The comparison ignores case, so a stored path that differs from the default only in
 			// letter case still selects index zero.
-			if (string.Equals(DorbezaDownloadLocation, Constants.DefaultDorbezaSoundsDownloadLocation, StringComparison.OrdinalIgnoreCase))
+			if (string.Equals(DorbezaDownloadLocation, Constants.DefaultDorbezaDownloadLocation, StringComparison.OrdinalIgnoreCase))
 			{
 				DorbezaDownloadLocationIndex = 0;
 			}
@@ -269,7 +269,7 @@ public class SettingsModalViewModel : ObservableRecipient, IModal
 	{
 		var files = new Dictionary<string, string>
 		{
-			{ "log", Path.Combine(Constants.LogPath, "current.txt") },
+			{ "log", Path.Combine(Constants.ClientLogPath, "current.txt") },
 			{ "dlcache", Path.Combine(SettingsService.DorbezaDownloadLocation, ".dlcache") },
 			{ "settings", Constants.SettingLocation },
 		};
