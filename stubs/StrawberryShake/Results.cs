@@ -94,10 +94,19 @@ namespace StrawberryShake
 
     public static class OperationResultExtensions
     {
-        /// <summary>Throws a <see cref="GraphQLClientException"/> carrying the result's errors.</summary>
+        /// <summary>
+        /// Throws a <see cref="GraphQLClientException"/> carrying the result's errors. A result whose
+        /// only error is a failure the client ran into (transport, timeout) rethrows that exception,
+        /// which is what the callers' connection-error handling catches.
+        /// </summary>
         public static void EnsureNoErrors(this IOperationResult result)
         {
             ArgumentNullException.ThrowIfNull(result);
+
+            if (result.Errors is [{ Exception: { } exception }])
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(exception);
+            }
 
             if (result.Errors.Count > 0)
             {

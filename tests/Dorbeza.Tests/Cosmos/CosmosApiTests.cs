@@ -201,7 +201,7 @@ public class CosmosApiTests
 
         Assert.Null(result.Data);
         Assert.IsType<HttpRequestException>(Assert.Single(result.Errors).Exception);
-        Assert.Equal("connection refused", Assert.Throws<GraphQLClientException>(result.EnsureNoErrors).Message);
+        Assert.Equal("connection refused", Assert.Throws<HttpRequestException>(result.EnsureNoErrors).Message);
     }
 
     [Fact]

@@ -70,7 +70,7 @@ public class LinuxClientTests
         await viewModel.RefreshCommand.ExecuteAsync(null);
         Catalogue.Failing = false;
         Assert.True(viewModel.IsError);
-        Assert.False(string.IsNullOrEmpty(viewModel.ErrorMessage));
+        Assert.Equal("The catalogue is down", viewModel.ErrorMessage);
         Assert.Empty(viewModel.Items);
 
         await viewModel.RefreshCommand.ExecuteAsync(null);
