@@ -286,6 +286,17 @@ static void *worker(void *arg)
     curl_easy_setopt(curl, CURLOPT_XFERINFODATA, &ctx);
     curl_easy_setopt(curl, CURLOPT_ERRORBUFFER, errbuf);
     CURLcode rc = curl_easy_perform(curl);
+    if (rc == CURLE_RANGE_ERROR && ctx.offset > 0 && !it->pause_req && !it->cancel_req) {
+        /* The server does not serve ranges: the download starts again from the first byte. */
+        logf_(0, "%s cannot resume; downloading %s from the start", it->url, it->id);
+        fflush(f);
+        if (ftruncate(fileno(f), 0) == 0) {
+            ctx.offset = 0;
+            clock_gettime(CLOCK_MONOTONIC, &ctx.start);
+            curl_easy_setopt(curl, CURLOPT_RESUME_FROM_LARGE, (curl_off_t)0);
+            rc = curl_easy_perform(curl);
+        }
+    }
     curl_easy_cleanup(curl);
     fclose(f);
 

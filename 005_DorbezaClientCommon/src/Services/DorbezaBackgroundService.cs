@@ -147,6 +147,8 @@ public class DorbezaBackgroundService : IDisposable
         _backgroundProcessThreadCTS?.Cancel();
         _backgroundProcessThreadCTS?.Dispose();
         _backgroundProcessThreadCTS = null;
+        // A loop connected to the service waits in a read: closing its pipe ends it.
+        _pipeClient?.Dispose();
 
         // The previous loop is cancelled and awaited before a new one starts, so only one loop at
         // a time assigns and reads _pipeClient.
@@ -162,13 +164,13 @@ public class DorbezaBackgroundService : IDisposable
     {
         try
         {
-            // Cancellation is only checked between connections. Connect() has no timeout and
-            // blocks until the service creates the pipe.
+            // Connecting has no timeout: it waits until the service creates the pipe, or until
+            // StartAndConnect cancels this loop.
             while (_backgroundProcessThreadCTS is { IsCancellationRequested: false })
             {
                 _pipeClient = new NamedPipeClientStream(".", "Dorbeza.ZalraVex.Service.Pipe",
                     PipeDirection.InOut, PipeOptions.Asynchronous);
-                _pipeClient.Connect();
+                _pipeClient.ConnectAsync(_backgroundProcessThreadCTS.Token).GetAwaiter().GetResult();
 
                 _logger.LogInformation("Connected to the dorbeza service");
 
@@ -288,8 +290,8 @@ public class DorbezaBackgroundService : IDisposable
 
     public void Dispose()
     {
-        // Cancelling stops the loop from starting another connection. It does not interrupt a
-        // blocking Connect or read that is already in progress.
+        // Cancelling stops the loop from starting another connection and ends a pending connect.
+        // It does not interrupt a read that is already in progress.
         _backgroundProcessThreadCTS?.Cancel();
         _backgroundProcessThreadCTS?.Dispose();
         _backgroundProcessThreadCTS = null;

@@ -41,6 +41,19 @@ public class ClientCommonJobTests(ServiceFixture service, ClientHarness client) 
     }
 
     [Fact]
+    public void ConnectingAgainWhileConnectedReplacesTheConnection()
+    {
+        Connect();
+        var pipe = client.Get<DorbezaBackgroundService>();
+
+        // As the manual service start does first: the running loop must end, though it waits in a read.
+        var reconnect = Task.Run(pipe.StartAndConnect);
+
+        Assert.True(reconnect.Wait(10000), "StartAndConnect did not return");
+        ClientHarness.WaitUntil(() => pipe.IsConnected, "the new connection");
+    }
+
+    [Fact]
     public async Task ItemManagerStartPauseResumeAndDeleteReachTheService()
     {
         Connect();
