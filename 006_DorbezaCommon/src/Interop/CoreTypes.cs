@@ -1,4 +1,4 @@
-namespace Dorbeza.Client.Linux.Interop
+namespace Dorbeza.Common.Interop
 {
     public static class CoreTypes
     {
