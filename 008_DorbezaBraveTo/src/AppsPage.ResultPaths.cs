@@ -211,7 +211,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IAppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionDynamic : IAppsPage_Product_pages_configuration_AppsPageSections
+    public partial interface IAppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionDynamic : IAppsPage_Product_pages_configuration_AppsPageSections, IProductPageSectionDynamicFields
     {
         ProductPageDynamicSectionCardStyle DynamicCardStyle { get; }
         bool? IsShuffled { get; }
@@ -224,7 +224,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IAppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionRegular : IAppsPage_Product_pages_configuration_AppsPageSections
+    public partial interface IAppsPage_Product_pages_configuration_AppsPageSections_ProductPageSectionRegular : IAppsPage_Product_pages_configuration_AppsPageSections, IProductPageSectionRegularFields
     {
         ProductCardStyle CardStyle { get; }
         bool? IsShuffled { get; }
@@ -239,7 +239,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IAppsPage_Product_pages_configuration_AppsPageSections
+    public partial interface IAppsPage_Product_pages_configuration_AppsPageSections : IProductPageSectionFields
     {
         bool? IsShuffled { get; }
         string Title { get; }

@@ -7,7 +7,7 @@ using Dorbeza.BraveTo.State;
 namespace Dorbeza.BraveTo
 {
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections
+    public partial interface IDorbezaSoundsPage_Product_pages_configuration_LibrariesPageSections : IProductPageSectionFields
     {
         bool? IsShuffled { get; }
         string Title { get; }

@@ -7,7 +7,7 @@ using Dorbeza.BraveTo.State;
 namespace Dorbeza.BraveTo
 {
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IElementsPage_Product_pages_configuration_ElementsPageSections
+    public partial interface IElementsPage_Product_pages_configuration_ElementsPageSections : IProductPageSectionFields
     {
         bool? IsShuffled { get; }
         string Title { get; }

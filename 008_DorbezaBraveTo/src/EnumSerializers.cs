@@ -919,6 +919,7 @@ namespace Dorbeza.BraveTo
             return serializedValue switch
             {
                 "defaultcard" => global::Dorbeza.BraveTo.PaymentMethod.Defaultcard,
+                "free" => global::Dorbeza.BraveTo.PaymentMethod.Free,
                 "other" => global::Dorbeza.BraveTo.PaymentMethod.Other,
                 _ => throw new global::StrawberryShake.GraphQLClientException("String value '" + serializedValue + "' can't be converted to enum PaymentMethod")
             };
@@ -928,6 +929,7 @@ namespace Dorbeza.BraveTo
             runtimeValue switch
             {
                 global::Dorbeza.BraveTo.PaymentMethod.Defaultcard => "defaultcard",
+                global::Dorbeza.BraveTo.PaymentMethod.Free => "free",
                 global::Dorbeza.BraveTo.PaymentMethod.Other => "other",
                 _ => throw new global::StrawberryShake.GraphQLClientException($"Enum PaymentMethod value \u0027{runtimeValue}\u0027 can\u0027t be converted to string")
             };

@@ -7,14 +7,14 @@ using Dorbeza.BraveTo.State;
 namespace Dorbeza.BraveTo
 {
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IHomePage_Product_pages_configuration_HomePageSections
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections : IProductPageSectionFields
     {
         bool? IsShuffled { get; }
         string Title { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards : IProductCardFields
     {
         string CoverImageUrl { get; }
         string IconImageUrl { get; }
@@ -23,7 +23,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_1 : IProductCardFields
     {
         string CoverImageUrl { get; }
         string IconImageUrl { get; }
@@ -152,7 +152,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses : IProductLicense
     {
         string Id { get; }
     }
@@ -196,7 +196,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense : IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses
+    public partial interface IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_ProductSubscriptionLicense : IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses, IProductSubscriptionLicenseFields
     {
         BillingCycle BillingCycle { get; }
         string Id { get; }

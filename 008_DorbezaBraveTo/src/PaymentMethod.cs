@@ -9,6 +9,7 @@ namespace Dorbeza.BraveTo
     public enum PaymentMethod
     {
         Defaultcard,
+        Free,
         Other,
     }
 }

@@ -7,7 +7,7 @@ using Dorbeza.BraveTo.State;
 namespace Dorbeza.BraveTo
 {
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IPluginsPage_Product_pages_configuration_PluginsPageSections
+    public partial interface IPluginsPage_Product_pages_configuration_PluginsPageSections : IProductPageSectionFields
     {
         bool? IsShuffled { get; }
         string Title { get; }

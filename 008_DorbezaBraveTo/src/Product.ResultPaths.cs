@@ -16,7 +16,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProduct_Product_CurrentUserReview
+    public partial interface IProduct_Product_CurrentUserReview : IProductReview
     {
         string CreatedDate { get; }
         string CustomerId { get; }
@@ -42,7 +42,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProduct_Product_LatestReviews
+    public partial interface IProduct_Product_LatestReviews : IProductReview
     {
         string CreatedDate { get; }
         string CustomerId { get; }
@@ -113,7 +113,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProduct_Product_Licenses_ProductSubscriptionLicense : IProduct_Product_Licenses
+    public partial interface IProduct_Product_Licenses_ProductSubscriptionLicense : IProduct_Product_Licenses, IProductSubscriptionLicenseFields
     {
         BillingCycle BillingCycle { get; }
         string Id { get; }
@@ -327,7 +327,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProduct_Product_Licenses
+    public partial interface IProduct_Product_Licenses : IProductLicense
     {
         string Id { get; }
     }

@@ -9,9 +9,7 @@ namespace Dorbeza.BraveTo
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
     public partial interface IProductLicense
     {
-        BillingCycle BillingCycle { get; }
         string Id { get; }
-        IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1 Price { get; }
     }
 
 }

@@ -46,7 +46,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProductQuery_Products_Items_Licenses_ProductSubscriptionLicense : IProductQuery_Products_Items_Licenses
+    public partial interface IProductQuery_Products_Items_Licenses_ProductSubscriptionLicense : IProductQuery_Products_Items_Licenses, IProductSubscriptionLicenseFields
     {
         BillingCycle BillingCycle { get; }
         string Id { get; }
@@ -159,7 +159,7 @@ namespace Dorbeza.BraveTo
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProductQuery_Products_Items_Licenses
+    public partial interface IProductQuery_Products_Items_Licenses : IProductLicense
     {
         string Id { get; }
     }

@@ -6,7 +6,7 @@ using Dorbeza.BraveTo.State;
 namespace Dorbeza.BraveTo
 {
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]
-    public partial interface IProduct_Product_Licenses_ProductPurchaseLicense : IProduct_Product_Licenses
+    public partial interface IProduct_Product_Licenses_ProductPurchaseLicense : IProduct_Product_Licenses, IProductPurchaseLicenseFields
     {
         string Id { get; }
         IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price? Price { get; }

@@ -31,6 +31,8 @@ public class BraveToAnalyticsAndWalletTests
     {
         var api = BraveToClient.Create(request => request.OperationName switch
         {
+            "PurchaseLicense" when request.Variables.GetProperty("paymentMethod").GetString() == "free"
+                => """{"data":{"store_orderLicense":{"__typename":"OrderResult","orderId":"order-free","redirectUrl":null}}}""",
             "PurchaseLicense" => request.Variables.GetProperty("license").GetProperty("licenseId").GetString() == "l-1"
                 && request.Variables.GetProperty("license").GetProperty("licenseType").GetString() == "purchase"
                 && request.Variables.GetProperty("paymentMethod").GetString() == "defaultcard"
@@ -49,6 +51,13 @@ public class BraveToAnalyticsAndWalletTests
             false, CountryCode.Us, PaymentMethod.Defaultcard, "hash-1", false, Dorbeza.BraveTo.OperatingSystem.Win);
         purchase.EnsureNoErrors();
         Assert.Equal("order-7", purchase.Data!.Store_orderLicense.OrderId);
+
+        // A zero-price licence is claimed with the Free payment method, not a card.
+        var claim = await api.PurchaseLicense.ExecuteAsync(
+            new CheckoutLicenseInput { LicenseId = "l-0", LicenseType = LicenseType.Purchase, ProductType = ProductType.Plugin },
+            false, CountryCode.Us, PaymentMethod.Free, "hash-2", false, Dorbeza.BraveTo.OperatingSystem.Win);
+        claim.EnsureNoErrors();
+        Assert.Equal("order-free", claim.Data!.Store_orderLicense.OrderId);
 
         var order = await api.OrderStatus.ExecuteAsync(purchase.Data.Store_orderLicense.OrderId!);
         order.EnsureNoErrors();
