@@ -5,7 +5,7 @@ using Microsoft.Windows.AppLifecycle;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Dorbeza.Services;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 using Microsoft.UI.Xaml.Markup;
 
 // To learn more about WinUI, the WinUI project structure,

@@ -94,5 +94,5 @@ public static class Constants
         MainContentRefreshTimespan { get; } = TimeSpan.FromHours(24);
 
     public const Dorbeza.BraveTo.OperatingSystem Platform =
-        Dorbeza.BraveTo.OperatingSystem.Windows;
+        Dorbeza.BraveTo.OperatingSystem.Win;
 }

@@ -58,12 +58,12 @@ public sealed partial class DebugWindow : Window
     /// <summary>
     /// View model for the DebugWindow.
     /// </summary>
-    public class DebugWindowViewModel : ObservableRecipient, IRecipient<UserStateChangedMessage>, IRecipient<OwnedProductsUpdatedMessage>
+    public partial class DebugWindowViewModel : ObservableRecipient, IRecipient<UserStateChangedMessage>, IRecipient<OwnedProductsUpdatedMessage>
     {
         private readonly AccountManager _accountManager;
         private readonly ZalraVexStateManager _zalraVexStateManager;
-        private readonly DispatcherService _dispatcherService;
-        private readonly DialogService _dialogService;
+        private readonly WindowsDispatcherService _dispatcherService;
+        private readonly WindowsDialogService _dialogService;
         private readonly DorbezaUpdaterIPC _dorbezaUpdaterIPC;
         private readonly NavigationService _navigationService;
 
@@ -83,8 +83,8 @@ public sealed partial class DebugWindow : Window
 
         public DebugWindowViewModel(AccountManager accountManager,
                                     ZalraVexStateManager zalraVexStateManager,
-                                    DispatcherService dispatcherService,
-                                    DialogService dialogService,
+                                    WindowsDispatcherService dispatcherService,
+                                    WindowsDialogService dialogService,
                                     DorbezaUpdaterIPC dorbezaUpdaterIPC,
                                     NavigationService navigationService)
         {
@@ -205,19 +205,19 @@ public sealed partial class DebugWindow : Window
         {
             // Opens the product page for the stable variant; the third argument is false for all
             // three navigation commands.
-            _navigationService.NavigateTo<ProductDetailView>(new ProductLoadInfo(CosmosID.ZalraVex, ProductVariant.Stable,false));
+            _navigationService.NavigateTo<ProductDetailView>(new ProductLoadInfo(CosmosID.ZalraVex, ProductVariant.Release,false));
         }
 
         [RelayCommand]
         private void OnNavigateDorbezaSampler()
         {
-            _navigationService.NavigateTo<ProductDetailView>(new ProductLoadInfo(CosmosID.DorbezaSampler, ProductVariant.Stable,false));
+            _navigationService.NavigateTo<ProductDetailView>(new ProductLoadInfo(CosmosID.DorbezaSampler, ProductVariant.Release,false));
         }
 
         [RelayCommand]
         private void OnNavigateAuthLib()
         {
-            _navigationService.NavigateTo<ProductDetailView>(new ProductLoadInfo(CosmosID.AuthLib, ProductVariant.Stable,false));
+            _navigationService.NavigateTo<ProductDetailView>(new ProductLoadInfo(CosmosID.AuthLib, ProductVariant.Release,false));
         }
 
         [RelayCommand]

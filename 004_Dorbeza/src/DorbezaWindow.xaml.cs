@@ -65,7 +65,7 @@ public class DorbezaWindow : Window
 
         // Get the Dispatcher service up and running ASAP so that any messages on a non-UI thread can be
         // forwarded.
-        App.Current.Services.GetRequiredService<DispatcherService>().SetUIThread();
+        App.Current.Services.GetRequiredService<WindowsDispatcherService>().SetUIThread();
 
         AppWindow.SetIcon("Assets/logo.ico");
         AppWindow.Title = "ZalraVex";
@@ -298,6 +298,40 @@ public class DorbezaWindow : Window
         ProcessActivationArguments(ParseNotificationActivationArguments(args));
     }
 
+    /// <summary>
+    /// Applies the theme to the window's content (Default follows the system).
+    /// </summary>
+    public void SetTheme(ElementTheme theme)
+    {
+        if (Content is FrameworkElement root)
+        {
+            root.RequestedTheme = theme;
+        }
+    }
+
+    /// <summary>
+    /// Shows (or clears) the attention badge on the taskbar button, used while updates are pending.
+    /// </summary>
+    public void ShowTaskbarBadge(bool show)
+    {
+        try
+        {
+            if (show)
+            {
+                Microsoft.Windows.BadgeNotifications.BadgeNotificationManager.Current.SetBadgeAsGlyph(
+                    Microsoft.Windows.BadgeNotifications.BadgeNotificationGlyph.Attention);
+            }
+            else
+            {
+                Microsoft.Windows.BadgeNotifications.BadgeNotificationManager.Current.ClearBadge();
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogWarning(ex, "Unable to update the taskbar badge");
+        }
+    }
+
     private void ProcessActivationArguments(AppArgumentHolder args)
     {
         _logger.LogInformation("Processing activation arguments: {Args}", args);
@@ -352,7 +386,7 @@ public class DorbezaWindow : Window
         // go to the constructor directly.
         Content = new MainView(args, arguments =>
         {
-            var dialogService = App.Current.Services.GetRequiredService<DialogService>();
+            var dialogService = App.Current.Services.GetRequiredService<WindowsDialogService>();
             var navigationService = App.Current.Services.GetRequiredService<NavigationService>();
             var logger = App.Current.Services.GetRequiredService<ILogger<DorbezaWindow>>();
             var productResolver = App.Current.Services.GetRequiredService<ProductResolver>();
@@ -405,12 +439,12 @@ public class DorbezaWindow : Window
                             if(id.Type == ProductType.Element)
                             {
                                 navigationService.NavigateTo<ElementPackDetailView>(
-                                    new ProductLoadInfo(id, ShouldLaunchReviews: true));
+                                    new ProductLoadInfo(id, RequestReview: true));
                             }
                             else
                             {
                                 navigationService.NavigateTo<ProductDetailView>(
-                                    new ProductLoadInfo(id, ShouldLaunchReviews: true));
+                                    new ProductLoadInfo(id, RequestReview: true));
                             }
                             }
                     });
@@ -517,7 +551,7 @@ public class DorbezaWindow : Window
     {
         return new AppArgumentHolder(
             ShowWindow: true,
-            LaunchArea: LaunchArea.Standard
+            Area: LaunchArea.Standard
         );
     }
 
@@ -566,7 +600,7 @@ public class DorbezaWindow : Window
                 App.Current.Services.GetRequiredService<NotificationManager>().ShowSystemNotification(
                     L.Localized("hideNotification.title"),
                     L.Localized("hideNotification.text"),
-                    forceSend: false);
+                    isPersistent: false);
             }
         }
     }

@@ -187,7 +187,7 @@ namespace Dorbeza.Controls
                             isStoreApp = true;
                         }
                         
-                        if (App.IsAltKeyPressed && !isStoreApp)
+                        if (DorbezaWindow.IsAltKeyPressed && !isStoreApp)
                         {
                             BlurBorder.Visibility = Visibility.Visible;
                             PauseResumeText.Visibility = Visibility.Visible;
@@ -232,7 +232,7 @@ namespace Dorbeza.Controls
 
                     // An Alt key message re-runs UpdateState, so the glyph and name switch between
                     // Stop and Pause while the key is held.
-                    if (App.IsAltKeyPressed)
+                    if (DorbezaWindow.IsAltKeyPressed)
                     {
 					    PauseResumeText.FontSize = 14;
                         PauseResumeText.Text = "\uE978";
@@ -272,7 +272,7 @@ namespace Dorbeza.Controls
 
                     BlurBorder.Visibility = Visibility.Visible;
 
-                    if (App.IsAltKeyPressed)
+                    if (DorbezaWindow.IsAltKeyPressed)
                     {
 					    PauseResumeText.FontSize = 14;
                         PauseResumeText.Text = "\uE978";
@@ -297,7 +297,7 @@ namespace Dorbeza.Controls
         private void Button_Clicked(object sender, RoutedEventArgs e)
         {
             // Alt is read at click time, matching the glyph and name shown while the key is held.
-            if (App.IsAltKeyPressed)
+            if (DorbezaWindow.IsAltKeyPressed)
             {
                 Application.AlternateInvokedCommand.Execute(Application);
             }

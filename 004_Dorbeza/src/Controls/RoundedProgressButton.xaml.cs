@@ -171,7 +171,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
     {
         // Alt is read when the click happens, so the command run matches the visual state
         // UpdateState chose on the last Alt message.
-        if (App.IsAltKeyPressed)
+        if (DorbezaWindow.IsAltKeyPressed)
             AlternateCommand?.Execute(CommandParameter);
         else
             Command?.Execute(CommandParameter);
@@ -244,7 +244,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
             case DorbezaDownloaderDownloadState.Downloading:
                 // Holding Alt turns pause into stop. The message handler re-runs this method when
                 // Alt changes.
-                if (App.IsAltKeyPressed)
+                if (DorbezaWindow.IsAltKeyPressed)
                 {
                     VisualStateManager.GoToState(this, "ProgressStopState", true);
                     DescriptiveString = L.Localized("Stop") + productString;
@@ -263,7 +263,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
                 DescriptiveString = Product;
                 break;
             case DorbezaDownloaderDownloadState.Installed:
-                if (App.IsAltKeyPressed)
+                if (DorbezaWindow.IsAltKeyPressed)
                 {
                     VisualStateManager.GoToState(this, "UninstallState", true);
                     DescriptiveString = L.Localized("Uninstall") + productString;
@@ -275,7 +275,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
                 }
                 break;
             case DorbezaDownloaderDownloadState.Paused:
-                if (App.IsAltKeyPressed)
+                if (DorbezaWindow.IsAltKeyPressed)
                 {
                     VisualStateManager.GoToState(this, "ProgressStopState", true);
                     DescriptiveString = L.Localized("Stop") + productString;

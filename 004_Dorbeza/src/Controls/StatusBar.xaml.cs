@@ -23,7 +23,7 @@ public sealed partial class StatusBar : UserControl
     private readonly AudioPlaybackManager _playbackManager;
     private readonly NavigationService _navigationService;
     private readonly ZalraVexStateManager _zalraVexStateManager;
-    private readonly DispatcherService _dispatcherService;
+    private readonly WindowsDispatcherService _dispatcherService;
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(DisplayPlaybackBar))]
@@ -108,7 +108,7 @@ public sealed partial class StatusBar : UserControl
         _zalraVexStateManager.StateChanged +=
             _weakDownloaderStateChanged.OnEvent;
 
-        _dispatcherService = App.Current.Services.GetRequiredService<DispatcherService>();
+        _dispatcherService = App.Current.Services.GetRequiredService<WindowsDispatcherService>();
 
         DownloadBarMeta = new DownloadBarData(App.Current.Services.GetRequiredService<ItemManager>());
         PlaybackBarMeta = new PlaybackBarData(_playbackManager);

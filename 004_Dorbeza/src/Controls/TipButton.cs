@@ -91,7 +91,7 @@ namespace Dorbeza.Controls
 		{
 			// The clicked button anchors the flyout, which opens in tip mode for this control's
 			// Id.
-			WalletFlyout.ShowAt((DependencyObject)sender, Microsoft.UI.Xaml.Controls.Primitives.FlyoutPlacementMode.Auto, WalletFlyoutMode.Tip, Id);
+			WalletFlyout.ShowAt((DependencyObject)sender, Microsoft.UI.Xaml.Controls.Primitives.FlyoutPlacementMode.Auto, WalletFlyoutMode.Tip, [Id]);
 		}
 	}
 }

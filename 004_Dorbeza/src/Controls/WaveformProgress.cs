@@ -8,7 +8,8 @@ using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
-using Dorbeza.Constants;
+using static Dorbeza.Constants;
+using Path = Microsoft.UI.Xaml.Shapes.Path;
 
 namespace Dorbeza.Controls
 {

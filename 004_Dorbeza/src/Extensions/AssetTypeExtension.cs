@@ -5,19 +5,19 @@ namespace Dorbeza.Extensions;
 public static class AssetTypeExtension
 {
     /// <summary>
-    /// True only for the three installer architectures. Every other asset type is false.
+    /// True only for the three Windows installer kinds (exe, msi, msix). Every other asset type is false.
     /// </summary>
     public static bool IsInstaller(this PluginAssetType assetType) => assetType
-        is PluginAssetType.InstallerArm
-        or PluginAssetType.InstallerX64
-        or PluginAssetType.InstallerX86
+        is PluginAssetType.Exe
+        or PluginAssetType.Msi
+        or PluginAssetType.Msix
             ? true
             : false;
 
     public static bool IsInstaller(this ApplicationAssetType assetType) => assetType
-        is ApplicationAssetType.InstallerArm
-        or ApplicationAssetType.InstallerX86
-        or ApplicationAssetType.InstallerX64
+        is ApplicationAssetType.Exe
+        or ApplicationAssetType.Msi
+        or ApplicationAssetType.Msix
             ? true
             : false;
 
@@ -27,9 +27,9 @@ public static class AssetTypeExtension
     /// </summary>
     public static ApplicationAssetType? ToApplicationAssetType(this PluginAssetType assetType) => assetType switch
     {
-        PluginAssetType.InstallerX86 => ApplicationAssetType.InstallerX86,
-        PluginAssetType.InstallerX64 => ApplicationAssetType.InstallerX64,
-        PluginAssetType.InstallerArm => ApplicationAssetType.InstallerArm,
+        PluginAssetType.Exe => ApplicationAssetType.Exe,
+        PluginAssetType.Msi => ApplicationAssetType.Msi,
+        PluginAssetType.Msix => ApplicationAssetType.Msix,
         _ => null
     };
 }

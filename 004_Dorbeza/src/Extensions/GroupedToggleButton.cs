@@ -29,7 +29,7 @@ public static class GroupedToggleButton
         obj.SetValue(GroupNameProperty, value);
     }
 
-    public static string GetGroupName(DependencyObject obj)
+    public static string GetGroupName(this DependencyObject obj)
     {
         return (string)obj.GetValue(GroupNameProperty);
     }

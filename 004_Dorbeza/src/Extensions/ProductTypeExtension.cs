@@ -14,8 +14,8 @@ public static class ProductTypeExtension
         {
             ProductType.Application => L.Localized("Application"),
             ProductType.Element     => L.Localized("Element"),
-            ProductType.ElementPack => L.Localized("Element Pack"),
-            ProductType.DorbezaSounds  => L.Localized("Dorbeza Sounds"),
+            ProductType.Elementpack => L.Localized("Element Pack"),
+            ProductType.Library  => L.Localized("Dorbeza Sounds"),
             ProductType.Plugin      => L.Localized("Plug-in"),
             _                       => L.Localized("Unknown"),
         };

@@ -3,8 +3,8 @@ using Dorbeza.BraveTo;
 namespace Dorbeza.Extensions;
 
 /// <summary>
-/// Maps a version type to a platform variant; only Win gives Windows, every other value falls back
-/// to MacOs.
+/// Maps a version type to the product variant of the same release channel; any other value falls
+/// back to Release.
 /// </summary>
 public static class ProductVariantExtension
 {
@@ -12,9 +12,9 @@ public static class ProductVariantExtension
     {
         return type switch
         {
-            ProductVersionType.Win => ProductVariant.Windows,
-            ProductVersionType.AudioUnit => ProductVariant.MacOs,
-            _ => ProductVariant.MacOs
+            ProductVersionType.Beta => ProductVariant.Beta,
+            ProductVersionType.Release => ProductVariant.Release,
+            _ => ProductVariant.Release
         };
     }
 }

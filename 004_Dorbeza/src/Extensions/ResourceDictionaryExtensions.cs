@@ -1,5 +1,5 @@
 using Microsoft.UI.Xaml;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 using System.Linq;
 
 namespace Dorbeza.Extensions;

@@ -7,6 +7,7 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Media;
 using Dorbeza.Helpers;
+using Dorbeza.Common.Helpers;
 using Dorbeza.Services;
 using System;
 

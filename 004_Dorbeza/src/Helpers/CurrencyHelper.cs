@@ -31,7 +31,7 @@ public static class CurrencyHelper
                 // Subscribers receive the message on the UI thread.
                 AsyncUtil.RunAsyncVoid(async () =>
                 {
-                    await App.Current.Services.GetRequiredService<DispatcherService>()
+                    await App.Current.Services.GetRequiredService<WindowsDispatcherService>()
                         .RunOnUIThreadAsync(() => WeakReferenceMessenger.Default.Send(
                             new UserStateChangedMessage(UserStateChangedReason.CurrencyChanged)));
                 });
@@ -49,7 +49,7 @@ public static class CurrencyHelper
         _currencyCode = null;
         AsyncUtil.RunAsyncVoid(async () =>
         {
-            await App.Current.Services.GetRequiredService<DispatcherService>()
+            await App.Current.Services.GetRequiredService<WindowsDispatcherService>()
                 .RunOnUIThreadAsync(() => WeakReferenceMessenger.Default.Send(
                     new UserStateChangedMessage(UserStateChangedReason.CurrencyChanged)));
             

@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using Windows.Graphics.Imaging;
 using Windows.Storage.Streams;
 using Windows.UI;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 
 namespace Dorbeza.Helpers;
 

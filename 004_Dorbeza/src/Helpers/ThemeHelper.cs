@@ -1,6 +1,6 @@
 using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 
 namespace Dorbeza.Helpers;
 

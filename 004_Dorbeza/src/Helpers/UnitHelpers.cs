@@ -11,7 +11,7 @@ public static class UnitHelpers
     /// Uses decimal units (1000, not 1024): 1,500,000 bytes gives (1.5, "MB"). The unit is picked
     /// before rounding, so 999,999 bytes gives (1000, "KB").
     /// </summary>
-    public static (double, string) GetFriendlyByteString(double bytes, int digits = 2)
+    public static (double Value, string Suffix) GetFriendlyByteString(this double bytes, int digits = 2)
     {
         double kb = ( bytes / 1000 );
         double mb = ( bytes / 1000 / 1000 );
@@ -43,7 +43,7 @@ public static class UnitHelpers
         return (Math.Round(bytes, digits), "B");
     }
 
-    public static string GetFriendlyByteString2(double bytes, int digits = 2)
+    public static string GetFriendlyByteString2(this double bytes, int digits = 2)
     {
         (var value, var unit) = GetFriendlyByteString(bytes, digits);
         return $"{value} {unit}";

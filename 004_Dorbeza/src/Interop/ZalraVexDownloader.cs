@@ -12,6 +12,7 @@ using Dorbeza.Models.Products.DownloadInfo;
 using Dorbeza.MvvmMessages;
 using Dorbeza.Services;
 using Dorbeza.Shared.Messages;
+using Dorbeza.Common.Interop;
 
 namespace Dorbeza.Interop;
 
@@ -378,7 +379,7 @@ public partial class ZalraVexDownloader
             InitialState.Paused => DownloadState.Paused,
             _ => DownloadState.Uninstalled
         };
-        _zalraVexStateManager.UpdateItemState(cosmosId, name, version, percent: 0, state, 0, 0);
+        _zalraVexStateManager.UpdateItemState(cosmosId, name, version, progress: 0, state, 0, 0);
     }
     
     /// <summary>
@@ -395,10 +396,10 @@ public partial class ZalraVexDownloader
         var productType = ToProductType(item_type);
         // Only applications and plugins can run installers. For any other type, the core gets
         // Failure at once and the user sees a dialog.
-        if (productType is not (ProductType.Applications or ProductType.Plugins))
+        if (productType is not (ProductType.Application or ProductType.Plugin))
         {
-            _logger.LogError("Install requested for {} but we are only able to support {} or {}.", productType is { } p ? p.ToString() : "Invalid", ProductType.Applications, ProductType.Plugins);
-            WeakReferenceMessenger.Default.Send(new InformationDialogMessage($"Unable to {(install_type == InstallType.Install ? "install" : "uninstall")} {name}", $"{(install_type == InstallType.Install ? "Install" : "Uninstall")} requested for {productType?.ToString() ?? "Invalid"} but we are only able to support {ProductType.Applications} or {ProductType.Plugins}."));
+            _logger.LogError("Install requested for {} but we are only able to support {} or {}.", productType is { } p ? p.ToString() : "Invalid", ProductType.Application, ProductType.Plugin);
+            WeakReferenceMessenger.Default.Send(new InformationDialogMessage($"Unable to {(install_type == InstallType.Install ? "install" : "uninstall")} {name}", $"{(install_type == InstallType.Install ? "Install" : "Uninstall")} requested for {productType?.ToString() ?? "Invalid"} but we are only able to support {ProductType.Application} or {ProductType.Plugin}."));
             return InstallResult.Failure;
         }
         
@@ -495,7 +496,7 @@ public partial class ZalraVexDownloader
             {
                 var message = new InstallPlugin
                 {
-                    Type = InstallPlugin.PluginType.Avid,
+                    Type = InstallPlugin.PluginType.AAX,
                     SourcePath = src_filepath_utf8,
                     DestinationPath = dst_filepath_utf8
                 };
@@ -513,7 +514,7 @@ public partial class ZalraVexDownloader
             {
                 var message = new RemovePlugin
                 {
-                    Type = RemovePlugin.PluginType.Avid,
+                    Type = RemovePlugin.PluginType.AAX,
                     Path = src_filepath_utf8,
                 };
                 
@@ -942,8 +943,8 @@ public partial class ZalraVexDownloader
                 // installer types are still recorded in the cache.
                 PluginType? method = asset.AssetType switch
                 {
-                    PluginAssetType.AAX => PluginType.AAX,
-                    PluginAssetType.VST3 => PluginType.VST3,
+                    PluginAssetType.Aax => PluginType.AAX,
+                    PluginAssetType.Vst3 => PluginType.VST3,
                     PluginAssetType.Exe => PluginType.Exe,
                     PluginAssetType.Msi => PluginType.Msi,
                     PluginAssetType.Msix => PluginType.Msix,
@@ -1283,19 +1284,19 @@ public partial class ZalraVexDownloader
     /// <returns>The <see cref="ItemType"/> associated with the product, or <see langword="null"/> if no matching type exists.</returns>
     public static ItemType? ToItemType(CosmosID id) => id.Type switch
     {
-        ProductType.Instruments => ItemType.Instrument,
-        ProductType.Applications => ItemType.Application,
-        ProductType.Plugins => ItemType.Plugin,
-        ProductType.Elements => ItemType.Element,
+        ProductType.Library => ItemType.Instrument,
+        ProductType.Application => ItemType.Application,
+        ProductType.Plugin => ItemType.Plugin,
+        ProductType.Element => ItemType.Element,
         _ => null
     };
  
     public static ProductType? ToProductType(ItemType itemType) => itemType switch
     {
-        ItemType.Instrument => ProductType.Instruments,
-        ItemType.Application => ProductType.Applications,
-        ItemType.Plugin => ProductType.Plugins,
-        ItemType.Element => ProductType.Elements,
+        ItemType.Instrument => ProductType.Library,
+        ItemType.Application => ProductType.Application,
+        ItemType.Plugin => ProductType.Plugin,
+        ItemType.Element => ProductType.Element,
         _ => null
     };
     
@@ -1488,7 +1489,7 @@ public partial class ZalraVexDownloader
         }
     }
     
-    public class NoDirectoryAccessResult : Dorbeza.Models.ErrorResult
+    public class NoDirectoryAccessResult : Dorbeza.Common.ErrorResult
     {
         public NoDirectoryAccessResult(Directory directoryType, SetFolderResult setFolderResult, string message) : base(message)
         {
@@ -1504,6 +1505,7 @@ public partial class ZalraVexDownloader
             Internal,
             DorbezaSounds,
             Elements,
+            None,
         }
     }
 }

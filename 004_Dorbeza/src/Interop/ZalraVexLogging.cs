@@ -32,8 +32,8 @@ namespace Dorbeza.Interop
             Notification = 0x04,
         }
 
-        [LibraryImport(DLL_NAME),
-            UnmanagedCallConv(CallConvs = [typeof(System.Runtime.CompilerServices.CallConvCdecl)]), StringMarshalling(StringMarshalling.Utf8)]
+        [LibraryImport(DLL_NAME, StringMarshalling = StringMarshalling.Utf8),
+            UnmanagedCallConv(CallConvs = [typeof(System.Runtime.CompilerServices.CallConvCdecl)])]
         static unsafe partial void ZalraVexLogging_setLoggingCallback(ZalraVexLogging_loggingCallback cb, void* data);
 
         /// <summary>

@@ -4,6 +4,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Dorbeza.Models.Navigation;
 using Dorbeza.ViewModels.Modals;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.Modals
 {

@@ -8,7 +8,6 @@ using Dorbeza.Client.Common.Models;
 using Dorbeza.Client.Common.Models.Navigation;
 using Dorbeza.Client.Common.ViewModels;
 using Dorbeza.Client.Common.ViewModels.Modals;
-using Dorbeza.Client.Common.ViewModels.Pages;
 using Dorbeza.Controls.Library;
 using System.Collections.Generic;
 

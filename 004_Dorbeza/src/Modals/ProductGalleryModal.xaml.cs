@@ -7,6 +7,7 @@ using Dorbeza.Controls.Store;
 using Dorbeza.Models.Navigation;
 using Dorbeza.Models.Store;
 using Dorbeza.ViewModels.Modals;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.Modals;
 

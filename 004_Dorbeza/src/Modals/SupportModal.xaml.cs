@@ -6,7 +6,6 @@ using Dorbeza.Models.Navigation;
 using Dorbeza.ViewModels.Modals;
 using Windows.ApplicationModel.DataTransfer;
 using Dorbeza.Controls;
-using Dorbeza.ViewModels.Settings;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using CommunityToolkit.WinUI.Controls;
@@ -17,6 +16,7 @@ using Windows.Storage.Streams;
 using Dorbeza.Models.Store.Support;
 using Dorbeza.Controls.Wrappers;
 using System.Diagnostics.CodeAnalysis;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.Modals;
 

@@ -9,6 +9,7 @@ using Dorbeza.ViewModels.Modals;
 using System.Collections.Generic;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.Modals;
 

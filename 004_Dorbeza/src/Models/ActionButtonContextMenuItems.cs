@@ -21,3 +21,17 @@ public readonly struct ActionButtonContextMenuLabel(string label):
 {
     public string Label { get; } = label;
 }
+
+/// <summary>
+/// An entry of the action button's context menu: an item, a label or a separator.
+/// </summary>
+public interface IActionButtonContextMenuItem
+{
+}
+
+/// <summary>
+/// Separator line between entries.
+/// </summary>
+public readonly struct ActionButtonContextMenuItemSeparator : IActionButtonContextMenuItem
+{
+}

@@ -7,7 +7,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Dorbeza.BraveTo;
 using Dorbeza.Helpers;
-using Dorbeza.Interop.ZalraVexDownloader;
+using static Dorbeza.Interop.ZalraVexDownloader;
 using Dorbeza.Models.Cosmos;
 using Dorbeza.Models.Products.Stubs;
 using Dorbeza.MvvmMessages;
@@ -26,7 +26,8 @@ public enum ActionButtonState
     Outdated,
     InProgress,
     Paused,
-    Expired
+    Expired,
+    Buy
 }
 
 public enum ActionButtonContextMenuArea

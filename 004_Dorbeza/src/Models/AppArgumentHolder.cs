@@ -5,6 +5,6 @@ namespace Dorbeza.Models;
 /// </summary>
 public readonly record struct AppArgumentHolder(
     bool ShowWindow,
-    LaunchArea Area,
+    LaunchArea Area = LaunchArea.Standard,
     object Arguments = null,
     string OptionalSource = null);

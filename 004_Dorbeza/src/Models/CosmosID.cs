@@ -53,7 +53,7 @@ public readonly record struct CosmosID(ProductType Type, string Id)
     /// <summary>
     /// Fixed package references that the app refers to by name.
     /// </summary>
-    public static CosmosID ZalraVex { get; } = new(ProductType.Package, "ca479cc2-0fb8-4ebf-8131-dcac2bfdc485");
-    public static CosmosID DorbezaSampler { get; } = new(ProductType.Package, "8428d876-f808-4524-918b-63ae5ca3c70e");
-    public static CosmosID AuthLib { get; } = new(ProductType.Package, "1c812315-60f4-4643-a128-9e41a05c0eac");
+    public static CosmosID ZalraVex { get; } = new(ProductType.Application, "ca479cc2-0fb8-4ebf-8131-dcac2bfdc485");
+    public static CosmosID DorbezaSampler { get; } = new(ProductType.Application, "8428d876-f808-4524-918b-63ae5ca3c70e");
+    public static CosmosID AuthLib { get; } = new(ProductType.Application, "1c812315-60f4-4643-a128-9e41a05c0eac");
 }

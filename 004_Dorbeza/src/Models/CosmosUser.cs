@@ -45,7 +45,7 @@ public class CosmosUser
     /// <summary>
     /// Best effort: any I/O or serialization error is swallowed and the old cache may remain.
     /// </summary>
-    public async Task SaveToCacheAsync(CancellationToken cancellationToken)
+    public async Task SaveToCacheAsync(CancellationToken cancellationToken = default)
     {
         using var _ = await _saveMutex.LockAsync();
         
@@ -82,7 +82,7 @@ public class CosmosUser
     /// <summary>
     /// Returns null when the file is missing, unreadable or not valid JSON.
     /// </summary>
-    public static async Task<CosmosUser> LoadFromCacheAsync(CancellationToken cancellationToken)
+    public static async Task<CosmosUser> LoadFromCacheAsync(CancellationToken cancellationToken = default)
     {
         try
         {

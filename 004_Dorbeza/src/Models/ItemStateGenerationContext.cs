@@ -4,7 +4,6 @@ using Dorbeza.Interop;
 
 namespace Dorbeza.Models;
 
-[System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "8.0.10.46610")]
 [JsonSerializable(typeof(ItemState))]
 [JsonSourceGenerationOptions(WriteIndented = true,
     Converters = [

@@ -121,7 +121,7 @@ public partial class PurchaseOption : ObservableObject
             return new PurchaseOption()
             {
                 Id = purchaseLicense.Id,
-                Type = LicenseType.OneTimePurchase,
+                Type = LicenseType.Purchase,
                 IsTrail = isTrail,
                 TrialDays = purchaseLicense.Price?.ActivePrice.TrialDays ?? 0,
                 Title = title,
@@ -159,7 +159,7 @@ public partial class PurchaseOption : ObservableObject
             // Billing cycles other than yearly or monthly add no suffix.
             string cycle = subscriptionLicense.BillingCycle switch
             {
-                BillingCycle.Yearly => " / <b>" + L.Localized("year") + "</b>",
+                BillingCycle.Annual => " / <b>" + L.Localized("year") + "</b>",
                 BillingCycle.Monthly => " / <b>" + L.Localized("month") + "</b>",
                 _ => string.Empty,
             };

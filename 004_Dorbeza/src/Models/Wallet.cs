@@ -36,5 +36,5 @@ public record Wallet
     /// USD zero, formatted without decimals in the system language. The generic currency sign ¤,
     /// which cultures without a specific currency produce, is replaced with $.
     /// </summary>
-    public static Wallet Empty { get; } = new(CurrencyCode.USD, 0, 0.ToString("C0", new CultureInfo(L.SystemLanguage.Locale)).Replace('¤', '$'));
+    public static Wallet Empty { get; } = new(CurrencyCode.Usd, 0, 0.ToString("C0", new CultureInfo(L.SystemLanguage.Locale)).Replace('¤', '$'));
 }

@@ -1,4 +1,4 @@
-using Dorbeza.Interop.ZalraVexDownloader;
+using static Dorbeza.Interop.ZalraVexDownloader;
 using Dorbeza.Models;
 
 namespace Dorbeza.MvvmMessages;

@@ -14,6 +14,7 @@ using Sentry;
 using StrawberryShake;
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
+using Dorbeza.Common.Interop;
 
 namespace Dorbeza.Services;
 
@@ -262,7 +263,7 @@ public sealed class AccountManager : IDisposable
 		});
 	}
 
-	public async Task<Result> UpdateWalletBalanceAsync(CancellationToken cancellationToken)
+	public async Task<Result> UpdateWalletBalanceAsync(CancellationToken cancellationToken = default)
 	{
 		using (await _updatedWalletBalanceMutex.LockAsync())
 		{
@@ -309,7 +310,7 @@ public sealed class AccountManager : IDisposable
 		}
 	}
 
-	public async Task<Result> UpdateCachedTopUpAmountsAsync(CancellationToken cancellationToken)
+	public async Task<Result> UpdateCachedTopUpAmountsAsync(CancellationToken cancellationToken = default)
 	{
 		if (!IsLoggedIn)
 		{
@@ -464,10 +465,8 @@ public sealed class AccountManager : IDisposable
 				}
 
 				// This runs on every successful refresh, whether or not licenses changed.
-				// Installed non-Gallery items missing from the license map are handed to the
-				// free-license claim.
-				IEnumerable<CosmosID> installedComponentIds = _zalraVexStateManager.GetInstalledItems(true)
-					.Where(x => x.Type != ProductType.Gallery);
+				// Installed items missing from the license map are handed to the free-license claim.
+				IEnumerable<CosmosID> installedComponentIds = _zalraVexStateManager.GetInstalledItems(true);
 
 				IEnumerable<CosmosID> ownedGalleryIds = (userLicenses ?? new Dictionary<CosmosID, CosmosCustomerLicense[]>()).Select(x => x.Key);
 
@@ -555,7 +554,7 @@ public sealed class AccountManager : IDisposable
 		}
 	}
 
-	public async Task<Result<bool>> HasDefaultPaymentMethodAsync(CancellationToken cancellationToken)
+	public async Task<Result<bool>> HasDefaultPaymentMethodAsync(CancellationToken cancellationToken = default)
 	{
 		if (!IsLoggedIn)
 		{
@@ -581,7 +580,7 @@ public sealed class AccountManager : IDisposable
 		}
 	}
 
-	public async Task PurchaseElementsAsync(List<string> cosmosIds, Guid idempotencyHash, CancellationToken cancellationToken)
+	public async Task PurchaseElementsAsync(List<string> cosmosIds, Guid idempotencyHash, CancellationToken cancellationToken = default)
 	{
 		_logger.LogInformation("Attempting to acquire element license for ({Ids}), Idempotency Hash: {Hash} ...",
 			string.Join('|', cosmosIds), idempotencyHash);
@@ -595,7 +594,7 @@ public sealed class AccountManager : IDisposable
 		try
 		{
 			IOperationResult<IPurchaseElementsResult> result = await Task.Run(() =>
-				_cosmos.PurchaseElements.ExecuteAsync(cosmosIds, idempotencyHash.ToString(), BraveTo.OperatingSystem.Windows, cancellationToken));
+				_cosmos.PurchaseElements.ExecuteAsync(cosmosIds, idempotencyHash.ToString(), BraveTo.OperatingSystem.Win, cancellationToken));
 
 			result.EnsureNoErrors();
 		}
@@ -636,7 +635,7 @@ public sealed class AccountManager : IDisposable
 					LicenseId = licenseId,
 					LicenseType = licenseType,
 					ProductType = cosmosId.Type,
-				}, isTrial, L.SystemCountry, paymentMethod, idempotencyHash.ToString(), applyWalletBalance, BraveTo.OperatingSystem.Windows,
+				}, isTrial, L.SystemCountry, paymentMethod, idempotencyHash.ToString(), applyWalletBalance, BraveTo.OperatingSystem.Win,
 				cancellationToken));
 
 			result.EnsureNoErrors();
@@ -714,7 +713,7 @@ public sealed class AccountManager : IDisposable
 		{
 			IOperationResult<IAddToWalletResult> result = await Task.Run(async () =>
 				await _cosmos.AddToWallet.ExecuteAsync(tierId, L.SystemCountry, paymentMethod, idempotencyHash.ToString(),
-					BraveTo.OperatingSystem.Windows, cancellationToken));
+					BraveTo.OperatingSystem.Win, cancellationToken));
 			result.EnsureNoErrors();
 
 			if (result.Data == null)
@@ -767,13 +766,13 @@ public sealed class AccountManager : IDisposable
 					continue;
 				}
 
-				if (result.Data.Store_getOrder.Status == OrderStatus.PURCHASED ||
-				    result.Data.Store_getOrder.Status == OrderStatus.FULFILLED)
+				if (result.Data.Store_getOrder.Status == OrderStatus.Completed ||
+				    result.Data.Store_getOrder.Status == OrderStatus.Trial)
 				{
 					return new SuccessResult();
 				}
 
-				if (result.Data.Store_getOrder.Status == OrderStatus.FAILED)
+				if (result.Data.Store_getOrder.Status == OrderStatus.Failed)
 				{
 					return new ErrorResult("Order Status Failed");
 				}
@@ -866,13 +865,13 @@ public sealed class AccountManager : IDisposable
 
 	private static readonly CountryCode[] AutomatedMarketingOptInCountries =
 	[
-		CountryCode.AUT, CountryCode.BEL, CountryCode.BGR, CountryCode.HRV, CountryCode.CYP, CountryCode.CZE, CountryCode.DNK, CountryCode.EST,
-		CountryCode.FIN, CountryCode.FRA, CountryCode.DEU, CountryCode.GRC, CountryCode.HUN, CountryCode.IRL, CountryCode.ITA, CountryCode.LVA,
-		CountryCode.LTU, CountryCode.LUX, CountryCode.MLT, CountryCode.NLD, CountryCode.POL, CountryCode.PRT, CountryCode.ROU, CountryCode.SVK,
-		CountryCode.SVN, CountryCode.ESP, CountryCode.SWE
+		CountryCode.At, CountryCode.Be, CountryCode.Bg, CountryCode.Hr, CountryCode.Cy, CountryCode.Cz, CountryCode.Dk, CountryCode.Ee,
+		CountryCode.Fi, CountryCode.Fr, CountryCode.De, CountryCode.Gr, CountryCode.Hu, CountryCode.Ie, CountryCode.It, CountryCode.Lv,
+		CountryCode.Lt, CountryCode.Lu, CountryCode.Mt, CountryCode.Nl, CountryCode.Pl, CountryCode.Pt, CountryCode.Ro, CountryCode.Sk,
+		CountryCode.Si, CountryCode.Es, CountryCode.Se
 	];
 
-	public async Task<Result> UpdateMarketingPreferenceAsync(MarketingPreference to, CancellationToken cancellationToken)
+	public async Task<Result> UpdateMarketingPreferenceAsync(MarketingPreference to, CancellationToken cancellationToken = default)
 	{
 		if (!IsLoggedIn)
 		{
@@ -899,7 +898,7 @@ public sealed class AccountManager : IDisposable
 		}
 	}
 
-	public async Task<Result> UpdateUpdateSharingWithPartnersPreferenceAsync(bool to, CancellationToken cancellationToken)
+	public async Task<Result> UpdateUpdateSharingWithPartnersPreferenceAsync(bool to, CancellationToken cancellationToken = default)
 	{
 		if (!IsLoggedIn)
 		{
@@ -949,7 +948,7 @@ public sealed class AccountManager : IDisposable
 			await _freeLicenseLock.WaitAsync();
 
 			IOperationResult<IProductQueryResult> products = await _cosmos.ProductQuery.ExecuteAsync(
-				ids.Select(x => x.ToProductRefInput()).ToList(), _settingsService.AppLanguage, L.SystemCountry, BraveTo.OperatingSystem.Windows);
+				ids.Select(x => x.ToProductRefInput()).ToList(), _settingsService.AppLanguage, L.SystemCountry, BraveTo.OperatingSystem.Win);
 
 			products.EnsureNoErrors();
 

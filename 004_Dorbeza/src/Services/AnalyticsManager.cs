@@ -72,9 +72,7 @@ public class AnalyticsManager(
     {
         _logger.LogDebug("Analytics Event | AppLaunch");
 
-        // Unity components are requested and then every UnityPackage is filtered out, so the count
-        // covers only the remaining product types.
-        int installedItems = _zalraVexStateManger.GetInstalledItems(getUnityComponents: true).Count(x => x.Type != ProductType.UnityPackage);
+        int installedItems = _zalraVexStateManger.GetInstalledItems().Count;
 
         // Set before the send is queued so AppClose can compute the session length even if this
         // request fails.
@@ -84,7 +82,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsAppLaunch.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(),
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -108,7 +106,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsAppClose.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion, 
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(),
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -129,7 +127,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsAppForegrounded.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(),
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -151,7 +149,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsAppBackgrounded.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(),
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -170,7 +168,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsAppPageSwitch.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(),
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -190,7 +188,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsAppSettingsChange.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(), 
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -214,7 +212,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsProductViewPage.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(), 
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),
@@ -240,7 +238,7 @@ public class AnalyticsManager(
             token => _cosmosApi.AnalyticsProductClosePage.ExecuteAsync(
                 ZalraVexAuth.GetSystemId() ?? string.Empty,
                 Constants.AppVersion,
-                OperatingSystem.Windows64,
+                OperatingSystem.Win,
                 Constants.PlatformVersion.ToString(), 
                 _settingsService.AppLanguage,
                 L.SystemCountry?.ToString().ToUpperInvariant(),

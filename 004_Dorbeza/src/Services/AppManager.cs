@@ -6,6 +6,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
 using Dorbeza.BraveTo;
 using Dorbeza.Helpers;
+using StringHelpers = Dorbeza.Common.Helpers.StringHelpers;
 using Dorbeza.Models;
 using Windows.ApplicationModel;
 using Windows.Foundation;
@@ -17,7 +18,7 @@ using Windows.Win32.UI.WindowsAndMessaging;
 
 namespace Dorbeza.Services;
 
-public class AppManager
+public partial class AppManager : Dorbeza.Common.Services.IAppManager
 {
     private readonly ILogger<AppManager> _logger;
     private readonly PackageManager _packageManager;
@@ -39,7 +40,7 @@ public class AppManager
     /// </summary>
     public bool IsApplicationInstalled(string applicationId, ApplicationAssetType applicationType)
     {
-        if (applicationType == ApplicationAssetType.WindowsUWP)
+        if (applicationType == ApplicationAssetType.Msix)
         {
             return _packageManager.FindPackagesForUser(string.Empty, applicationId).Any();
         }
@@ -64,12 +65,12 @@ public class AppManager
     public async Task<bool?> IsApplicationRunningAsync(string applicationId, string applicationName,
         DorbezaVersion applicationVersion, ApplicationAssetType applicationType)
     {
-        if (applicationType == ApplicationAssetType.WindowsUWP)
+        if (applicationType == ApplicationAssetType.Msix)
         {
             return false;
         }
 
-        return await Task.Run(() =>
+        return await Task.Run<bool?>(() =>
         {
             try
             {
@@ -97,7 +98,7 @@ public class AppManager
     /// </summary>
     public DorbezaVersion? GetAppVersion(string applicationId, ApplicationAssetType applicationType)
     {
-        if (applicationType == ApplicationAssetType.WindowsUWP)
+        if (applicationType == ApplicationAssetType.Msix)
         {
             var package = _packageManager.FindPackagesForUser(string.Empty, applicationId).FirstOrDefault();
             if (package is null)
@@ -147,7 +148,7 @@ public class AppManager
             await InstallLock.WaitAsync();
             foreach (var file in Directory.EnumerateFiles(installerFolder, "*", SearchOption.AllDirectories))
             {
-                if (file.EndsWith(".exe") && applicationType == ApplicationAssetType.ClassicSoftware)
+                if (file.EndsWith(".exe") && applicationType == ApplicationAssetType.Exe)
                 {
                     _logger.LogInformation("Found an EXE installer ({}) within installer folder.", file);
                     _logger.LogInformation("Silent={Silent}", silent);
@@ -170,7 +171,7 @@ public class AppManager
                     return installResult;
                 }
 
-                if (file.EndsWith(".msi") && applicationType == ApplicationAssetType.ClassicSoftwareMsiInstaller)
+                if (file.EndsWith(".msi") && applicationType == ApplicationAssetType.Msi)
                 {
                     _logger.LogInformation("Found an MSI installer ({}) within installer folder.", file);
                     _logger.LogInformation("Silent={Silent}", silent);
@@ -241,7 +242,7 @@ public class AppManager
                     return installResult;
                 }
 
-                if (file.EndsWith(".msix") && applicationType == ApplicationAssetType.WindowsUWP)
+                if (file.EndsWith(".msix") && applicationType == ApplicationAssetType.Msix)
                 {
                     _logger.LogInformation("Found an MSIX package ({}) within installer folder.", file);
                     // Installs the MSIX from its local path through a file URI. IsRegistered being
@@ -301,7 +302,7 @@ public class AppManager
             return StartProcess(file, hasInstallArguments ? installArguments! : "", hasInstallArguments, false);
         }, _logger);
 
-        HandleAppIdResponse(cosmosId, ApplicationAssetType.ClassicSoftware, applicationName, appIds);
+        HandleAppIdResponse(cosmosId, ApplicationAssetType.Exe, applicationName, appIds);
 
         return result;
     }
@@ -323,7 +324,7 @@ public class AppManager
                 return StartProcess("msiexec.exe", "/i \"" + file + "\" " + installArguments, true, true);
             }, _logger);
 
-            HandleAppIdResponse(cosmosId, ApplicationAssetType.ClassicSoftwareMsiInstaller, applicationName, appIds);
+            HandleAppIdResponse(cosmosId, ApplicationAssetType.Msi, applicationName, appIds);
 
             return result;
         }
@@ -337,7 +338,7 @@ public class AppManager
                 return StartProcess(file, "", false, false);
             }, _logger);
 
-            HandleAppIdResponse(cosmosId, ApplicationAssetType.ClassicSoftwareMsiInstaller, applicationName, appIds);
+            HandleAppIdResponse(cosmosId, ApplicationAssetType.Msi, applicationName, appIds);
 
             return result;
         }
@@ -409,7 +410,7 @@ public class AppManager
         {
             await InstallLock.WaitAsync();
 
-            if (applicationType == ApplicationAssetType.ClassicSoftware)
+            if (applicationType == ApplicationAssetType.Exe)
             {
                 _logger.LogInformation("Attempting to uninstall {AppId} using standard exe uninstall...",
                     applicationId);
@@ -466,7 +467,7 @@ public class AppManager
                 return new ErrorResult(
                     "ZalraVex is unable to find the configuration required to uninstall this application");
             }
-            else if (applicationType == ApplicationAssetType.ClassicSoftwareMsiInstaller)
+            else if (applicationType == ApplicationAssetType.Msi)
             {
                 _logger.LogInformation("Attempting to uninstall {AppId} using MSI uninstall...",
                     applicationId);
@@ -514,7 +515,7 @@ public class AppManager
                     return result;
                 }
             }
-            else if (applicationType == ApplicationAssetType.WindowsUWP)
+            else if (applicationType == ApplicationAssetType.Msix)
             {
                 var op = _packageManager.RemovePackageAsync(applicationId,
                     RemovalOptions.RemoveForAllUsers);
@@ -553,7 +554,7 @@ public class AppManager
     public async Task<Result> LaunchAppAsync(string applicationId, string applicationName, DorbezaVersion applicationVersion,
         ApplicationAssetType applicationType)
     {
-        if (applicationType == ApplicationAssetType.WindowsUWP)
+        if (applicationType == ApplicationAssetType.Msix)
         {
             var packages = _packageManager.FindPackagesForUser(string.Empty, applicationId).ToList();
             if (packages.Count == 0)
@@ -670,7 +671,7 @@ public class AppManager
             if (!string.IsNullOrEmpty(uninstallString))
             {
                 var info = StringHelpers.ExtractPathAndArgs(uninstallString);
-                installLocation = Path.GetDirectoryName(info.processPath);
+                installLocation = Path.GetDirectoryName(info.Path);
             }
         }
 

@@ -60,9 +60,9 @@ public class AudioPlaybackManager : IDisposable
 	private bool _isInternallyStopping = false;
 
 	private readonly MediaPlayer _mediaPlayer;
-	private readonly DispatcherService _dispatcherService;
+	private readonly WindowsDispatcherService _dispatcherService;
     
-    public AudioPlaybackManager(ILogger<AudioPlaybackManager> logger, DispatcherService dispatcherService)
+    public AudioPlaybackManager(ILogger<AudioPlaybackManager> logger, WindowsDispatcherService dispatcherService)
     {
 	    _logger = logger;
 	    _dispatcherService = dispatcherService;

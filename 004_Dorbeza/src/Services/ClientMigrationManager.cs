@@ -1,5 +1,5 @@
 using Microsoft.Extensions.Logging;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 using Dorbeza.Shared.Messages;
 using System;
 using System.IO;

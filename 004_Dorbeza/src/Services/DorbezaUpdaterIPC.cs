@@ -6,12 +6,12 @@ using System.IO.Pipes;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
-using MemoryPack;
 using Microsoft.Extensions.Logging;
 using Dorbeza.Helpers;
 using Dorbeza.Models;
 using Dorbeza.Shared;
 using Dorbeza.Shared.Messages;
+using Nerdbank.MessagePack;
 using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.System.Services;
@@ -28,6 +28,11 @@ public partial class DorbezaUpdaterIPC {
     /// service one at a time instead of racing to start it twice.
     /// </summary>
     private static readonly SemaphoreSlim _serviceStartLock = new(1, 1);
+
+    /// <summary>
+    /// The updater service's wire format (003 Dorbeza.Shared): MessagePack unions of UpdaterMessage.
+    /// </summary>
+    private static readonly MessagePackSerializer Serializer = new();
     
     private sealed partial class SafeService : IDisposable {
         private readonly ILogger _logger;
@@ -192,11 +197,11 @@ public partial class DorbezaUpdaterIPC {
     /// <summary>
     /// Blocking wrapper for callers that cannot await.
     /// </summary>
-    public ServiceResponse SendMessage(IUpdaterMessage message, CancellationToken cancellationToken) {
+    public ServiceResponse SendMessage(UpdaterMessage message, CancellationToken cancellationToken) {
         return AsyncUtil.RunSync(async () => await SendMessageAsync(message, cancellationToken));
     }
 
-    public async Task<ServiceResponse> SendMessageAsync(IUpdaterMessage message, CancellationToken cancellationToken) {
+    public async Task<ServiceResponse> SendMessageAsync(UpdaterMessage message, CancellationToken cancellationToken) {
         try {
             try {
                 // The wait ignores the caller's token so it cannot be cancelled mid-acquire.
@@ -234,11 +239,11 @@ public partial class DorbezaUpdaterIPC {
             // The read mode can only be set once the pipe is connected.
             pipeClient.ReadMode = PipeTransmissionMode.Message;
             
-            await MemoryPackSerializer.SerializeAsync(pipeClient, message, null, cancellationToken);
+            await Serializer.SerializeAsync(pipeClient, message, cancellationToken);
             // Waits until the service has read the whole request before waiting for the reply.
             pipeClient.WaitForPipeDrain();
             
-            var response = await MemoryPackSerializerEx.DeserializeFromPipeAsync<ServiceResponse>(pipeClient, cancellationToken);
+            var response = await MemoryPackSerializerEx.DeserializeFromPipeAsync<ServiceResponse>(Serializer, pipeClient, cancellationToken);
             
             if (response == null) {
                 _logger.LogWarning("No response from IPC service!");
@@ -342,7 +347,7 @@ public partial class DorbezaUpdaterIPC {
                 await service.WaitUntilOutStateAsync(SERVICE_STATUS_CURRENT_STATE.SERVICE_STOP_PENDING, cancellationToken);
             }
             
-            unsafe {
+            {
                 if (!PInvoke.StartService(service.Handle, 0, null)) {
                     var error = Marshal.GetLastWin32Error();
 

@@ -42,17 +42,17 @@ namespace Dorbeza.Services
                 return false;
             }
 
-            _audioPlaybackManager.PlayFromStorageFile(file);
+            _audioPlaybackManager.PlayFromStorageFile(file, element.Id, element.Name, TimeSpan.Zero);
 
             return true;
         }
 
-        public async Task<Windows.Storage.StorageFile> GetAndDecodeElementWavAsync(ElementModel element, CancellationToken cancellationToken)
+        public async Task<Windows.Storage.StorageFile> GetAndDecodeElementWavAsync(ElementModel element, CancellationToken cancellationToken = default)
         {
-            Directory.CreateDirectory(Constants.ElementsAudioCachePath);
+            Directory.CreateDirectory(Constants.AudioCachePath);
 
             // The cache file is named by element id, so each element maps to one WAV file.
-            var filePath = Path.Combine(Constants.ElementsAudioCachePath, element.Id + ".wav");
+            var filePath = Path.Combine(Constants.AudioCachePath, element.Id + ".wav");
 
             // Decodes to 48 kHz stereo; a false result means there is no usable file.
             if (!await OpusFile.DecodeAndSaveAsync(new Uri(element.OpusFileUrl), filePath, sampleRate: 48000, channelCount: 2, logger: _logger, cancellationToken: cancellationToken))
@@ -70,9 +70,9 @@ namespace Dorbeza.Services
             ResetPlayingUI?.Invoke(this, EventArgs.Empty);
         }
 
-        private void AudioPlaybackManager_StateChanged(object sender, AudioPlaybackManager.MediaState state)
+        private void AudioPlaybackManager_StateChanged(object sender, AudioPlaybackManager.PlaybackState state)
         {
-            if (state == AudioPlaybackManager.MediaState.Paused)
+            if (state.State == AudioPlaybackManager.MediaState.Paused)
             {
                 ResetPlayingUI?.Invoke(this, EventArgs.Empty);
             }

@@ -3,10 +3,8 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using Dorbeza.Cosmos.Queries;
 using Dorbeza.BraveTo;
 using Dorbeza.Extensions;
-using ZalraVex.Messages;
 using Dorbeza.Interop;
 using Dorbeza.Models;
 using Dorbeza.Models.Cosmos;
@@ -18,23 +16,24 @@ using Polly;
 using Sentry;
 using StrawberryShake;
 using Constants = Dorbeza.Constants;
+using OperatingSystem = Dorbeza.BraveTo.OperatingSystem;
 
 namespace Dorbeza.Services;
 
 public class ItemManager
 {
     private readonly ZalraVexDownloader _zalraVexDownloader;
-    private readonly DialogService _dialogService;
+    private readonly WindowsDialogService _dialogService;
     private readonly ZalraVexStateManager _zalraVexStateManager;
     private readonly AppManager _appManager;
     private readonly ILogger<ItemManager> _logger;
     private readonly NavigationService _navigationService;
     private readonly AccountManager _accountManager;
     private readonly IBraveToApi _cosmosApi;
-    private readonly DispatcherService _dispatcherService;
+    private readonly WindowsDispatcherService _dispatcherService;
     private readonly MemoryCacheManager _memoryCacheManager;
 
-    public ItemManager(ZalraVexDownloader zalraVexDownloader, DialogService dialogService, ZalraVexStateManager zalraVexStateManager, AppManager appManager, ILogger<ItemManager> logger, NavigationService navigationService, AccountManager accountManager, IBraveToApi cosmosApi, DispatcherService dispatcherService, MemoryCacheManager memoryCacheManager)
+    public ItemManager(ZalraVexDownloader zalraVexDownloader, WindowsDialogService dialogService, ZalraVexStateManager zalraVexStateManager, AppManager appManager, ILogger<ItemManager> logger, NavigationService navigationService, AccountManager accountManager, IBraveToApi cosmosApi, WindowsDispatcherService dispatcherService, MemoryCacheManager memoryCacheManager)
     {
         _zalraVexDownloader = zalraVexDownloader;
         _dialogService = dialogService;
@@ -304,7 +303,7 @@ public class ItemManager
                 // calling thread.
                 var queryResult = await Task.Run(async () =>
                 {
-                    return await _cosmosApi.ApplicationDownloadInfo.ExecuteAsync(app.Id.Id, OperatingSystem.Windows,
+                    return await _cosmosApi.ApplicationDownloadInfo.ExecuteAsync(app.Id.Id, OperatingSystem.Win,
                         app.Variant, cancellationToken);
                 });
                 
@@ -550,9 +549,7 @@ public class ItemManager
                     }
                 }
 
-                // Demo and Trial variants are never flagged free, even when the product's licence
-                // is free.
-                var isFree = librarySplat.Variant is not (ProductVariant.Demo or ProductVariant.Trial) && productStub.License.IsFree;
+                var isFree = productStub.License.IsFree;
 
                 var startDownloadResult = _zalraVexDownloader.StartInstrumentLibraryDownload(new LibraryDownloadInfo()
                 {
@@ -606,7 +603,7 @@ public class ItemManager
 
                 var queryResult = await Task.Run(async () =>
                 {
-                    return await _cosmosApi.PluginDownloadInfo.ExecuteAsync(plugin.Id.Id, OperatingSystem.Windows,
+                    return await _cosmosApi.PluginDownloadInfo.ExecuteAsync(plugin.Id.Id, OperatingSystem.Win,
                         plugin.Variant, cancellationToken);
                 });
                 

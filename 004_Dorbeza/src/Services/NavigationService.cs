@@ -8,6 +8,8 @@ using Microsoft.UI.Xaml.Media.Animation;
 using Dorbeza.Helpers;
 using Dorbeza.Models.Navigation;
 using Dorbeza.Views;
+using Dorbeza.Client.Common.Models.Navigation;
+using NavigationEventArgs = Dorbeza.Models.Navigation.NavigationEventArgs;
 
 namespace Dorbeza.Services;
 

@@ -10,10 +10,10 @@ namespace Dorbeza.Services
     /// </summary>
     public class NotificationManager
     {
-        private readonly DispatcherService _dispatcherService;
+        private readonly WindowsDispatcherService _dispatcherService;
         private bool _isRegistered;
 
-        public NotificationManager(DispatcherService dispatcherService)
+        public NotificationManager(WindowsDispatcherService dispatcherService)
         {
             _dispatcherService = dispatcherService;
             _isRegistered = false;

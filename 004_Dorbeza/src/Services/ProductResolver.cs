@@ -25,7 +25,7 @@ namespace Dorbeza.Services
                 if (response.Data?.Product is IResolveProduct_Product_ProductElementPack productElementPack)
                 {
                     // Element packs map to DorbezaSound and libraries map to Element.
-                    return new CosmosID(ProductType.DorbezaSound, productElementPack.Id);
+                    return new CosmosID(ProductType.Library, productElementPack.Id);
                 }
                 if (response.Data?.Product is IResolveProduct_Product_ProductLibrary productLibrary)
                 {

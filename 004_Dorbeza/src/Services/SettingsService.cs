@@ -6,7 +6,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.Logging;
 using Dorbeza.Helpers;
 using Dorbeza.Models;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 using Dorbeza.MvvmMessages;
 using Constants = Dorbeza.Constants;
 
@@ -39,7 +39,7 @@ public class SettingsService : ObservableObject
             // An unsupported stored language is never returned; the default locale is used
             // instead, but the stored value is left as it is.
             var settingLanguage = GetSetting(L.SystemLanguage.Locale, nameof(AppLanguage));
-            if (L.SupportsLanguage(settingLanguage))
+            if (L.SupportsLangauge(settingLanguage))
             {
                 return settingLanguage;
             }
@@ -53,7 +53,7 @@ public class SettingsService : ObservableObject
         {
             // An unsupported language is stored as the default locale, so the saved file only
             // holds supported values.
-            if (L.SupportsLanguage(value))
+            if (L.SupportsLangauge(value))
             {
                 SetSetting(value, nameof(AppLanguage));
             }
@@ -151,7 +151,7 @@ public class SettingsService : ObservableObject
             // FileMode.Create truncates the existing file, so keys no longer exposed as properties
             // are dropped on save.
             using var fileStream = new FileStream(Constants.SettingLocation, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-            JsonSerializer.Serialize(fileStream, this, Dorbeza.SettingsServiceGenerationContext.Default.SettingsService);
+            JsonSerializer.Serialize(fileStream, this, Dorbeza.Services.SettingsServiceGenerationContext.Default.SettingsService);
             fileStream.Flush();
             return new SuccessResult();
         }

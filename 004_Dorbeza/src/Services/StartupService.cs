@@ -6,6 +6,7 @@ using Dorbeza.Interop;
 using Dorbeza.Models;
 using System;
 using Windows.ApplicationModel;
+using AppInstance = Microsoft.Windows.AppLifecycle.AppInstance;
 
 namespace Dorbeza.Services;
 

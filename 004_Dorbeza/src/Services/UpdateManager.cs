@@ -20,7 +20,6 @@ using Dorbeza.Models;
 using Dorbeza.Models.Products;
 using Dorbeza.Models.Products.Stubs;
 using Dorbeza.MvvmMessages;
-using Dorbeza.Register;
 using Sentry;
 using Windows.Win32;
 using Windows.Win32.Foundation;
@@ -30,14 +29,13 @@ using Timer = System.Timers.Timer;
 
 namespace Dorbeza.Services;
 
-[RegisterSingleton<UpdateManager>]
 public partial class UpdateManager : ObservableObject {
     private readonly ILogger<UpdateManager> _logger;
     private readonly IBraveToApi _cosmos;
     private readonly ZalraVexStateManager _zalraVexStateManager;
     private readonly SettingsService _settingsService;
     private readonly AppManager _appManager;
-    private readonly DispatcherService _dispatcherService;
+    private readonly WindowsDispatcherService _dispatcherService;
     private readonly ZalraVexDownloader _zalraVexDownloader;
     private readonly ItemManager _itemManager;
     private readonly MemoryCacheManager _memoryCacheManager;
@@ -55,7 +53,7 @@ public partial class UpdateManager : ObservableObject {
         ZalraVexStateManager zalraVexStateManager,
         SettingsService settingsService,
         AppManager appManager,
-        DispatcherService dispatcherService,
+        WindowsDispatcherService dispatcherService,
         ZalraVexDownloader zalraVexDownloader,
         ItemManager itemManager,
         MemoryCacheManager memoryCacheManager,
@@ -173,7 +171,7 @@ public partial class UpdateManager : ObservableObject {
         }
     }
 
-    public async Task<Result> CheckForUpdatesAsync(bool silent, CancellationToken cancellationToken) {
+    public async Task<Result> CheckForUpdatesAsync(bool silent = false, CancellationToken cancellationToken = default) {
         try {
             // The wait ignores the caller's token so a cancelled caller still takes the lock; the
             // finally block always releases it, so the token is checked only after the lock is
@@ -198,11 +196,7 @@ public partial class UpdateManager : ObservableObject {
             installedItems.Remove(CosmosID.ZalraVex);
             installedItems.Remove(CosmosID.DorbezaSampler);
             installedItems.Remove(CosmosID.AuthLib);
-            // Bundles and shipped apps are never sent to the catalogue, so they never appear as
-            // outdated.
-            var typesToExclude = new[] { ProductType.BUNDLE, ProductType.SHIPPED_APP };
             var idsToCheck = installedItems
-                .Where(x => !typesToExclude.Contains(x.Type))
                 .Select(x => x.ToProductRefInput())
                 .ToList();
             _logger.LogInformation("Found {} product/s installed on the users system", idsToCheck.Count);
@@ -212,9 +206,9 @@ public partial class UpdateManager : ObservableObject {
             if (idsToCheck.Count > 0) {
                 var result = await Task.Run(async () => await _cosmos.ProductUpdates.ExecuteAsync(
                     productRefs: idsToCheck,
-                    language: _settingsService.AppLanguage,
+                    locale: _settingsService.AppLanguage,
                     country: L.SystemCountry,
-                    operatingSystem: Dorbeza.BraveTo.OperatingSystem.WINDOWS,
+                    os: Dorbeza.BraveTo.OperatingSystem.Win,
                     cancellationToken: cancellationToken
                 ));
                 // A response that carries GraphQL errors throws here and is reported through the

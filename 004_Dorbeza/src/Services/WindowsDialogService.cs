@@ -8,6 +8,7 @@ using Dorbeza.Client.Common.Services;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 using WinRT.Interop;
+using AppTheme = Dorbeza.Common.Models.AppTheme;
 
 namespace Dorbeza.Services
 {
@@ -16,10 +17,10 @@ namespace Dorbeza.Services
 	/// </summary>
 	public class WindowsDialogService : IDialogService
 	{
-		private readonly UserSettingsService _userSettingsService;
+		private readonly SettingsService _userSettingsService;
 		private readonly ILogger<WindowsDialogService> _logger;
 
-		public WindowsDialogService(UserSettingsService userSettingsService, ILogger<WindowsDialogService> logger)
+		public WindowsDialogService(SettingsService userSettingsService, ILogger<WindowsDialogService> logger)
 		{
 			_userSettingsService = userSettingsService;
 			_logger = logger;
@@ -120,6 +121,51 @@ namespace Dorbeza.Services
 			return res.Path;
 		}
 
+		/// <summary>
+		/// Folder picker limited to the given file type filter ("*" for any).
+		/// </summary>
+		public async Task<string> PickFolderAsync(string fileTypeFilter)
+		{
+			_logger.LogInformation("Displaying folder picker dialog");
+
+			var folderPicker = new FolderPicker
+			{
+				FileTypeFilter = { fileTypeFilter }
+			};
+
+			nint windowHandle = WindowNative.GetWindowHandle(App.Current.DorbezaWindow);
+			InitializeWithWindow.Initialize(folderPicker, windowHandle);
+
+			var res = await folderPicker.PickSingleFolderAsync();
+			return res?.Path;
+		}
+
+		/// <summary>
+		/// File picker for the given extensions; with multiple several files can be chosen. A
+		/// cancelled picker gives an empty list.
+		/// </summary>
+		public async Task<IReadOnlyList<StorageFile>> PickFileAsync(IEnumerable<string> fileTypes, bool multiple)
+		{
+			_logger.LogInformation("Displaying file picker dialog");
+
+			var fileOpenPicker = new FileOpenPicker();
+			foreach (var fileType in fileTypes)
+			{
+				fileOpenPicker.FileTypeFilter.Add(fileType);
+			}
+
+			nint windowHandle = WindowNative.GetWindowHandle(App.Current.DorbezaWindow);
+			InitializeWithWindow.Initialize(fileOpenPicker, windowHandle);
+
+			if (multiple)
+			{
+				return (await fileOpenPicker.PickMultipleFilesAsync())?.ToList() ?? [];
+			}
+
+			var file = await fileOpenPicker.PickSingleFileAsync();
+			return file == null ? [] : [file];
+		}
+
 		private async Task<ContentDialogResult> ShowQueuedAsync(ContentDialog dialog)
 		{
 			// A loop rather than one wait, since another waiter may claim the slot first after it
@@ -143,7 +189,7 @@ namespace Dorbeza.Services
 			{
 				AppTheme.Light => ElementTheme.Light,
 				AppTheme.Dark => ElementTheme.Dark,
-				AppTheme.Default => ElementTheme.Default,
+				AppTheme.System => ElementTheme.Default,
 
 				_ => ElementTheme.Light
 			};

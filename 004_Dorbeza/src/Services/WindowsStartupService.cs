@@ -1,6 +1,7 @@
 using Microsoft.Extensions.Logging;
 using Microsoft.Windows.AppLifecycle;
 using Dorbeza.Client.Common.Services;
+using Dorbeza.Common.Services;
 using Dorbeza.Common;
 using Dorbeza.Common.Helpers;
 using Dorbeza.Interop;

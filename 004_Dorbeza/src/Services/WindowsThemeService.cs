@@ -5,6 +5,8 @@ using Microsoft.Win32;
 using Dorbeza.Client.Common.MvvmMessages;
 using Dorbeza.Client.Common.Models;
 using Dorbeza.Client.Common.Services;
+using Dorbeza.Common.Models;
+using Dorbeza.Common.Services;
 using System;
 
 namespace Dorbeza.Services

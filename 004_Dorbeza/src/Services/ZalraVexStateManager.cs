@@ -54,7 +54,7 @@ public class ZalraVexStateManager
                 _itemsMap.TryGetValue(id, out var item);
                 // An owned product stays in the map as NotInstalled so its license is not lost.
                 // Only unlicensed products are dropped.
-                if (state == ZalraVexDownloader.DownloadState.NotInstalled && item != null && !item.CustomerLicense.HasValue)
+                if (state == ZalraVexDownloader.DownloadState.Uninstalled && item != null && !item.CustomerLicense.HasValue)
                 {
                     _ = _itemsMap.Remove(id);
                     // The finally block still runs, so the summary and the item event fire for the
@@ -188,7 +188,7 @@ public class ZalraVexStateManager
         {
             // Strict counts only Installed. Non-strict also counts Downloading, Paused and
             // Installing.
-            return _itemsMap.Where(x => strict ? x.Value.State == ZalraVexDownloader.DownloadState.Installed : x.Value.State is not (ZalraVexDownloader.DownloadState.NotInstalled or ZalraVexDownloader.DownloadState.Uninstalling)).Select(static x => x.Key).ToHashSet();
+            return _itemsMap.Where(x => strict ? x.Value.State == ZalraVexDownloader.DownloadState.Installed : x.Value.State is not (ZalraVexDownloader.DownloadState.Uninstalled or ZalraVexDownloader.DownloadState.Uninstalling)).Select(static x => x.Key).ToHashSet();
         }
     }
 

@@ -93,7 +93,7 @@ public class ElementsDataSource
         // querying.
         if (Filter.FilterByInstallState == 1)
         {
-            var ids = _zalraVexStateManager.GetInstalledItems().Where(x => x.Type == ProductType.Elements).Select(x => x.Id).ToList();
+            var ids = _zalraVexStateManager.GetInstalledItems().Where(x => x.Type == ProductType.Element).Select(x => x.Id).ToList();
 
             if (ids.Count == 0)
                 return (Array.Empty<ElementStub>(), 0);

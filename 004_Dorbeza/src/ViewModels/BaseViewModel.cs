@@ -18,12 +18,12 @@ namespace Dorbeza.ViewModels;
 public abstract partial class BaseViewModel : ObservableRecipient
 {
     protected readonly ILogger _logger;
-    protected readonly DispatcherService _dispatcherService;
+    protected readonly WindowsDispatcherService _dispatcherService;
     protected readonly ZalraVexStateManager _zalraVexStateManager;
 
     protected CancellationTokenSource? _cts;
 
-    public BaseViewModel(ILogger logger, DispatcherService dispatcherService, ZalraVexStateManager zalraVexStateManager)
+    public BaseViewModel(ILogger logger, WindowsDispatcherService dispatcherService, ZalraVexStateManager zalraVexStateManager)
     {
         _logger = logger;
         _dispatcherService = dispatcherService;
@@ -82,7 +82,7 @@ public abstract partial class BaseViewModel : ObservableRecipient
             LibraryViewModel => AppPage.Library,
             NotificationsViewModel => AppPage.Notifications,
             PluginsViewModel => AppPage.Plugins,
-            DorbezaSoundsViewModel => AppPage.DorbezaSounds,
+            DorbezaSoundsViewModel => AppPage.Sounds,
             _ => (AppPage?)null
         };
 

@@ -19,7 +19,7 @@ namespace Dorbeza.ViewModels;
 public partial class DynamicProductsViewModel(
     IBraveToApi cosmosApi,
     SettingsService settingsService,
-    DispatcherService dispatcherService,
+    WindowsDispatcherService dispatcherService,
     ZalraVexStateManager zalraVexStateManager,
     ILogger<DynamicProductsViewModel> logger)
     : SectionBaseViewModel(logger, dispatcherService, zalraVexStateManager)
@@ -114,20 +114,17 @@ public partial class DynamicProductsViewModel(
             // most recently updated first. Direction stays descending for every case, alphabetical
             // included.
             var orderDirection = OrderDirection.Desc;
-            var orderField = ProductSearchOrderByField.RecentlyUpdated;
+            var orderField = ProductSearchOrderByField.Releasedate;
 
             if (Ordering.HasValue)
             {
                 switch (Ordering.Value)
                 {
-                    case ProductSearchOrdering.Popular:
-                        orderField = ProductSearchOrderByField.MostDownloads;
+                    case ProductSearchOrdering.Mostdownloaded:
+                        orderField = ProductSearchOrderByField.Downloads;
                         break;
-                    case ProductSearchOrdering.RecentlyUpdated:
-                        orderField = ProductSearchOrderByField.RecentlyUpdated;
-                        break;
-                    case ProductSearchOrdering.AlphabeticalAscending:
-                        orderField = ProductSearchOrderByField.Alphabetical;
+                    case ProductSearchOrdering.Recentlyreleased:
+                        orderField = ProductSearchOrderByField.Releasedate;
                         break;
                 }
             }
@@ -135,7 +132,7 @@ public partial class DynamicProductsViewModel(
             // Offset is counted in items, not pages: page index 2 with 20 per page gives offset
             // 40.
             var result = await Task.Run(async () => await _cosmosApi.ProductSearch.ExecuteAsync(
-                SearchTerm, PartnerId, ProductType, PriceFilter, _settingsService.AppLanguage, L.SystemCountry, Dorbeza.BraveTo.OperatingSystem.Windows,
+                SearchTerm, PartnerId, ProductType, PriceFilter, _settingsService.AppLanguage, L.SystemCountry, Dorbeza.BraveTo.OperatingSystem.Win,
                 new PagingInput
                 {
                     Limit = PageSize,

@@ -45,7 +45,7 @@ public partial class ElementPackDetailViewModel : BaseViewModel
 
     public ElementData ElementData { get; }
 
-    public ElementPackDetailViewModel(ILogger<ElementPackDetailViewModel> logger, IBraveToApi cosmosApi, SettingsService settingsService, ZalraVexStateManager zalraVexStateManager, DispatcherService dispatcherService, ElementsDataSource elementsDataSource, NavigationService navigationService, AccountManager accountManager, ElementsService elementsService) : base(logger, dispatcherService, zalraVexStateManager)
+    public ElementPackDetailViewModel(ILogger<ElementPackDetailViewModel> logger, IBraveToApi cosmosApi, SettingsService settingsService, ZalraVexStateManager zalraVexStateManager, WindowsDispatcherService dispatcherService, ElementsDataSource elementsDataSource, NavigationService navigationService, AccountManager accountManager, ElementsService elementsService) : base(logger, dispatcherService, zalraVexStateManager)
     {
         _settingsService = settingsService;
         _cosmosApi = cosmosApi;
@@ -121,12 +121,6 @@ public partial class ElementPackDetailViewModel : BaseViewModel
             }
 
             ElementPack product = new(full);
-            // A NotOwned request resets the license variant so the page shows the pack as not
-            // owned, whatever license data the result carries.
-            if (_variant == ProductVariant.NotOwned)
-            {
-                product.License.ResetVariant(ProductVariant.NotOwned);
-            }
 
             Product = product;
             ActionButtonData = new ActionButtonProductData(Product.ToProductStub(), App.Current.Services);

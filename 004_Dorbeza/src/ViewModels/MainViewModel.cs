@@ -7,8 +7,7 @@ using Microsoft.Extensions.Logging;
 using Dorbeza.Extensions;
 using Dorbeza.Helpers;
 using Dorbeza.Models;
-using Dorbeza.Models.Theming;
-using Dorbeza.Models.ViewParameters;
+using Dorbeza.Common.Models;
 using Dorbeza.MvvmMessages;
 using Dorbeza.Services;
 using Dorbeza.Views;
@@ -18,8 +17,8 @@ namespace Dorbeza.ViewModels;
 
 public partial class MainViewModel : ObservableRecipient, IRecipient<AppThemeChangedMessage>, IRecipient<InformationDialogMessage>, IRecipient<UserStateChangedMessage>
 {
-    private readonly DialogService _dialogService;
-    private readonly DispatcherService _dispatcherService;
+    private readonly WindowsDialogService _dialogService;
+    private readonly WindowsDispatcherService _dispatcherService;
     private readonly ILogger<MainViewModel> _logger;
     private readonly NavigationService _navigationService;
     private readonly SettingsService _settingsService;
@@ -35,7 +34,7 @@ public partial class MainViewModel : ObservableRecipient, IRecipient<AppThemeCha
 
     public bool IsBeta { get; }
 
-    public MainViewModel(DialogService dialogService, DispatcherService dispatcherService, ILogger<MainViewModel> logger, NavigationService navigationService, UpdateManager updateManager, SettingsService settingsService, AccountManager accountManager)
+    public MainViewModel(WindowsDialogService dialogService, WindowsDispatcherService dispatcherService, ILogger<MainViewModel> logger, NavigationService navigationService, UpdateManager updateManager, SettingsService settingsService, AccountManager accountManager)
     {
         _dialogService = dialogService;
         _dispatcherService = dispatcherService;

@@ -74,7 +74,7 @@ namespace Dorbeza.ViewModels
             IBraveToApi cosmosApi,
             SettingsService settingsService,
             ZalraVexStateManager zalraVexStateManager,
-            DispatcherService dispatcherService,
+            WindowsDispatcherService dispatcherService,
             AccountManager accountManager,
             ContentCacheManager contentCacheManager,
             NavigationService navigationService) : base(logger, dispatcherService, zalraVexStateManager)
@@ -179,13 +179,6 @@ namespace Dorbeza.ViewModels
                     return;
                 }
 
-                // Only the instruments variant resets the licence to the requested variant; other
-                // variants keep the licence as mapped.
-                if (_variant == ProductVariant.INSTRUMENTS)
-                {
-                    product.License.ResetVariant(_variant);
-                }
-
                 Product = product;
 
                 switch (Product)
@@ -202,15 +195,15 @@ namespace Dorbeza.ViewModels
                     }
                     case Plugin pl:
                     {
-                        if (pl.AssetTypes.Contains(PluginAssetType.VST3))
+                        if (pl.AssetTypes.Contains(PluginAssetType.Vst3))
                         {
                             ProductSupport.Add(ProductSupportMatrixItem.VST3);
                         }
-                        if (pl.AssetTypes.Contains(PluginAssetType.VST))
+                        if (pl.AssetTypes.Contains(PluginAssetType.Aax))
                         {
                             ProductSupport.Add(ProductSupportMatrixItem.AAX);
                         }
-                        if (pl.AssetTypes.Contains(PluginAssetType.AU))
+                        if (pl.AssetTypes.Contains(PluginAssetType.Au))
                         {
                             ProductSupport.Add(ProductSupportMatrixItem.AU);
                         }
@@ -304,12 +297,12 @@ namespace Dorbeza.ViewModels
             try
             {
                 // Without an icon URL the theme brushes set by the refresh stay in place.
-                if (Product == null || string.IsNullOrEmpty(Product.IconImageAsset.StandardUrl))
+                if (Product == null || string.IsNullOrEmpty(Product.IconImageAsset?.StandardUrl))
                 {
                     return;
                 }
 
-                var uri = new Uri(Product.IconImageAsset.StandardUrl);
+                var uri = new Uri(Product.IconImageAsset.Value.StandardUrl);
                 // The cache key is the URI hash, so the same icon is reused across visits.
                 var imageStream = await _contentCacheManager.LoadImageStreamAsync(ContentCacheManager.ContentType.Image, uri.Hash(), uri, false, true, cancellationToken);
 
@@ -493,7 +486,7 @@ namespace Dorbeza.ViewModels
                 {
                     // The fallback value true is never used here, because an empty rating returned
                     // above.
-                    return await _cosmosApi.SubmitProductReview.ExecuteAsync(Product.Id.Id, Product.Id.Type, review.IsPositive.GetValueOrDefault(true) ? ProductRating.UP : ProductRating.DOWN, reviewInput, review.Author, cancellationToken);
+                    return await _cosmosApi.SubmitProductReview.ExecuteAsync(Product.Id.Id, Product.Id.Type, review.IsPositive.GetValueOrDefault(true) ? ProductRating.Like : ProductRating.Dislike, reviewInput, review.Author, cancellationToken);
                 });
 
                 productReviewResult.EnsureNoErrors();

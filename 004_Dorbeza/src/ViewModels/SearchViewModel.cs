@@ -41,7 +41,7 @@ namespace Dorbeza.ViewModels
 		public SearchViewModel(
 			IBraveToApi cosmosApi,
 			SettingsService settingsService,
-			DispatcherService dispatcherService,
+			WindowsDispatcherService dispatcherService,
 			ZalraVexStateManager zalraVexStateManager,
 			ILogger<SearchViewModel> logger,
 			ElementsDataSource elementsDataSource,
@@ -102,7 +102,7 @@ namespace Dorbeza.ViewModels
 						priceFilter: null,
 						_settingsService.AppLanguage,
 						L.SystemCountry,
-						BraveTo.OperatingSystem.ZalraVexWindows,
+						BraveTo.OperatingSystem.Win,
 						new PagingInput { Limit = 50, Offset = 0 },
 						orderBy: null,
 						cancellationToken
@@ -135,8 +135,8 @@ namespace Dorbeza.ViewModels
                 Sections.Add(new DynamicCosmosSection(
                     title: L.Localized("Applications"),
                     style: CosmosSection.CosmosSectionStyle.H_Regular,
-                    viewAllEnabled: false,
-                    products: apps,
+                    isShuffled: false,
+                    items: apps,
                     new()
                     {
                         Title = Title + " | " + L.Localized("Applications"),
@@ -160,8 +160,8 @@ namespace Dorbeza.ViewModels
                 Sections.Add(new DynamicCosmosSection(
                     title: L.Localized("Dorbeza Sounds"),
                     style: CosmosSection.CosmosSectionStyle.H_Regular,
-                    viewAllEnabled: false,
-                    products: library,
+                    isShuffled: false,
+                    items: library,
                     new()
                     {
                         Title = Title + " | " + L.Localized("Dorbeza Sounds"),
@@ -185,8 +185,8 @@ namespace Dorbeza.ViewModels
                 Sections.Add(new DynamicCosmosSection(
                     title: L.Localized("Plug-ins"),
                     style: CosmosSection.CosmosSectionStyle.H_Compact,
-                    viewAllEnabled: false,
-                    products: plugins,
+                    isShuffled: false,
+                    items: plugins,
                     new()
                     {
                         Title = Title + " | " + L.Localized("Plug-ins"),
@@ -210,13 +210,13 @@ namespace Dorbeza.ViewModels
                 Sections.Add(new DynamicCosmosSection(
                     title: L.Localized("Element Packs"),
                     style: CosmosSection.CosmosSectionStyle.H_Compact,
-                    viewAllEnabled: false,
-                    products: packs,
+                    isShuffled: false,
+                    items: packs,
                     new()
                     {
                         Title = Title + " | " + L.Localized("Element Packs"),
                         SearchTerm = SearchTerm,
-                        ProductType = ProductType.ElementPack,
+                        ProductType = ProductType.Elementpack,
                     }
                 ));
             }

@@ -23,7 +23,7 @@ namespace Dorbeza.ViewModels
 
 		public SectionBaseViewModel(
 			ILogger logger,
-			DispatcherService dispatcherService,
+			WindowsDispatcherService dispatcherService,
 			ZalraVexStateManager zalraVexStateManager
 		) : base(logger, dispatcherService, zalraVexStateManager)
 		{
@@ -102,10 +102,6 @@ namespace Dorbeza.ViewModels
 		protected override void ItemStateChanged(CosmosID id, ItemState state)
 		{
 			base.ItemStateChanged(id, state);
-			// Bundle state changes are ignored for section cards.
-			if (id.Type == BraveTo.ProductType.Bundle)
-				return;
-
 			foreach (var product in Sections
 				.OfType<CosmosSection>()
 				.SelectMany(x => x.Items)

@@ -17,7 +17,7 @@ using Dorbeza.Controls;
 using Dorbeza.Helpers;
 using Dorbeza.Models;
 using Dorbeza.Models.Navigation;
-using Dorbeza.Models.Theming;
+using Dorbeza.Common.Models;
 using Dorbeza.MvvmMessages;
 using Dorbeza.Services;
 using Dorbeza.ViewModels;
@@ -27,6 +27,7 @@ using CommunityToolkit.WinUI;
 using CommunityToolkit.WinUI.Animations;
 using CommunityToolkit.WinUI.Behaviors;
 using Sentry;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.Views;
 

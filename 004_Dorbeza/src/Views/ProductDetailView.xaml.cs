@@ -9,10 +9,7 @@ using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.UI.Xaml.Navigation;
 using Dorbeza.Services;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Dorbeza.UI;
 using Dorbeza.Controls.Store;
-using Dorbeza.Controls.Store.Blog;
-using Dorbeza.Models.UI;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Dorbeza.Views;

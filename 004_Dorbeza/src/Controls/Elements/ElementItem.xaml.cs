@@ -25,6 +25,7 @@ using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Windows.Storage;
 using Windows.System;
+using ItemManager = Dorbeza.Services.ItemManager;
 
 namespace Dorbeza.Controls.Elements;
 
@@ -328,7 +329,7 @@ public sealed partial class ElementItem : Control
     {
         var accountManager = App.Current.Services.GetRequiredService<AccountManager>();
         var itemManager = App.Current.Services.GetRequiredService<ItemManager>();
-        var dispatcherService = App.Current.Services.GetRequiredService<DispatcherService>();
+        var dispatcherService = App.Current.Services.GetRequiredService<WindowsDispatcherService>();
 
         if (QuickPayEnabled && accountManager.IsLoggedIn)
         {
@@ -442,7 +443,7 @@ public sealed partial class ElementItem : Control
     {
         switch (e.PropertyName)
         {
-            case nameof(ProductStub.IsSelected):
+            case nameof(ElementStub.IsSelected):
                 {
                     // Listeners can set Handled to take over the dimming; the card then leaves its
                     // opacity unchanged.
@@ -492,7 +493,7 @@ public sealed partial class ElementItem : Control
     {
         switch (e.PropertyName)
         {
-            case nameof(ActionButtonData.IsOwned):
+            case nameof(ActionButtonProductData.IsOwned):
                 {
                     UpdateButtonVisibilities();
                     break;

@@ -29,7 +29,7 @@ public sealed partial class ElementsStatusBar : UserControl
     private readonly AccountManager _accountManager;
     private readonly SettingsService _settingsService;
     private readonly ItemManager _itemManager;
-    private readonly DispatcherService _dispatcherService;
+    private readonly WindowsDispatcherService _dispatcherService;
 
     [ObservableProperty] [NotifyPropertyChangedFor(nameof(DisplayPurchaseButtonQuickPayEnabled))]
     private bool _quickPayProcessing;
@@ -81,7 +81,7 @@ public sealed partial class ElementsStatusBar : UserControl
         _accountManager = App.Current.Services.GetRequiredService<AccountManager>();
         _settingsService = App.Current.Services.GetRequiredService<SettingsService>();
         _itemManager = App.Current.Services.GetRequiredService<ItemManager>();
-        _dispatcherService = App.Current.Services.GetRequiredService<DispatcherService>();
+        _dispatcherService = App.Current.Services.GetRequiredService<WindowsDispatcherService>();
     }
 
     private async Task RefreshFormattedPrice()

@@ -25,6 +25,8 @@ using Dorbeza.MvvmMessages;
 using Dorbeza.Services;
 using Dorbeza.Views;
 using WinRT;
+using Debouncer = Dorbeza.Helpers.Debouncer;
+using ProductSearchResult = Dorbeza.Models.Products.ProductSearchResult;
 
 namespace Dorbeza.Controls.Toolbar;
 
@@ -217,7 +219,7 @@ public sealed partial class Toolbar : UserControl
 		private readonly ILogger<ToolbarViewModel> _logger;
 		private readonly AccountManager _accountManager;
 		private readonly NavigationService _navigationService;
-		private readonly DialogService _dialogService;
+		private readonly WindowsDialogService _dialogService;
 		private readonly IBraveToApi _cosmosApi;
 		private readonly SettingsService _settingsService;
 
@@ -256,7 +258,7 @@ public sealed partial class Toolbar : UserControl
 			ILogger<ToolbarViewModel> logger,
 			AccountManager accountManager,
 			NavigationService navigationService,
-			DialogService dialogService,
+			WindowsDialogService dialogService,
 			IBraveToApi cosmosApi,
 			SettingsService settingsService
 		)
@@ -388,17 +390,17 @@ public sealed partial class Toolbar : UserControl
 		[RelayCommand]
 		private void OnSearchSuggestionPicked(ProductSearchResult suggestion)
 		{
-			if (suggestion.ID.Type == ProductType.ElementPack)
+			if (suggestion.ID.Type == ProductType.Elementpack)
 			{
 				_navigationService.NavigateTo<ElementPackDetailView>(
-					new ProductLoadInfo(suggestion.ID, ProductVariant.ElementPack),
+					new ProductLoadInfo(suggestion.ID, ProductVariant.Release),
 					new EntranceNavigationTransitionInfo()
 				);
 			}
 			else
 			{
 				_navigationService.NavigateTo<ProductDetailView>(
-					new ProductLoadInfo(suggestion.ID, ProductVariant.ElementPack),
+					new ProductLoadInfo(suggestion.ID, ProductVariant.Release),
 					new EntranceNavigationTransitionInfo()
 				);
 			}

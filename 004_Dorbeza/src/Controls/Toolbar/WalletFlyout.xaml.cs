@@ -27,7 +27,7 @@ public sealed partial class WalletFlyout : UserControl
     private readonly IBraveToApi _cosmosApi;
     private readonly NavigationService _navigationService;
     private readonly SettingsService _settingsService;
-    private readonly DispatcherService _dispatcherService;
+    private readonly WindowsDispatcherService _dispatcherService;
     private readonly ItemManager _itemManager;
     /// <summary>
     /// Purchase, tip and top-up share this lock, so a double click or two confirm buttons never run
@@ -165,7 +165,7 @@ public sealed partial class WalletFlyout : UserControl
         _cosmosApi = App.Current.Services.GetRequiredService<IBraveToApi>();
         _navigationService = App.Current.Services.GetRequiredService<NavigationService>();
         _settingsService = App.Current.Services.GetRequiredService<SettingsService>();
-        _dispatcherService = App.Current.Services.GetRequiredService<DispatcherService>();
+        _dispatcherService = App.Current.Services.GetRequiredService<WindowsDispatcherService>();
         _itemManager = App.Current.Services.GetRequiredService<ItemManager>();
         this.InitializeComponent();
     }
@@ -174,11 +174,11 @@ public sealed partial class WalletFlyout : UserControl
     /// Every call builds a new control, sets the mode and ids before Loaded fires, and copies the
     /// ids once with ToArray.
     /// </summary>
-    public static void ShowAt(DependencyObject uiElement, FlyoutPlacementMode placementMode, WalletFlyoutMode walletMode, IEnumerable<CosmosID> purchaseIds)
+    public static void ShowAt(DependencyObject uiElement, FlyoutPlacementMode placementMode, WalletFlyoutMode walletMode, IEnumerable<CosmosID>? purchaseIds = null)
     {
         var walletFlyoutPopupContent = new WalletFlyout();
         walletFlyoutPopupContent._mode = walletMode;
-        walletFlyoutPopupContent._purchaseIds = purchaseIds.ToArray();
+        walletFlyoutPopupContent._purchaseIds = purchaseIds?.ToArray() ?? [];
         var walletFlyoutPopup = new Flyout
         {
             Content = walletFlyoutPopupContent,
@@ -340,7 +340,7 @@ public sealed partial class WalletFlyout : UserControl
                 {
                     _purchaseCts = new CancellationTokenSource();
                 }
-                _ = await _accountManager.PurchaseElementsAsync(_productsToPurchase, _purchaseIdempotencyHash, _purchaseCts.Token);
+                await _accountManager.PurchaseElementsAsync(_productsToPurchase, _purchaseIdempotencyHash, _purchaseCts.Token);
                 FormattedBalance = _accountManager.User?.Wallet?.FormattedAmount ?? Wallet.Empty.FormattedAmount;
                 RawBalance = _accountManager.User?.Wallet?.Amount ?? 0;
                 // Close the WalletFlyout as a purchase has just been made
@@ -602,7 +602,7 @@ public sealed partial class WalletFlyout : UserControl
                     _purchaseCts = new();
                 }
                 // The callback opens any URI the top-up flow hands back.
-                if (await _accountManager.AddToWalletAsync(_selectedTier, PaymentMethod.CREDIT_CARD, _topupIdempotencyHash, async (uri) =>
+                if (await _accountManager.AddToWalletAsync(_selectedTier, PaymentMethod.Other, _topupIdempotencyHash, async (uri) =>
                 {
                     await _navigationService.LaunchUriAsync(uri);
                 }, _purchaseCts.Token) is ErrorResult errorResult)

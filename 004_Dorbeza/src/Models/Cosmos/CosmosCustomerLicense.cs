@@ -31,7 +31,7 @@ public readonly struct CosmosCustomerLicense : IEquatable<CosmosCustomerLicense>
     public bool IsExpiredTrial => !IsActive && IsTrial;
     public bool IsExpired => !IsActive;
 
-    public bool IsCanceledSubscription => IsSubscription && _internalStatus == CustomerLicenseStatus.CANCELED;
+    public bool IsCanceledSubscription => IsSubscription && _internalStatus == CustomerLicenseStatus.Cancelled;
 
     public double? TrialUsed => CalculateTrialUsedPercentage();
     public string TrialRemainingString => UnitHelpers.GetFriendlyTimeSpan(CalculateTrialRemainingTimeSpan(), 1);
@@ -41,8 +41,8 @@ public readonly struct CosmosCustomerLicense : IEquatable<CosmosCustomerLicense>
         _internalStatus = data.Status;
 
         Id = data.Id;
-        IsTrial = data.Type == CustomerLicenseType.TRIAL;
-        IsPurchase = data.Type == CustomerLicenseType.PURCHASE;
+        IsTrial = data.Type == CustomerLicenseType.Trial;
+        IsPurchase = data.Type == CustomerLicenseType.Purchase;
         // A missing subscription flag counts as not a subscription.
         IsSubscription = data.IsSubscription ?? false;
 
@@ -56,11 +56,11 @@ public readonly struct CosmosCustomerLicense : IEquatable<CosmosCustomerLicense>
     {
         Id = id;
         _internalStatus = status;
-        IsTrial = type == CustomerLicenseType.TRIAL;
-        IsPurchase = type == CustomerLicenseType.PURCHASE;
+        IsTrial = type == CustomerLicenseType.Trial;
+        IsPurchase = type == CustomerLicenseType.Purchase;
         // Here subscription follows the licence type, while the other constructor reads a separate
         // flag.
-        IsSubscription = type == CustomerLicenseType.SUBSCRIPTION;
+        IsSubscription = type == CustomerLicenseType.Subscription;
 
         AcquiredDate = acquiredDate.ToUniversalTime();
         ExpiryDate = expiryDate?.ToUniversalTime();
@@ -74,15 +74,15 @@ public readonly struct CosmosCustomerLicense : IEquatable<CosmosCustomerLicense>
     {
         if (IsPurchase)
         {
-            return _internalStatus == CustomerLicenseStatus.ACTIVE;
+            return _internalStatus == CustomerLicenseStatus.Active;
         }
 
         if (ExpiryDate is null)    
         {
-            return _internalStatus == CustomerLicenseStatus.ACTIVE;
+            return _internalStatus == CustomerLicenseStatus.Active;
         }
         
-        if (_internalStatus == CustomerLicenseStatus.EXPIRED)
+        if (_internalStatus == CustomerLicenseStatus.Expired)
         {
             return false;
         }

@@ -70,8 +70,8 @@ public class CosmosLicenseHolder
     }
 
     /// <summary>
-    /// IsFree and IsPaid always end up opposite. Free variants are free regardless of licences;
-    /// otherwise no licences means free and any paid licence means paid. The flags are stored, so
+    /// IsFree and IsPaid always end up opposite. No licences means free and any paid licence means
+    /// paid. The flags are stored, so
     /// call this again when the variant changes.
     /// </summary>
     public void ResetVariant(ProductVariant variant)
@@ -79,10 +79,6 @@ public class CosmosLicenseHolder
         _variant = variant;
         switch (_variant)
         {
-            case ProductVariant.PURCHASE_FREE or ProductVariant.SUBSCRIPTION_FREE:
-                IsFree = true;
-                IsPaid = false;
-                break;
             default:
                 if (_licenses.Count == 0)
                 {
@@ -100,7 +96,7 @@ public class CosmosLicenseHolder
     /// Null without discounts; one discounted licence shows its rounded percentage, e.g. "25%" or
     /// "25% OFF" when extended; several show a localised SALE label.
     /// </summary>
-    public string? GetDiscountBadge(bool extended)
+    public string? GetDiscountBadge(bool extended = false)
     {
         if (!_licenses.Any(x => x.HasDiscount))
         {
@@ -126,11 +122,11 @@ public class CosmosLicenseHolder
     /// changes it for every user of Empty.
     /// </summary>
     public static CosmosLicenseHolder Empty { get; } =
-        new CosmosLicenseHolder(Array.Empty<CosmosLicense>(), ProductVariant.SUBSCRIPTION_PAID);
+        new CosmosLicenseHolder(Array.Empty<CosmosLicense>(), ProductVariant.Release);
 
     public static CosmosLicenseHolder FromElementPrice(ISearchElements_Elements_search_Items_Pack_SingleElementPrice? singleElementPrice)
     {
-        return new CosmosLicenseHolder([CosmosLicense.FromElementPrice(singleElementPrice)], ProductVariant.SUBSCRIPTION_PAID);
+        return new CosmosLicenseHolder([CosmosLicense.FromElementPrice(singleElementPrice)], ProductVariant.Release);
     }
 }
 
@@ -315,7 +311,7 @@ public class CosmosLicense
     public static CosmosLicense FreeWithId(string id)
     {
         // Zero amount, so the licence is free and shows FREE whatever the currency.
-        return new CosmosLicense(id, CurrencyCode.USD, 0m, L.Localized($"Free").ToUpper(), null);
+        return new CosmosLicense(id, CurrencyCode.Usd, 0m, L.Localized($"Free").ToUpper(), null);
     }
 }
 
@@ -323,5 +319,18 @@ public class CosmosLicenseSubscription : CosmosLicense
 {
     public BillingCycle Cycle { get; }
     
-    public override LicenseType Type { get; }
+    public override LicenseType Type { get; } = LicenseType.Subscription;
+
+    public CosmosLicenseSubscription(BillingCycle cycle, string id, CurrencyCode currency, decimal amount, string formattedAmount, double? trialPeriod)
+        : base(id, currency, amount, formattedAmount, trialPeriod)
+    {
+        Cycle = cycle;
+    }
+
+    public CosmosLicenseSubscription(BillingCycle cycle, string id, CurrencyCode currency, decimal baseAmount, decimal discountAmount,
+        string baseFormattedAmount, string discountedFormattedAmount, double? trialPeriod)
+        : base(id, currency, baseAmount, discountAmount, baseFormattedAmount, discountedFormattedAmount, trialPeriod)
+    {
+        Cycle = cycle;
+    }
 }

@@ -110,16 +110,16 @@ public partial class ElementFilter : ObservableObject
     {
         null,
         MusicalKeyRoot.C,
-        MusicalKeyRoot.CSharp,
+        MusicalKeyRoot.Cs,
         MusicalKeyRoot.D,
-        MusicalKeyRoot.DSharp,
+        MusicalKeyRoot.Ds,
         MusicalKeyRoot.E,
         MusicalKeyRoot.F,
-        MusicalKeyRoot.FSharp,
+        MusicalKeyRoot.Fs,
         MusicalKeyRoot.G,
-        MusicalKeyRoot.GSharp,
+        MusicalKeyRoot.Gs,
         MusicalKeyRoot.A,
-        MusicalKeyRoot.ASharp,
+        MusicalKeyRoot.As,
         MusicalKeyRoot.B
     };
 

@@ -6,5 +6,5 @@ namespace Dorbeza.Models.Products
     /// <summary>
     /// Identifies a product and its variant to load; a review request is opt-in.
     /// </summary>
-    public record ProductLoadInfo(CosmosID Id, ProductVariant Type, bool RequestReview = false);
+    public record ProductLoadInfo(CosmosID Id, ProductVariant Type = ProductVariant.Release, bool RequestReview = false);
 }

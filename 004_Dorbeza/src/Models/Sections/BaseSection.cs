@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
 namespace Dorbeza.Models.Sections;
 
 public abstract class BaseSection : ObservableObject

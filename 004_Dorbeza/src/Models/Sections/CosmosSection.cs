@@ -1,3 +1,7 @@
+using Dorbeza.BraveTo;
+using System.Collections.ObjectModel;
+using Dorbeza.Models.Products.Cards;
+
 namespace Dorbeza.Models.Sections;
 
 public class CosmosSection : BaseSection
@@ -55,7 +59,7 @@ public class CosmosSection : BaseSection
                         style = CosmosSectionStyle.H_Compact;
                         break;
                     }
-                case ProductCardStyle.ElementPack:
+                case ProductCardStyle.Elementpack:
                     {
                         style = CosmosSectionStyle.H_ElementPack;
                         break;

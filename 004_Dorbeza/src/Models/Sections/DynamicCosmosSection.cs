@@ -1,3 +1,11 @@
+using Dorbeza.BraveTo;
+using CommunityToolkit.Mvvm.Input;
+using Dorbeza.Models.Products.Cards;
+using Microsoft.Extensions.DependencyInjection;
+using Dorbeza.Services;
+using Dorbeza.Views;
+using Microsoft.UI.Xaml.Media.Animation;
+
 namespace Dorbeza.Models.Sections;
 
 public class DynamicCosmosSection : CosmosSection

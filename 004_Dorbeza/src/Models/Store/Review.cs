@@ -1,3 +1,7 @@
+using Dorbeza.BraveTo;
+using CommunityToolkit.Mvvm.ComponentModel;
+using System.Globalization;
+
 namespace Dorbeza.Models.Store;
 
 public partial class Review : ObservableObject
@@ -61,7 +65,7 @@ public partial class Review : ObservableObject
         IsReviewAuthor = true;
     }
 
-    public Review(IProductReview review, bool isReviewAuthor)
+    public Review(IProductReview review, bool isUsersReview = false)
     {
         Heading = review.ReviewTitle;
         Text = review.ReviewText;
@@ -70,9 +74,9 @@ public partial class Review : ObservableObject
         CreatedAt = DateTime.Parse(review.CreatedDate, CultureInfo.InvariantCulture);
         Author = review.CustomerName;
         AuthorId = review.CustomerId;
-        // Any rating other than Positive becomes false, so loaded reviews never have a null
+        // Any rating other than Like becomes false, so loaded reviews never have a null
         // IsPositive.
-        IsPositive = review.Rating == ProductRating.Positive;
-        IsReviewAuthor = isReviewAuthor;
+        IsPositive = review.Rating == ProductRating.Like;
+        IsReviewAuthor = isUsersReview;
     }
 }

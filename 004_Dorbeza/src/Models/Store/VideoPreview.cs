@@ -1,3 +1,7 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using Windows.Media.Core;
+using Windows.Media.Playback;
+
 namespace Dorbeza.Models.Store;
 
 public partial class VideoPreview : Preview

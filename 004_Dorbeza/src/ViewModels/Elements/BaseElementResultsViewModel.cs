@@ -147,15 +147,15 @@ namespace Dorbeza.ViewModels.Elements
                 // Other areas add no category constraint.
                 switch (_category.Area)
                 {
-                    case ElementCategoryArea.Instrument:
+                    case ElementCategoryArea.Instruments:
                         _filter.Instrument = _category.Id;
                         break;
 
-                    case ElementCategoryArea.Album:
+                    case ElementCategoryArea.Collections:
                         _filter.Album = _category.Id;
                         break;
 
-                    case ElementCategoryArea.Genre:
+                    case ElementCategoryArea.Genres:
                         _filter.Genres = new[] { _category.Id };
                         break;
                 }

@@ -80,7 +80,7 @@ public class ElementCategoriesListViewModel : ObservableObject
         _detailsArea switch
         {
             ElementCategoryArea.Instruments => L.Localized("Instruments"),
-            ElementCategoryArea.Albums => L.Localized("Collections"),
+            ElementCategoryArea.Collections => L.Localized("Collections"),
             ElementCategoryArea.Genres => L.Localized("Genres"),
             _ => "Title.Title"
         };
@@ -173,7 +173,7 @@ public class ElementCategoriesListViewModel : ObservableObject
                     genresResult.EnsureNoErrors();
                     _allDetailItems.AddRange(genresResult.Data.Elements_genres.Select(x => new ElementCategory(x.Id, x.Title, _detailsArea, false)));
                     break;                
-                case ElementCategoryArea.Albums:
+                case ElementCategoryArea.Collections:
                     IOperationResult<IElementsAlbumsResult> albumsResult = await _cosmosApi.ElementsAlbums.ExecuteAsync(_cts.Token);
                     albumsResult.EnsureNoErrors();
                     _allDetailItems.AddRange(albumsResult.Data.Elements_albums.Select(x => new ElementCategory(x.Id, x.Title, _detailsArea, false)));

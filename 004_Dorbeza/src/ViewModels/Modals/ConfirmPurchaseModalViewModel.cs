@@ -22,9 +22,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using static Dorbeza.Extensions.ExceptionExtensions;
 using static Dorbeza.Extensions.ListExtensions;
-using static Dorbeza.Helpers.StringHelpers;
+using static Dorbeza.Common.Helpers.StringHelpers;
 using static Dorbeza.Models.PurchaseOption;
 using Grid = Microsoft.UI.Xaml.Controls.Grid;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.ViewModels.Modals;
 
@@ -35,7 +36,7 @@ public partial class ConfirmPurchaseModalViewModel(
     ItemManager itemManager,
     SettingsService settingsService,
     ILogger<ConfirmPurchaseModalViewModel> logger,
-    DispatcherService dispatcherService,
+    WindowsDispatcherService dispatcherService,
     ZalraVexStateManager zalraVexStateManager) : ObservableRecipient, IModal, IRecipient<UserStateChangedMessage>
 {
     public event EventHandler<ModalState>? StateChanged;
@@ -45,7 +46,7 @@ public partial class ConfirmPurchaseModalViewModel(
     private readonly AccountManager _accountManager = accountManager;
     private readonly SettingsService _settingsService = settingsService;
     private readonly ILogger<ConfirmPurchaseModalViewModel> _logger = logger;
-    private readonly DispatcherService _dispatcherService = dispatcherService;
+    private readonly WindowsDispatcherService _dispatcherService = dispatcherService;
     private readonly ItemManager _itemManager = itemManager;
     private readonly ZalraVexStateManager _zalraVexStateManager = zalraVexStateManager;
     private CancellationTokenSource? _modalCts;
@@ -128,7 +129,7 @@ public partial class ConfirmPurchaseModalViewModel(
             return;
         }
 
-        _ = Helpers.AsyncUtil.RunAsyncVoid(async () =>
+        Helpers.AsyncUtil.RunAsyncVoid(async () =>
         {
             var result = await _accountManager.UpdateMarketingPreferenceAsync(newValue ? MarketingPreference.OptedIn : MarketingPreference.OptedOut);
             if (result is ErrorResult error)
@@ -164,8 +165,8 @@ public partial class ConfirmPurchaseModalViewModel(
     /// </summary>
     public string PurchaseSuccessDescription => (_selectedPurchaseOption?.Type) switch
     {
-        LicenseType.OneTime when _selectedPurchaseOption!.IsTrail => "purchase.trial.success".Localized(_selectedPurchaseOption?.ProductName ?? string.Empty, _selectedPurchaseOption?.TrialDays ?? 0d),
-        LicenseType.OneTime => "purchase.success".Localized(),
+        LicenseType.Purchase when _selectedPurchaseOption!.IsTrail => "purchase.trial.success".Localized(_selectedPurchaseOption?.ProductName ?? string.Empty, _selectedPurchaseOption?.TrialDays ?? 0d),
+        LicenseType.Purchase => "purchase.success".Localized(),
         LicenseType.Subscription when _selectedPurchaseOption.IsTrail => "subscribe.trial.success".Localized(_selectedPurchaseOption?.ProductName ?? string.Empty, _selectedPurchaseOption?.TrialDays ?? 0d),
         LicenseType.Subscription => "subscribe.success".Localized(),
         _ => string.Empty,
@@ -177,7 +178,7 @@ public partial class ConfirmPurchaseModalViewModel(
         {
             // A one-time trial never offers another payment method. Every other option offers it
             // only in Confirm or Error.
-            var result = _selectedPurchaseOption?.IsTrail is not true || _selectedPurchaseOption?.Type != LicenseType.OneTime;
+            var result = _selectedPurchaseOption?.IsTrail is not true || _selectedPurchaseOption?.Type != LicenseType.Purchase;
             if (result)
             {
                 result = _currentState is ModalState.Confirm or ModalState.Error;
@@ -190,7 +191,7 @@ public partial class ConfirmPurchaseModalViewModel(
     // For the SubTotal
     public bool DisplayPricingLines => _selectedPurchaseOption switch
     {
-        { IsTrail: true } when _selectedPurchaseOption.Type == LicenseType.OneTime => false,
+        { IsTrail: true } when _selectedPurchaseOption.Type == LicenseType.Purchase => false,
         _ => true
     };
 
@@ -204,7 +205,7 @@ public partial class ConfirmPurchaseModalViewModel(
     /// Depends on _initialState, not the current state, so the wallet row stays stable through the
     /// Processing and Error states.
     /// </summary>
-    public bool DisplayDorbezaWallet => _selectedPurchaseOption is not null && _selectedPurchaseOption.Type == LicenseType.OneTime && _accountManager.IsLoggedIn && _initialState != ModalState.MissingCard;
+    public bool DisplayDorbezaWallet => _selectedPurchaseOption is not null && _selectedPurchaseOption.Type == LicenseType.Purchase && _accountManager.IsLoggedIn && _initialState != ModalState.MissingCard;
 
     public bool DisplayMarketingToggle =>
         _selectedPurchaseOption is not null &&
@@ -234,7 +235,7 @@ public partial class ConfirmPurchaseModalViewModel(
             }
         }
 
-        _ = Helpers.AsyncUtil.RunAsyncVoid(async () => await OnInitialLoadAsync());
+        Helpers.AsyncUtil.RunAsyncVoid(async () => await OnInitialLoadAsync());
     }
 
     public void OnDismiss()
@@ -257,7 +258,7 @@ public partial class ConfirmPurchaseModalViewModel(
         {
             OnPropertyChanged(nameof(DisplayDorbezaWallet));
             OnPropertyChanged(nameof(DisplayMarketingToggle));
-            _ = Helpers.AsyncUtil.RunAsyncVoid(async () => await OnInitialLoadAsync());
+            Helpers.AsyncUtil.RunAsyncVoid(async () => await OnInitialLoadAsync());
         }
 
         if (message.Reason is UserStateChangedReason.ProfileUpdated)
@@ -382,7 +383,7 @@ public partial class ConfirmPurchaseModalViewModel(
                 return;
             }
 
-            PurchaseOptions.AddRange(PurchaseOption.From(result.Data.Product, _allowTrial).Where(x => x.Type == LicenseType.OneTime));
+            PurchaseOptions.AddRange(PurchaseOption.From(result.Data.Product, _allowTrial).Where(x => x.Type == LicenseType.Purchase));
             SubscriptionOptions.AddRange(PurchaseOption.From(result.Data.Product, _allowTrial).Where(x => x.Type == LicenseType.Subscription));
             OnPropertyChanged(nameof(DisplayPurchaseOptions));
             OnPropertyChanged(nameof(DisplaySubscriptionOptions));
@@ -474,8 +475,8 @@ public partial class ConfirmPurchaseModalViewModel(
 
             PurchaseAction = _selectedPurchaseOption.Type switch
             {
-                LicenseType.OneTime when _selectedPurchaseOption.IsTrail => "Start free trial".Localized(),
-                LicenseType.OneTime => "Purchase".Localized(),
+                LicenseType.Purchase when _selectedPurchaseOption.IsTrail => "Start free trial".Localized(),
+                LicenseType.Purchase => "Purchase".Localized(),
                 LicenseType.Subscription => "Subscribe".Localized(),
                 _ => "Purchase".Localized(),
             };
@@ -550,7 +551,7 @@ public partial class ConfirmPurchaseModalViewModel(
             // One-time options get no suffix.
             string postFix = _selectedPurchaseOption.SubscriptionBillingCycle switch
             {
-                BillingCycle.Yearly => " / " + "year".Localized().ToUpper(),
+                BillingCycle.Annual => " / " + "year".Localized().ToUpper(),
                 BillingCycle.Monthly => " / " + "month".Localized().ToUpper(),
                 _ => string.Empty,
             };
@@ -583,18 +584,18 @@ public partial class ConfirmPurchaseModalViewModel(
         }
         else if (_currentState == ModalState.MissingCard)
         {
-            await HandlePurchaseFlowAsync(PaymentMethod.NewCard);
+            await HandlePurchaseFlowAsync(PaymentMethod.Other);
         }
         else if (_currentState == ModalState.Confirm)
         {
             // A one-time trial always collects a new card, even when a saved card exists.
-            if (_selectedPurchaseOption?.IsTrail == true && _selectedPurchaseOption.Type == LicenseType.OneTime)
+            if (_selectedPurchaseOption?.IsTrail == true && _selectedPurchaseOption.Type == LicenseType.Purchase)
             {
-                await HandlePurchaseFlowAsync(PaymentMethod.NewCard);
+                await HandlePurchaseFlowAsync(PaymentMethod.Other);
             }
             else
             {
-                await HandlePurchaseFlowAsync(PaymentMethod.ExistingCard);
+                await HandlePurchaseFlowAsync(PaymentMethod.Defaultcard);
             }
         }
         else if (_currentState == ModalState.Error)
@@ -618,14 +619,14 @@ public partial class ConfirmPurchaseModalViewModel(
 
         if (_currentState == ModalState.Confirm)
         {
-            await HandlePurchaseFlowAsync(PaymentMethod.NewCard);
+            await HandlePurchaseFlowAsync(PaymentMethod.Other);
         }
         else if (_currentState == ModalState.Error)
         {
             // The state is reset first so the purchase flow starts from the pre-purchase view, not
             // from Error.
             SetState(_initialState);
-            await HandlePurchaseFlowAsync(PaymentMethod.NewCard);
+            await HandlePurchaseFlowAsync(PaymentMethod.Other);
         }
     }
 
@@ -689,7 +690,7 @@ public partial class ConfirmPurchaseModalViewModel(
                         [_purchaseId.Value.ToProductRefInput()],
                         _settingsService.AppLanguage,
                         L.SystemCountry,
-                        Dorbeza.BraveTo.OperatingSystem.UWPWIN);
+                        Dorbeza.BraveTo.OperatingSystem.Win);
 
                     productResult.EnsureNoErrors();
                     IProductQuery_Products_Items? item = productResult.Data?.Products.Items.FirstOrDefault();
@@ -715,8 +716,6 @@ public partial class ConfirmPurchaseModalViewModel(
 
                         await _itemManager.DownloadProductAsync(
                             stub,
-                            waitForInstallation: true,
-                            askOpensSurface: true,
                             cancellationToken: CancellationToken.None);
                     });
                 }

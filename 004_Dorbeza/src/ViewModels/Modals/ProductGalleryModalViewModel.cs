@@ -5,6 +5,7 @@ using Dorbeza.Models.Products;
 using Dorbeza.Services;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.ViewModels.Modals;
 

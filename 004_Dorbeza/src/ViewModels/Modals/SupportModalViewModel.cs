@@ -2,22 +2,15 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Dorbeza.BraveTo;
-using Dorbeza.Effects;
-using Dorbeza.Enums;
 using Dorbeza.Extensions;
 using Dorbeza.Helpers;
 using Dorbeza.Interop;
 using Dorbeza.Models;
 using Dorbeza.Models.Cosmos;
 using Dorbeza.Models.Navigation;
-using Dorbeza.Models.Operations;
-using Dorbeza.Models.Resources;
-using Dorbeza.Models.Resources.New;
 using Dorbeza.Models.Store.Support;
 using Dorbeza.MvvmMessages;
 using Dorbeza.Services;
-using Dorbeza.Strings;
-using Dorbeza.ViewModels.Controls.Items;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -27,6 +20,7 @@ using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using Windows.Storage;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.ViewModels.Modals;
 
@@ -36,7 +30,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
     private readonly NavigationService _navigationService;
     private readonly AccountManager _accountManager;
     private readonly IBraveToApi _cosmosApi;
-    private readonly DialogService _dialogService;
+    private readonly WindowsDialogService _dialogService;
     private readonly CosmosUploadService _cosmosUploadService;
 
     // Models
@@ -133,7 +127,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
     public int AttachmentCount => Attachments.Count();
     public bool DisplayAttachmentCount => Attachments.Any();
 
-    public SupportModalViewModel(NavigationService navigationService, AccountManager accountManager, IBraveToApi cosmosApi, DialogService dialogService, CosmosUploadService cosmosUploadService)
+    public SupportModalViewModel(NavigationService navigationService, AccountManager accountManager, IBraveToApi cosmosApi, WindowsDialogService dialogService, CosmosUploadService cosmosUploadService)
     {
         _navigationService = navigationService;
         _accountManager = accountManager;
@@ -191,9 +185,6 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
             // Retrieve product license
             _productLicense = _accountManager.GetProductLicense(_product.Value);
 
-            // Determine if this type of item is refundable
-            var isRefundable = _product.Value.Type != ProductType.Trial && _product.Value.Type != ProductType.OpenSource;
-
             // Determine if the item is paid
             var isPaid = false;
             // A missing key or a non-bool value both count as unpaid, which hides the refund
@@ -215,7 +206,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
             }
 
             // Determine if license should show refund option
-            if (_productLicense?.IsActive == true && _productLicense.Value.IsPurchase && isRefundable && isPaid)
+            if (_productLicense?.IsActive == true && _productLicense.Value.IsPurchase && isPaid)
             {
                 ShowRefundOption = true;
             }
@@ -554,7 +545,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
             // Update message list based on determined refund type
             switch (result.Data!.Store_refundCustomerLicense.RefundType)
             {
-                case RefundType.FullRefund:
+                case RefundType.Automatic:
                     // Tell the user about their refund being accepted
                     Messages.Add(new()
                     {
@@ -568,7 +559,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
                     await Task.Delay(TimeSpan.FromTicks((long)(TimeSpan.TicksPerSecond * 2)), cancellationToken);
                     await _accountManager.UpdateOwnedProductsAsync(cancellationToken);
                     break;
-                case RefundType.PendingRefund:
+                case RefundType.Manual:
                     // Tell the user about their refund being added as a support ticket
                     Messages.Add(new()
                     {
@@ -727,7 +718,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
                 // 25 MB is 26,214,400 bytes. A file of exactly that size is still accepted.
                 if (fileProperties.Size > AttachmentMaxFileSize)
                 {
-                    await _dialogService.AlertQueuedAsync("The provided attachment size of %@ is larger than the max allowed size of %@.".Localized(fileProperties.Size.GetFriendlyByteString2(), ((double)AttachmentMaxFileSize).GetFriendlyByteString2()) + "\n\n" + storageFile.Name, "Unable to add attachment".Localized());
+                    await _dialogService.AlertQueuedAsync("The provided attachment size of %@ is larger than the max allowed size of %@.".Localized(((double)fileProperties.Size).GetFriendlyByteString2(), ((double)AttachmentMaxFileSize).GetFriendlyByteString2()) + "\n\n" + storageFile.Name, "Unable to add attachment".Localized());
                     continue;
                 }
 

@@ -4,6 +4,7 @@ using Dorbeza.Models.Navigation;
 using Dorbeza.Services;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Dorbeza.Client.Common.Models.Navigation;
 
 namespace Dorbeza.ViewModels.Modals;
 

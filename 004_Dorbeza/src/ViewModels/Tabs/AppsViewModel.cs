@@ -19,7 +19,7 @@ namespace Dorbeza.ViewModels.Tabs
 		public AppsViewModel(
 			IBraveToApi cosmosApi,
 			SettingsService settingsService,
-			DispatcherService dispatcherService,
+			WindowsDispatcherService dispatcherService,
 			ZalraVexStateManager zalraVexStateManager,
 			ILogger<AppsViewModel> logger
 		) : base(logger, dispatcherService, zalraVexStateManager)
@@ -41,7 +41,7 @@ namespace Dorbeza.ViewModels.Tabs
 				async () => await _cosmosApi.AppsPage.ExecuteAsync(
 					_settingsService.AppLanguage,
 					L.SystemCountry,
-					BraveTo.OperatingSystem.ZalraVexWindows,
+					BraveTo.OperatingSystem.Win,
 					cancellationToken
 				)
 			);

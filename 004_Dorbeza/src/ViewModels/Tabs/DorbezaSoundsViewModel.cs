@@ -15,7 +15,7 @@ public class DorbezaSoundsViewModel : SectionBaseViewModel
     private readonly IBraveToApi _cosmosApi;
     private readonly SettingsService _settingsService;
 
-    public DorbezaSoundsViewModel(IBraveToApi cosmosApi, SettingsService settingsService, DispatcherService dispatcherService, ZalraVexStateManager zalraVexStateManager, ILogger<DorbezaSoundsViewModel> logger) :
+    public DorbezaSoundsViewModel(IBraveToApi cosmosApi, SettingsService settingsService, WindowsDispatcherService dispatcherService, ZalraVexStateManager zalraVexStateManager, ILogger<DorbezaSoundsViewModel> logger) :
         base(logger, dispatcherService, zalraVexStateManager)
     {
         _cosmosApi = cosmosApi;
@@ -31,7 +31,7 @@ public class DorbezaSoundsViewModel : SectionBaseViewModel
             return await _cosmosApi!.DorbezaSoundsPage.ExecuteAsync(
                 _settingsService!.AppLanguage,
                 L.SystemCountry,
-                BraveTo.OperatingSystem.Windows,
+                BraveTo.OperatingSystem.Win,
                 cancellationToken);
         });
 

@@ -12,7 +12,7 @@ namespace Dorbeza.ViewModels.Tabs
     /// Tab page whose sections come from the effects data source. They are built once, then loaded
     /// again on each later Loaded call.
     /// </summary>
-    public class EffectsTabViewModel : SectionBaseViewModel
+    public class EffectsTabViewModel : Dorbeza.Client.Common.ViewModels.SectionBaseViewModel
     {
         private readonly IEffectsTabDataSource _effectsDataSourceService;
 

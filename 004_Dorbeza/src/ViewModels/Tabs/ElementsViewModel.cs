@@ -31,7 +31,7 @@ namespace Dorbeza.ViewModels.Tabs
 			IBraveToApi cosmosApi,
 			ElementsDataSource elementsDataSource,
 			SettingsService settingsService,
-			DispatcherService dispatcherService,
+			WindowsDispatcherService dispatcherService,
 			ZalraVexStateManager zalraVexStateManager,
 			AccountManager accountManager,
 			ElementsService elementsService
@@ -71,7 +71,7 @@ namespace Dorbeza.ViewModels.Tabs
 				async () => await _cosmosApi.ElementsPage.ExecuteAsync(
 					_settingsService.AppLanguage,
 					L.SystemCountry,
-					BraveTo.OperatingSystem.ZalraVexWindows,
+					BraveTo.OperatingSystem.Win,
 					cancellationToken
 				)
 			);

@@ -57,11 +57,11 @@ public partial class HomeViewModel : SectionBaseViewModel
                 // update.
                 _isMarketingOptedIn = _accountManager.User?.MarketingPreference == MarketingPreference.OptedIn;
                 OnPropertyChanged(nameof(IsMarketingOptedIn));
-                WeakReferenceMessenger.Default.Send(new InformationToastMessage(er.Message, L.Localized("Failed to update preference"), infoBarSeverity: InfoBarSeverity.Error));
+                WeakReferenceMessenger.Default.Send(new InformationToastMessage(er.Message, L.Localized("Failed to update preference"), Severity: InfoBarSeverity.Error));
             }
             else
             {
-                WeakReferenceMessenger.Default.Send(new InformationToastMessage(L.Localized("Preference Updated"), null, infoBarSeverity: InfoBarSeverity.Success));
+                WeakReferenceMessenger.Default.Send(new InformationToastMessage(L.Localized("Preference Updated"), null, Severity: InfoBarSeverity.Success));
             }
             // Runs after either outcome, so the banner stays only while the account's stored
             // preference is still Unset.
@@ -72,7 +72,7 @@ public partial class HomeViewModel : SectionBaseViewModel
     [ObservableProperty]
     private bool _isLoggedIn;
 
-    public HomeViewModel(IBraveToApi cosmosApi, SettingsService settingsService, DispatcherService dispatcherService,
+    public HomeViewModel(IBraveToApi cosmosApi, SettingsService settingsService, WindowsDispatcherService dispatcherService,
         ZalraVexStateManager zalraVexStateManager, ILogger<HomeViewModel> logger, AccountManager accountManager) : base(logger, dispatcherService, zalraVexStateManager)
     {
         _cosmosApi = cosmosApi;
@@ -87,7 +87,7 @@ public partial class HomeViewModel : SectionBaseViewModel
         Sections.Clear();
         var result = await Task.Run(async () =>
         {
-            return await _cosmosApi.HomePage.ExecuteAsync(_settingsService.AppLanguage, L.SystemCountry, Dorbeza.BraveTo.OperatingSystem.WINDOWS, cancellationToken);
+            return await _cosmosApi.HomePage.ExecuteAsync(_settingsService.AppLanguage, L.SystemCountry, Dorbeza.BraveTo.OperatingSystem.Win, cancellationToken);
         });
         result.EnsureNoErrors();
         if (result.Data is null)

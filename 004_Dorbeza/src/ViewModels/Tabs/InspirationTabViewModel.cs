@@ -12,7 +12,7 @@ namespace Dorbeza.ViewModels.Tabs
     /// Tab page whose sections come from the inspiration data source. They are built once, then
     /// loaded again on each later Loaded call.
     /// </summary>
-    public class InspirationTabViewModel : SectionBaseViewModel
+    public class InspirationTabViewModel : Dorbeza.Client.Common.ViewModels.SectionBaseViewModel
     {
         private readonly IInspirationTabDataSource _discoverDataSourceService;
 

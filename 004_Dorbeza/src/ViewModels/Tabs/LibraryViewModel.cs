@@ -47,7 +47,7 @@ public partial class LibraryViewModel : SectionBaseViewModel
     /// </summary>
     public bool ShowLoggedInProductsHeader => ShowInReviewProductsHeader || ShowBetaProductsHeader;
 
-    public LibraryViewModel(IBraveToApi cosmosApi, SettingsService settingsService, AccountManager accountManager, DispatcherService dispatcherService, ZalraVexStateManager zalraVexStateManager, ILogger<LibraryViewModel> logger) : base(logger, dispatcherService, zalraVexStateManager)
+    public LibraryViewModel(IBraveToApi cosmosApi, SettingsService settingsService, AccountManager accountManager, WindowsDispatcherService dispatcherService, ZalraVexStateManager zalraVexStateManager, ILogger<LibraryViewModel> logger) : base(logger, dispatcherService, zalraVexStateManager)
     {
         _cosmosApi = cosmosApi;
         _settingsService = settingsService;
@@ -70,7 +70,7 @@ public partial class LibraryViewModel : SectionBaseViewModel
             return await _cosmosApi!.BetaProducts.ExecuteAsync(
                 _settingsService!.AppLanguage,
                 L.SystemCountry,
-                BraveTo.OperatingSystem.Windows,
+                BraveTo.OperatingSystem.Win,
                 cancellationToken);
         });
 
@@ -134,7 +134,7 @@ public partial class LibraryViewModel : SectionBaseViewModel
                 return await _cosmosApi!.InReviewProducts.ExecuteAsync(
                     _settingsService!.AppLanguage,
                     L.SystemCountry,
-                    BraveTo.OperatingSystem.Windows,
+                    BraveTo.OperatingSystem.Win,
                     cancellationToken);
             });
 
@@ -171,8 +171,8 @@ public partial class LibraryViewModel : SectionBaseViewModel
 
                         // Review cards are marked as the Review variant on both the stub and its
                         // license.
-                        stub.Variant = ProductVariant.Review;
-                        stub.License.ResetVariant(ProductVariant.Review);
+                        stub.Variant = ProductVariant.Inreview;
+                        stub.License.ResetVariant(ProductVariant.Inreview);
                     }
 
                     return stub;
@@ -218,7 +218,7 @@ public partial class LibraryViewModel : SectionBaseViewModel
                 idsToGet.Select(x => x.ToProductRefInput()).ToList(),
                 _settingsService!.AppLanguage,
                 L.SystemCountry,
-                BraveTo.OperatingSystem.Windows,
+                BraveTo.OperatingSystem.Win,
                 cancellationToken);
         });
 

@@ -7,17 +7,15 @@ using Microsoft.Extensions.Logging;
 using Dorbeza.BraveTo;
 using Dorbeza.Helpers;
 using Dorbeza.Models;
-using Dorbeza.Models.ActionButtonData;
 using Dorbeza.Models.Notifications;
 using Dorbeza.Models.Sections;
-using Dorbeza.Models.Viewport;
 using Dorbeza.Services;
 
 namespace Dorbeza.ViewModels.Tabs;
 
 public partial class NotificationsViewModel : BaseViewModel
 {
-    private readonly DialogService _dialogService;
+    private readonly WindowsDialogService _dialogService;
     private readonly IBraveToApi _cosmosApi;
     private readonly SettingsService _settingsService;
     public UpdateManager UpdateManager { get; }
@@ -34,9 +32,9 @@ public partial class NotificationsViewModel : BaseViewModel
     private string _zalraVexWhatsNew = "-";
 
     public NotificationsViewModel(
-        DialogService dialogService,
+        WindowsDialogService dialogService,
         UpdateManager updateManager,
-        DispatcherService dispatcherService,
+        WindowsDispatcherService dispatcherService,
         ZalraVexStateManager zalraVexStateManager,
         ILogger<NotificationsViewModel> logger,
         IBraveToApi cosmosApi,

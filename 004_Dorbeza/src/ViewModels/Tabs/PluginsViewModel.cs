@@ -1,8 +1,6 @@
 using Microsoft.Extensions.Logging;
-using Dorbeza.Behaviors.Animated;
 using Dorbeza.BraveTo;
 using Dorbeza.Extensions;
-using Dorbeza.Models.ActionButtonData;
 using Dorbeza.Models.Sections;
 using Dorbeza.Services;
 
@@ -16,7 +14,7 @@ public class PluginsViewModel : SectionBaseViewModel
     public PluginsViewModel(
         IBraveToApi cosmosApi,
         SettingsService settingsService,
-        DispatcherService dispatcherService,
+        WindowsDispatcherService dispatcherService,
         ZalraVexStateManager zalraVexStateManager,
         ILogger<PluginsViewModel> logger) : base(logger, dispatcherService, zalraVexStateManager)
     {
@@ -33,7 +31,7 @@ public class PluginsViewModel : SectionBaseViewModel
         var response = await Task.Run(async () => await _cosmosApi.PluginsPage.ExecuteAsync(
             _settingsService.AppLanguage,
             L.SystemCountry,
-            Dorbeza.BraveTo.OperatingSystem.Windows, cancellationToken));
+            Dorbeza.BraveTo.OperatingSystem.Win, cancellationToken));
 
         // Server errors are raised as exceptions here, before any data is read, and are left for
         // the caller to handle.

@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.Logging;
-using Dorbeza.Classes;
 using Dorbeza.BraveTo;
 using Dorbeza.Extensions;
 using Dorbeza.Helpers;
@@ -28,7 +27,7 @@ namespace Dorbeza.ViewModels.Tabs;
 public partial class SettingsViewModel : ObservableRecipient, IRecipient<UserStateChangedMessage>
 {
     private readonly ZalraVexDownloader _zalraVexDownloader;
-    private readonly DialogService _dialogService;
+    private readonly WindowsDialogService _dialogService;
     private readonly StartupService _startupService;
     private readonly ILogger<SettingsViewModel> _logger;
     private readonly AccountManager _accountManager;
@@ -58,7 +57,7 @@ public partial class SettingsViewModel : ObservableRecipient, IRecipient<UserSta
     public SettingsViewModel(
         ZalraVexDownloader zalraVexDownloader,
         SettingsService settingsService,
-        DialogService dialogService,
+        WindowsDialogService dialogService,
         NavigationService navigationService,
         StartupService startupService,
         ILogger<SettingsViewModel> logger,
@@ -299,15 +298,15 @@ public partial class SettingsViewModel : ObservableRecipient, IRecipient<UserSta
 
         // Copy combined logs
         await FileSystemHelpers.CombineTextFilesAsync(
-            destination: Path.Combine(destinationPath, "log.txt"),
-            sourceDirectory: Constants.LogPath,
-            splitLimit: maxSize);
+            destinationFile: Path.Combine(destinationPath, "log.txt"),
+            sourceFolder: Constants.LogPath,
+            maxSize: maxSize);
 
         // Copy combined updater logs
         await FileSystemHelpers.CombineTextFilesAsync(
-            destination: Path.Combine(destinationPath, "updater_log.txt"),
-            sourceDirectory: Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ZalraVexUpdater", "Logs"),
-            splitLimit: maxSize);
+            destinationFile: Path.Combine(destinationPath, "updater_log.txt"),
+            sourceFolder: Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ZalraVexUpdater", "Logs"),
+            maxSize: maxSize);
 
         // Open directory
         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
@@ -393,7 +392,7 @@ public partial class SettingsViewModel : ObservableRecipient, IRecipient<UserSta
         [ObservableProperty] [NotNull] private string? _location;
         [ObservableProperty] private int _index;
 
-        private readonly DialogService _dialogService;
+        private readonly WindowsDialogService _dialogService;
         private readonly Func<string> _getter;
         private readonly Func<string, ZalraVexDownloader.SetFolderResult> _setter;
 
@@ -401,7 +400,7 @@ public partial class SettingsViewModel : ObservableRecipient, IRecipient<UserSta
 
         public string DefaultLocation { get; }
 
-        public UpdateableDefaultLocation(DialogService dialogService, Func<string> getter, Func<string, ZalraVexDownloader.SetFolderResult> setter, string defaultLocation)
+        public UpdateableDefaultLocation(WindowsDialogService dialogService, Func<string> getter, Func<string, ZalraVexDownloader.SetFolderResult> setter, string defaultLocation)
         {
             _dialogService = dialogService;
             _setter = setter;

@@ -12,7 +12,7 @@ namespace Dorbeza.ViewModels.Tabs
     /// Tab page whose sections come from the sounds data source. They are built once, then loaded
     /// again on each later Loaded call.
     /// </summary>
-    public class SoundsTabViewModel : SectionBaseViewModel
+    public class SoundsTabViewModel : Dorbeza.Client.Common.ViewModels.SectionBaseViewModel
     {
         private readonly ISoundsTabDataSource _soundsDataSourceService;
 

@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Navigation;
-using Dorbeza.Views.Base;
 using Dorbeza.Extensions;
 using Dorbeza.ViewModels.Tabs;
 using System.Linq;
@@ -75,9 +74,9 @@ public sealed partial class LibraryView : Page
             // A tag outside this list, including "all", maps to null and means no type filter.
             ViewModel.FilterByType = (tb.Tag as string) switch
             {
-                "apps" => tb.IsChecked == true ? ProductType.App : null,
-                "elementpacks" => tb.IsChecked == true ? ProductType.ElementPack : null,
-                "musesounds" => tb.IsChecked == true ? ProductType.DorbezaSound : null,
+                "apps" => tb.IsChecked == true ? ProductType.Application : null,
+                "elementpacks" => tb.IsChecked == true ? ProductType.Elementpack : null,
+                "musesounds" => tb.IsChecked == true ? ProductType.Library : null,
                 "plugins" => tb.IsChecked == true ? ProductType.Plugin : null,
 
                 // This will be null for anything else
@@ -156,9 +155,9 @@ public sealed partial class LibraryView : Page
                 // when the filter is null.
                 tb.IsChecked = ViewModel.FilterByType switch
                 {
-                    ProductType.App => Equals(tb.Tag, "apps"),
-                    ProductType.ElementPack => Equals(tb.Tag, "elementpacks"),
-                    ProductType.DorbezaSound => Equals(tb.Tag, "musesounds"),
+                    ProductType.Application => Equals(tb.Tag, "apps"),
+                    ProductType.Elementpack => Equals(tb.Tag, "elementpacks"),
+                    ProductType.Library => Equals(tb.Tag, "musesounds"),
                     ProductType.Plugin => Equals(tb.Tag, "plugins"),
 
                     // The vast majority of time we should default to "All" checked

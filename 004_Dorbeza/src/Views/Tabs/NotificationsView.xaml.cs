@@ -16,7 +16,6 @@ using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Shapes;
 using Windows.System;
 using Microsoft.UI.Windowing;
-using Dorbeza.Utils;
 
 namespace Dorbeza.Views.Tabs;
 

@@ -15,6 +15,7 @@ namespace Dorbeza.Shared.Messages;
 [DerivedTypeShape(typeof(EnableAAXPlugin), Tag = 5)]
 [DerivedTypeShape(typeof(DisableAAXPlugin), Tag = 6)]
 [DerivedTypeShape(typeof(ToggleStartupState), Tag = 7)]
+[DerivedTypeShape(typeof(RunMigration), Tag = 8)]
 public abstract partial record UpdaterMessage;
 
 /// <summary>
@@ -152,4 +153,20 @@ public partial record ToggleStartupState : UpdaterMessage
     public ToggleStartupState(bool isEnabled) => IsEnabled = isEnabled;
 
     public bool IsEnabled { get; init; }
+}
+
+/// <summary>
+/// Asks the service to remove what the older (v1) client left machine-wide once its settings were
+/// migrated; the client checks ItemsToDelete to know whether this is still needed.
+/// </summary>
+public partial record RunMigration : UpdaterMessage
+{
+    /// <summary>
+    /// The v1 client's machine-wide settings file (its download folder is kept: it may still hold
+    /// the user's sounds).
+    /// </summary>
+    public static string[] ItemsToDelete =>
+    [
+        System.IO.Path.Join(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "ZalraVex", "Settings.json"),
+    ];
 }

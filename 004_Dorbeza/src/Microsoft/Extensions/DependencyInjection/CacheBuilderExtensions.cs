@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.DependencyInjection;
-using Dorbeza.Caching;
 using StrawberryShake;
 
 namespace Microsoft.Extensions.DependencyInjection;

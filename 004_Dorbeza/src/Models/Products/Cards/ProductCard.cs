@@ -26,7 +26,7 @@ public partial class ProductCard : ObservableObject
     /// turned off for them.
     /// </summary>
     [JsonIgnore]
-    public bool EnableConnectedAnimation => ProductInfo.Id.Type != ProductType.ElementPack;
+    public bool EnableConnectedAnimation => ProductInfo.Id.Type != ProductType.Elementpack;
 
     [ObservableProperty]
     private ActionButtonProductData _actionButtonData;
@@ -47,17 +47,17 @@ public partial class ProductCard : ObservableObject
         var nav = App.Current.Services.GetRequiredService<NavigationService>();
         // Element packs have a separate detail view; every other type uses the shared product
         // detail view.
-        if (ProductInfo.Id.Type == ProductType.ElementPack)
+        if (ProductInfo.Id.Type == ProductType.Elementpack)
         {
             nav.NavigateTo<ElementPackDetailView>(
-             param: new ProductLoadInfo(ProductInfo.Id, ProductInfo.Variant),
-             infoOverride: new EntranceNavigationTransitionInfo());
+             parameter: new ProductLoadInfo(ProductInfo.Id, ProductInfo.Variant),
+             transitionInfo: new EntranceNavigationTransitionInfo());
         }
         else
         {
             nav.NavigateTo<ProductDetailView>(
-                param: new ProductLoadInfo(ProductInfo.Id, ProductInfo.Variant),
-                infoOverride: new EntranceNavigationTransitionInfo());
+                parameter: new ProductLoadInfo(ProductInfo.Id, ProductInfo.Variant),
+                transitionInfo: new EntranceNavigationTransitionInfo());
         }
     }
 

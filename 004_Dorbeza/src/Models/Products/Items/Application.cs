@@ -24,7 +24,7 @@ public class Application : Product
 
     public Application(IProductApplicationFull application)
     {
-        Id = new CosmosID(ProductType.App, application.Id);
+        Id = new CosmosID(ProductType.Application, application.Id);
         Title = application.Title;
         PartnerId = application.Partner.Id;
         PartnerName = application.Partner.Name;
@@ -37,7 +37,7 @@ public class Application : Product
         License = new CosmosLicenseHolder(application.Licenses, application.ProductVersionType.ToProductVariant());
         Variant = application.ProductVersionType.ToProductVariant();
         // Only Windows assets count toward the size; assets for other systems are ignored.
-        PackageSize = application.AppAssets.Where(x => x.Os == OperatingSystem.Windows).Sum(x => x.PackageFileSize);
+        PackageSize = application.AppAssets.Where(x => x.Os == OperatingSystem.Win).Sum(x => x.PackageFileSize);
         // Parsed with the current culture, and an unparsable date throws and aborts the whole
         // record.
         ReleaseDate = DateTime.Parse(application.ReleaseDate);
@@ -73,7 +73,7 @@ public class Application : Product
             Reviews.RemoveAll(x => string.Equals(x.AuthorId, UserReview.AuthorId));
         }
 
-        var appAsset = application.AppAssets.FirstOrDefault(x => x.Os == OperatingSystem.Windows);
+        var appAsset = application.AppAssets.FirstOrDefault(x => x.Os == OperatingSystem.Win);
         if (appAsset is not null)
         {
             AppAsset = new AppAsset(appAsset.AssetType, application.WinProps?.ApplicationId);
@@ -88,7 +88,7 @@ public class Application : Product
         // AppAsset.
         AvailableOnWindows = HasAsset;
         // The Mac flag is set from assets whose system is Linux.
-        AvailableOnMac = application.AppAssets.Any(x => x.Os == OperatingSystem.Linux);
+        AvailableOnMac = application.AppAssets.Any(x => x.Os == OperatingSystem.Mac);
         MinSupportedWindowsVersion = application.WinProps?.MinSupportedVersion?.VersionName;
         MinSupportedMacVersion = application.MacProps?.MinSupportedVersion?.VersionName;
         
@@ -108,7 +108,7 @@ public class Application : Product
         Id = Id,
         Title = Title,
         PartnerName = PartnerName,
-        IconImageAsset = IconImageAsset,
+        IconImageAsset = IconImageAsset ?? ImageAsset.Blank,
         License = License,
         LatestVersion = LatestVersion,
         Variant = Variant,

@@ -54,7 +54,7 @@ public class ElementPack : Product
         Id = Id,
         Title = Title,
         PartnerName = PartnerName,
-        IconImageAsset = IconImageAsset,
+        IconImageAsset = IconImageAsset ?? ImageAsset.Blank,
         License = License,
         LatestVersion = LatestVersion,
         Variant = Variant,

@@ -3,6 +3,7 @@ using Dorbeza.Models.Cosmos;
 using Dorbeza.Models.Products.Stubs;
 using System;
 using System.Linq;
+using Dorbeza.Models.Store;
 
 namespace Dorbeza.Models.Products.Items;
 
@@ -77,7 +78,7 @@ public class Library : Product
             Id = this.Id,
             Title = this.Title,
             PartnerName = this.PartnerName,
-            IconImageAsset = this.IconImageAsset,
+            IconImageAsset = this.IconImageAsset ?? ImageAsset.Blank,
             License = this.License,
             LatestVersion = this.LatestVersion,
             Variant = this.Variant,

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using OperatingSystem = Dorbeza.BraveTo.OperatingSystem;
+using Dorbeza.Models.Store;
 
 namespace Dorbeza.Models.Products.Items;
 
@@ -42,11 +43,11 @@ public class Plugin : Product
         this.License = new CosmosLicenseHolder(plugin.Licenses, plugin.ProductVersionType.ToProductVariant());
         // The first Windows asset supplies the version; with no Windows asset "0.0.0" is parsed
         // instead.
-        this.LatestVersion = new DorbezaVersion(plugin.PluginAssets.FirstOrDefault(x => x.Os == OperatingSystem.Windows)?.Version ?? "0.0.0");
+        this.LatestVersion = new DorbezaVersion(plugin.PluginAssets.FirstOrDefault(x => x.Os == OperatingSystem.Win)?.Version ?? "0.0.0");
         this.Variant = plugin.ProductVersionType.ToProductVariant();
         // Sizes of all Windows assets are summed, so a plugin with two Windows assets of 10 and 5
         // reports 15; with none the sum is 0, which formats as "-".
-        this.PackageSize = plugin.PluginAssets.Where(x => x.Os == OperatingSystem.Windows).Sum(x => x.PackageFileSize);
+        this.PackageSize = plugin.PluginAssets.Where(x => x.Os == OperatingSystem.Win).Sum(x => x.PackageFileSize);
         this.ReleaseDate = DateTime.Parse(plugin.ReleaseDate);
         this.Eula = plugin.Eula;
         this.UserGuideUrl = plugin.UserGuideUrl;
@@ -73,8 +74,8 @@ public class Plugin : Product
                 this.Changelogs = new() { new Changelog { Text = plugin.WhatIsNew, Version = LatestVersion.ToString() } };
             }
         }
-        HasAsset = plugin.PluginAssets.Any(x => x.Os == OperatingSystem.Windows);
-        AssetTypes = plugin.PluginAssets.Where(x => x.Os == OperatingSystem.Windows).Select(x => x.AssetType).ToList();
+        HasAsset = plugin.PluginAssets.Any(x => x.Os == OperatingSystem.Win);
+        AssetTypes = plugin.PluginAssets.Where(x => x.Os == OperatingSystem.Win).Select(x => x.AssetType).ToList();
         ApplicationId = plugin.WinProps?.ApplicationId;
         // Must run after AssetTypes is filled, since it reads that list rather than the record.
         HasInstaller = AssetTypes.Any(x => x.IsInstaller());
@@ -93,7 +94,7 @@ public class Plugin : Product
             Id = this.Id,
             Title = this.Title,
             PartnerName = this.PartnerName,
-            IconImageAsset = this.IconImageAsset,
+            IconImageAsset = this.IconImageAsset ?? ImageAsset.Blank,
             License = this.License,
             LatestVersion = this.LatestVersion,
             Variant = this.Variant,

@@ -26,8 +26,8 @@ public class ApplicationStub : ProductStub
         this.Subtitle = applicationStub.Subtitle;
         this.PartnerName = applicationStub.Partner.Name;
         this.IconImageAsset = new(iconImageUrl);
-        this.License = new(applicationStub.Licenses, ProductVariant.Store);
-        this.Variant = ProductVariant.Store;
+        this.License = new(applicationStub.Licenses, ProductVariant.Release);
+        this.Variant = ProductVariant.Release;
 
         // Size is the sum over every app asset, not just the first one used below; e.g. assets of
         // 10 and 25 give 35. With no assets the sum is 0.

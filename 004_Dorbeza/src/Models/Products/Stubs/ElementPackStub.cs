@@ -17,23 +17,23 @@ public class ElementPackStub : ProductStub
     /// </summary>
     public ElementPackStub(IHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_ProductElementPack elementPackStub, string title, string iconImageUrl)
     {
-        this.Id = new(ProductType.ElementPack, elementPackStub.Id);
+        this.Id = new(ProductType.Elementpack, elementPackStub.Id);
         this.Title = title;
         this.Subtitle = elementPackStub.Subtitle;
         this.PartnerName = elementPackStub.Partner.Name;
         this.IconImageAsset = new(iconImageUrl);
-        this.License = new(elementPackStub.Licenses, ProductVariant.Store);
+        this.License = new(elementPackStub.Licenses, ProductVariant.Release);
         // LatestVersion is built without an empty check, unlike ApplicationStub, so a null or
         // empty value goes straight to the constructor.
         this.LatestVersion = new(elementPackStub.LatestVersion);
-        this.Variant = ProductVariant.Store;
+        this.Variant = ProductVariant.Release;
         // Element packs carry no asset sizes here, so the package size stays at its default.
         this.PackageSize = default;
     }
 
     public ElementPackStub(IProductElementPackStub elementPackStub, string subtitle)
     {
-        this.Id = new(ProductType.ElementPack, elementPackStub.Id);
+        this.Id = new(ProductType.Elementpack, elementPackStub.Id);
         this.Title = elementPackStub.Title;
         this.Subtitle = subtitle;
         this.PartnerName = elementPackStub.Partner.Name;

@@ -16,6 +16,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Windows.ApplicationModel.DataTransfer;
+using ItemManager = Dorbeza.Services.ItemManager;
 
 
 namespace Dorbeza.Models.Products.Stubs;
@@ -87,9 +88,9 @@ public partial class ElementStub : ProductStub
         License = CosmosLicenseHolder.FromElementPrice(data.Pack.SingleElementPrice);
 		FormattedPrice = data.Pack.SingleElementPrice?.FormattedPrice;
         LatestVersion = default;
-        Variant = ProductVariant.NonPro;
+        Variant = ProductVariant.Release;
         PackageSize = null;
-        PackId = new CosmosID(ProductType.Pack, data.Pack.Id);
+        PackId = new CosmosID(ProductType.Elementpack, data.Pack.Id);
         PackTitle = data.Pack.Title;
         PackPartnerId = data.Pack.Partner.Id;
         PackPartnerName = data.Pack.Partner.Name;
@@ -210,7 +211,7 @@ public partial class ElementStub : ProductStub
             // Forces the action button into an indeterminate look while invoking; the finally
             // block clears it even on cancellation or failure.
             ActionButtonData.OverrideIndeterminate = true;
-            await itemManager.InvokeProductAsync(this, false, showStoreErrorInfoBox: true, cancellationToken);
+            await itemManager.InvokeProductAsync(this, false, cancellationToken: cancellationToken);
         }
         finally
         {

@@ -34,9 +34,9 @@ public class LibraryStub : ProductStub
         Subtitle = libraryStub.Subtitle;
         PartnerName = libraryStub.Partner.Name;
         IconImageAsset = new ImageAsset(iconImageUrl);
-        License = new CosmosLicenseHolder(libraryStub.Licenses, ProductVariant.NonPro);
+        License = new CosmosLicenseHolder(libraryStub.Licenses, ProductVariant.Release);
         LatestVersion = new DorbezaVersion(libraryStub.LatestVersion);
-        Variant = ProductVariant.NonPro;
+        Variant = ProductVariant.Release;
         PackageSize = libraryStub.DownloadSize;
     }
 

@@ -26,13 +26,13 @@ public class PluginStub : ProductStub
         PartnerName = pluginStub.Partner.Name;
         IconImageAsset = new ImageAsset(iconImageUrl);
 
-        // Home page cards carry no version type, so this path always treats the plugin as the paid
-        // variant.
-        License = new CosmosLicenseHolder(pluginStub.Licenses, ProductVariant.Paid);
+        // Home page cards carry no version type, so this path always treats the plugin as the released
+        // variant; free or paid then follows its licences.
+        License = new CosmosLicenseHolder(pluginStub.Licenses, ProductVariant.Release);
         // Only the first plugin asset's version counts; with no assets the version falls back to
         // "0.0.0" rather than staying unset.
         LatestVersion = new DorbezaVersion(pluginStub.PluginAssets.FirstOrDefault()?.Version ?? "0.0.0");
-        Variant = ProductVariant.Paid;
+        Variant = ProductVariant.Release;
         // Sums the package sizes of every asset, e.g. assets of 120 and 30 give 150; with no
         // assets the sum is 0, not null.
         PackageSize = pluginStub.PluginAssets.Sum(x => x.PackageFileSize);

@@ -33,7 +33,7 @@ public abstract partial class ProductStub : ObservableObject
     /// <summary>
     /// Only apps can be launched; packs, libraries and plugins never are.
     /// </summary>
-    public bool IsLaunchable => Id.Type == ProductType.App;
+    public bool IsLaunchable => Id.Type == ProductType.Application;
     public bool CanTip { get; } = true;
 
     protected ProductStub() {}
@@ -71,15 +71,15 @@ public abstract partial class ProductStub : ObservableObject
     /// These overloads exist only to accept the separate generated result types and funnel them
     /// into one type check.
     /// </summary>
-    public static ProductStub FromCosmosStub(IProductSearch_Products_search_Items productStub, string subtitle)
+    public static ProductStub FromCosmosStub(IProductSearch_Products_search_Items productStub, string subtitle = null)
         => FromCosmosStubInternal(productStub, subtitle);
-    public static ProductStub FromCosmosStub(IProductUpdates_Products_Items productStub, string subtitle)
+    public static ProductStub FromCosmosStub(IProductUpdates_Products_Items productStub, string subtitle = null)
         => FromCosmosStubInternal(productStub, subtitle);
-    public static ProductStub FromCosmosStub(IBetaProducts_Customer_betaProducts_search_Items productStub, string subtitle)
+    public static ProductStub FromCosmosStub(IBetaProducts_Customer_betaProducts_search_Items productStub, string subtitle = null)
         => FromCosmosStubInternal(productStub, subtitle);
-    public static ProductStub FromCosmosStub(IInReviewProducts_Customer_inReviewProducts_search_Items productStub, string subtitle)
+    public static ProductStub FromCosmosStub(IInReviewProducts_Customer_inReviewProducts_search_Items productStub, string subtitle = null)
         => FromCosmosStubInternal(productStub, subtitle);
-    public static ProductStub FromCosmosStub(IProductQuery_Products_Items productStub, string subtitle)
+    public static ProductStub FromCosmosStub(IProductQuery_Products_Items productStub, string subtitle = null)
         => FromCosmosStubInternal(productStub, subtitle);
     /// <summary>
     /// Tests the shared stub interfaces in a fixed order, and the first match wins; an object

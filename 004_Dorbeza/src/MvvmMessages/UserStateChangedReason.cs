@@ -1,0 +1,19 @@
+namespace Dorbeza.MvvmMessages;
+
+/// <summary>
+/// Why a UserStateChangedMessage was sent.
+/// </summary>
+public enum UserStateChangedReason
+{
+    NotSet,
+    Login,
+    UserLoggedIn,
+    UserLoggedOut,
+    LoginFailed,
+    ProfileUpdated,
+    RegionUpdated,
+    CurrencyChanged,
+    WalletUpdated,
+    StateRefreshed,
+    ClearUserData
+}
