@@ -40,7 +40,16 @@ public partial class App
             builder.AddSentryLogger();
         });
 
-        services.AddHttpClient("BraveToApi", client => client.BaseAddress = new Uri(Setting(BraveToApiUrlSetting, Constants.BraveToApiUrl)))
+        services.AddHttpClient("BraveToApi", (sp, client) =>
+            {
+                client.BaseAddress = new Uri(Setting(BraveToApiUrlSetting, Constants.BraveToApiUrl));
+                // Customer operations (licences, wallet, purchases) go as the signed-in user: the
+                // account's token rides on each request.
+                if (sp.GetRequiredService<AccountManager>().AccessToken is { Length: > 0 } token)
+                {
+                    client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+                }
+            })
             .ApplyRetryPolicies();
         services.AddHttpClient("CosmosApi", client => client.BaseAddress = new Uri(Setting(CosmosApiUrlSetting, Dorbeza.Common.Constants.CosmosApiUrl)))
             .ApplyRetryPolicies();

@@ -143,8 +143,19 @@ public partial class App : Application, IXamlMetadataProvider
     /// Invoked when the application is launched.
     /// </summary>
     /// <param name="args">Details about the launch request and process.</param>
-    protected override void OnLaunched(LaunchActivatedEventArgs args)
+    protected override async void OnLaunched(LaunchActivatedEventArgs args)
     {
+        // One instance runs: a later launch (a deep link such as the DorbezaID sign-in callback)
+        // hands its activation to the running instance, which takes it in OnActivated, and exits.
+        var mainInstance = AppInstance.FindOrRegisterForKey("Dorbeza");
+        if (!mainInstance.IsCurrent)
+        {
+            await mainInstance.RedirectActivationToAsync(AppInstance.GetCurrent().GetActivatedEventArgs());
+            Exit();
+            return;
+        }
+        mainInstance.Activated += (_, e) => OnActivated(e);
+
         // Notifications start before the first activation, which may come from a notification.
         var notificationManager = Current.Services.GetRequiredService<NotificationManager>();
         notificationManager.Init();

@@ -395,9 +395,9 @@ public class DorbezaWindow : Window
             switch (arguments.Area)
             {
                 case LaunchArea.DorbezaIdCallback when arguments.Arguments is string url:
-                    // A true return from DorbezaIdCallbackForward is treated as a failed sign-in
-                    // here.
-                    if (App.Current.Services.GetRequiredService<AccountManager>().DorbezaIdCallbackForward(url))
+                    // DorbezaIdCallbackForward returns true when the native session accepted the
+                    // link; anything else is a failed sign-in.
+                    if (!App.Current.Services.GetRequiredService<AccountManager>().DorbezaIdCallbackForward(url))
                     {
                         AsyncUtil.RunAsyncVoid(() =>
                         {
@@ -415,7 +415,7 @@ public class DorbezaWindow : Window
                         var prodId = await productResolver.ResolveAsync(url);
                         if (prodId is {} id)
                         {
-                            if (id.Type == ProductType.Element)
+                            if (id.Type == ProductType.Elementpack)
                             {
                                 navigationService.NavigateTo<ElementPackDetailView>(
                                     new ProductLoadInfo(id));
@@ -436,7 +436,7 @@ public class DorbezaWindow : Window
                         var prodId = await productResolver.ResolveAsync(url);
                         if (prodId is {} id)
                         {
-                            if(id.Type == ProductType.Element)
+                            if(id.Type == ProductType.Elementpack)
                             {
                                 navigationService.NavigateTo<ElementPackDetailView>(
                                     new ProductLoadInfo(id, RequestReview: true));

@@ -6,7 +6,6 @@ namespace Dorbeza.MvvmMessages;
 public enum UserStateChangedReason
 {
     NotSet,
-    Login,
     UserLoggedIn,
     UserLoggedOut,
     LoginFailed,

@@ -24,12 +24,11 @@ namespace Dorbeza.Services
                 }
                 if (response.Data?.Product is IResolveProduct_Product_ProductElementPack productElementPack)
                 {
-                    // Element packs map to DorbezaSound and libraries map to Element.
-                    return new CosmosID(ProductType.Library, productElementPack.Id);
+                    return new CosmosID(ProductType.Elementpack, productElementPack.Id);
                 }
                 if (response.Data?.Product is IResolveProduct_Product_ProductLibrary productLibrary)
                 {
-                    return new CosmosID(ProductType.Element, productLibrary.Id);
+                    return new CosmosID(ProductType.Library, productLibrary.Id);
                 }
                 if (response.Data?.Product is IResolveProduct_Product_ProductPlugin productPlugin)
                 {

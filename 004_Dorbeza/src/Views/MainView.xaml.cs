@@ -88,6 +88,11 @@ public sealed partial class MainView : UserControl
         _navigationService = App.Current.Services.GetRequiredService<NavigationService>();
         _navigationService.NavigationRequested += NavigationRequested;
         _navigationService.GoBackRequested += NavigationGoBack;
+        // The Elements pages navigate through the shared INavigationService; its requests go to
+        // the same frame, the extra data being the transition.
+        var windowsNavigationService = App.Current.Services.GetRequiredService<WindowsNavigationService>();
+        windowsNavigationService.NavigationRequested += (s, e) => NavigationRequested(s, new(e.PageType, e.Parameter, e.ExtraData as NavigationTransitionInfo));
+        windowsNavigationService.GoBackRequested += NavigationGoBack;
 
         WeakReferenceMessenger.Default.Register<MainView, InformationToastMessage>(this, (sender, m) =>
         {
@@ -422,6 +427,16 @@ public sealed partial class MainView : UserControl
         {
             return;
         }
+
+        // A modal that cannot close now (a payment in progress) stays open.
+        if ((currentModal.DataContext as IModal)?.CanDismiss() == false || (currentModal as IModal)?.CanDismiss() == false)
+        {
+            return;
+        }
+
+        // The pair of the OnDisplay calls in DisplayModal.
+        (currentModal.DataContext as IModal)?.OnDismiss();
+        (currentModal as IModal)?.OnDismiss();
 
         currentModal.Focus(FocusState.Programmatic);
 

@@ -354,7 +354,7 @@ public partial class LibraryViewModel : SectionBaseViewModel
 
         // Only login and logout reload the list, since they change which products can be listed;
         // other user-state changes only update the headers.
-        if (reason is UserStateChangedReason.UserLoggedOut or UserStateChangedReason.Login)
+        if (reason is UserStateChangedReason.UserLoggedOut or UserStateChangedReason.UserLoggedIn)
         {
             RefreshCommand.Execute(null);
         }

@@ -142,9 +142,8 @@ public partial class SettingsViewModel : ObservableRecipient, IRecipient<UserSta
 
     private void SettingsService_SettingChanged(object? sender, string e)
     {
-        // Only setting names matching these two property names trigger a reload; any other name is
-        // ignored.
-        if (e is nameof(InstrumentDownloadLocation))
+        // Only the two download location settings trigger a reload; any other name is ignored.
+        if (e is nameof(SettingsService.DorbezaSoundsDownloadLocation))
         {
             InstrumentDownloadLocation.Reload();
         }

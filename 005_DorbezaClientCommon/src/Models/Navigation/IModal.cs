@@ -9,4 +9,9 @@ public interface IModal
 {
     void OnDisplay(Dictionary<string, object> parameters);
     void OnDismiss();
+
+    /// <summary>
+    /// False while the modal must stay open (e.g. a payment in progress); the host then keeps it.
+    /// </summary>
+    bool CanDismiss() => true;
 }
