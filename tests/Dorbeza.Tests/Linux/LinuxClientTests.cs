@@ -66,7 +66,13 @@ public class LinuxClientTests
     {
         var viewModel = await StartedAsync();
 
+        // A failure prefers the list cached by the last load; the error shows only without one.
+        await viewModel.RefreshCommand.ExecuteAsync(null);
         Catalogue.Failing = true;
+        await viewModel.RefreshCommand.ExecuteAsync(null);
+        Assert.False(viewModel.IsError);
+        Assert.Equal(2, viewModel.Items.Count);
+        Directory.Delete(Constants.RequestsCachePath, recursive: true);
         await viewModel.RefreshCommand.ExecuteAsync(null);
         Catalogue.Failing = false;
         Assert.True(viewModel.IsError);
@@ -84,7 +90,9 @@ public class LinuxClientTests
         await loading;
         Catalogue.DelayMs = 0;
         Assert.False(viewModel.IsLoading);
-        Assert.True(viewModel.IsError);
+        // The cancelled load also falls back to the cached list.
+        Assert.False(viewModel.IsError);
+        Assert.Equal(2, viewModel.Items.Count);
         await viewModel.RefreshCommand.ExecuteAsync(null);
     }
 

@@ -72,6 +72,9 @@ namespace Dorbeza.Client.Linux.Models
         [System.Text.Json.Serialization.JsonIgnore]
         public ICommand InvokedCommand { get; set; }
 
+        // Used by System.Text.Json when the cached list is read back.
+        public LibraryModel() { }
+
         public LibraryModel(ISearchLibraries_Libraries_search_Items data)
         {
             var release = data.LatestReleasedVersion;

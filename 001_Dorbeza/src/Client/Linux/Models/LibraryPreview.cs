@@ -20,6 +20,9 @@ namespace Dorbeza.Client.Linux.Models
             _ => ""
         };
         
+        // Used by System.Text.Json when the cached list is read back.
+        public LibraryPreview() { }
+
         public LibraryPreview(ISearchLibraries_Libraries_search_Items_LatestBetaVersion_Demos demo, string type)
         {
             Name = demo.Title;
