@@ -131,7 +131,7 @@ public partial class App : Application
             // try again. If we can't fix permissions, just kill the application and let the
             // user fix permissions.
             var downloadLocation = new[]
-                { Path.Combine(settingService.DorbezaDownloadLocation, "ZalraVex Downloads"),
+                { Path.Combine(settingService.DorbezaDownloadLocation, "Dorbeza Hub Downloads"),
                   Path.Combine(settingService.DorbezaDownloadLocation, "Dorbeza Sounds"),
                   settingService.DorbezaDownloadLocation }
                 .FirstOrDefault(Directory.Exists) ?? settingService.DorbezaDownloadLocation;
