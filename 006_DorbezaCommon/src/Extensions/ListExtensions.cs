@@ -1,10 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace Dorbeza.Common.Extensions;
 
 /// <summary>
-/// In-place list helpers used by the tab data sources (the same helpers the Windows app keeps in
-/// Dorbeza.Extensions).
+/// In-place list helpers used by the view models and tab data sources.
 /// </summary>
 public static class ListExtensions
 {

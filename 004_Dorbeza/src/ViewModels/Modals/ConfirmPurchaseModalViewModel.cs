@@ -21,7 +21,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using static Dorbeza.Extensions.ExceptionExtensions;
-using static Dorbeza.Extensions.ListExtensions;
+using static Dorbeza.Common.Extensions.ListExtensions;
 using static Dorbeza.Common.Helpers.StringHelpers;
 using static Dorbeza.Models.PurchaseOption;
 using Grid = Microsoft.UI.Xaml.Controls.Grid;
