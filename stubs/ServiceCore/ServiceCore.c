@@ -3,8 +3,9 @@
  * It exports the C ABI that 006 src/Interop/ServiceCore.cs imports (dorbeza_Downloader_*) and the
  * ZalraVexLogging_setLoggingCallback entry that 001 src/Client/Linux/Interop/ZalraVexLogging.cs
  * imports. Downloads are fetched with libcurl (http, https, file) by one worker thread per item into
- * the download location, then moved under the install location set for the item's type (or handed
- * to the install-request callback when the type has none). Known items are kept in the small state
+ * the download location, then moved under the install location set for the item's type. Applications
+ * without one are handed to the install-request callback; other types without one stay where they were
+ * downloaded (download location/<id>/<file>). Known items are kept in the small state
  * file ".dlcache" in the download location, and reported through the initial-state callback at init.
  * Built by stubs/ServiceCore/ServiceCore.targets (gcc -shared -fPIC ... -lcurl -lpthread).
  */
@@ -31,6 +32,8 @@ enum { ST_NONE = 0, ST_WAITING = 1, ST_DOWNLOADING = 2, ST_INSTALLING = 3, ST_IN
 enum { IS_IN_PROGRESS = 0, IS_INSTALLED = 1, IS_PAUSED = 2, IS_NOT_INSTALLED = 3 };
 enum { RESULT_SUCCESS = 0, RESULT_FAILURE = 1 };
 enum { INSTALL = 0, UNINSTALL = 1 };
+/* DorbezaDownloaderItemType.Application (006 Models) */
+enum { TYPE_APPLICATION = 0 };
 /* SetFolderResult */
 enum { SF_SUCCESS = 0, SF_OTHER = 1, SF_CREATE = 2, SF_WRITE = 3, SF_READ = 4 };
 
@@ -194,11 +197,21 @@ static void remove_parent_dir(const char *file)
     if (slash) { *slash = 0; rmdir(dir); }
 }
 
-/* Moves the downloaded file under the install location for the item's type, or asks the host. */
+/* Moves the downloaded file under the install location for the item's type, asks the host for an
+ * application without one, and keeps any other item without one where it was downloaded. */
 static void install(item *it)
 {
     set_state(it, ST_INSTALLING, 1.0f);
     const char *location = (it->type >= 0 && it->type < MAX_TYPES) ? g_install[it->type] : NULL;
+    if (!location && it->type != TYPE_APPLICATION) {
+        pthread_mutex_lock(&g_lock);
+        free(it->installed);
+        it->installed = xstrdup(it->file);
+        pthread_mutex_unlock(&g_lock);
+        logf_(0, "Installed %s (%s) in place at %s", it->name, it->id, it->file);
+        set_state(it, ST_INSTALLED, 1.0f);
+        return;
+    }
     if (!location) {
         char folder[4096];
         snprintf(folder, sizeof folder, "%s", it->file);
@@ -556,7 +569,7 @@ EXPORT int dorbeza_Downloader_deleteDownload(int type, const char *id)
     report(it, ST_UNINSTALLING, 0, 0, 0);
     it->cancel_req = 1;
     join_worker(it);
-    if (was_installed && !location) {
+    if (was_installed && !location && type == TYPE_APPLICATION) {
         char folder[4096];
         snprintf(folder, sizeof folder, "%s", it->file);
         char *slash = strrchr(folder, '/');

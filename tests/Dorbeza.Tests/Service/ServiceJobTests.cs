@@ -36,14 +36,15 @@ public class ServiceJobTests(ServiceFixture fixture)
     public async Task StartDownloadReportsProgressThenInstalled()
     {
         using var client = await PipeClient.ConnectAsync();
-        var (url, data) = fixture.FileServer.Add("effect-start.vst3", 512 * 1024, delayPerChunkMs: 10);
+        var (url, data) = fixture.FileServer.Add("library-start.zip", 512 * 1024, delayPerChunkMs: 10);
 
-        client.Send(new StartDownloadAction("effect-start", DorbezaDownloaderItemType.Effect, "Effect Start", url, Version1));
+        // A library, as the apps send it, has no install location: it stays where it was downloaded.
+        client.Send(new StartDownloadAction("library-start", DorbezaDownloaderItemType.Library, "Library Start", url, Version1));
 
-        client.WaitFor<DownloadStatusMessage>(x => x.Id == "effect-start" && x.State == DorbezaDownloaderDownloadState.Waiting);
-        client.WaitFor<DownloadStatusMessage>(x => x.Id == "effect-start" && x.State == DorbezaDownloaderDownloadState.Downloading && x.Progress > 0 && x.BytesPerSecond > 0);
-        client.WaitFor<DownloadStatusMessage>(x => x.Id == "effect-start" && x.State == DorbezaDownloaderDownloadState.Installed);
-        Assert.Equal(data, File.ReadAllBytes(EffectFile("effect-start", "effect-start.vst3")));
+        client.WaitFor<DownloadStatusMessage>(x => x.Id == "library-start" && x.State == DorbezaDownloaderDownloadState.Waiting);
+        client.WaitFor<DownloadStatusMessage>(x => x.Id == "library-start" && x.State == DorbezaDownloaderDownloadState.Downloading && x.Progress > 0 && x.BytesPerSecond > 0);
+        client.WaitFor<DownloadStatusMessage>(x => x.Id == "library-start" && x.State == DorbezaDownloaderDownloadState.Installed);
+        Assert.Equal(data, File.ReadAllBytes(Path.Combine(Constants.DefaultDorbezaDownloadLocation, "library-start", "library-start.zip")));
     }
 
     [Fact]
