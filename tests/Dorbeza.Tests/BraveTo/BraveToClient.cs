@@ -8,7 +8,8 @@ namespace Dorbeza.Tests.BraveTo;
 
 /// <summary>
 /// The BraveTo client as AddBraveToApi builds it, with the named "BraveToApi" HttpClient sent to
-/// a handler that checks each GraphQL request and answers it.
+/// a handler that checks each GraphQL request (its document names the operation it sends) and
+/// answers it.
 /// </summary>
 internal static class BraveToClient
 {
@@ -34,6 +35,8 @@ internal static class BraveToClient
             Assert.Equal("http://127.0.0.1/graphql", request.RequestUri!.ToString());
             using var body = JsonDocument.Parse(await request.Content!.ReadAsStringAsync(cancellationToken));
             var root = body.RootElement;
+            // The server runs the operation the request names, so the document must carry that name.
+            Assert.Matches($@"^(query|mutation) {root.GetProperty("operationName").GetString()}\b", root.GetProperty("query").GetString());
             var reply = answer(new GraphQLRequest(
                 root.GetProperty("operationName").GetString()!,
                 root.GetProperty("query").GetString()!,

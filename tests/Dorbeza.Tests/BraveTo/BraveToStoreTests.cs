@@ -43,6 +43,23 @@ public class BraveToStoreTests
     }
 
     [Fact]
+    public async Task Whats_new_reads_the_app_product_text()
+    {
+        var api = Create(request =>
+        {
+            Assert.Equal("ZalraVexProduct", request.OperationName);
+            Assert.Equal("en-US", request.Variables.GetProperty("locale").GetString());
+            return Json("{'data':{'product_getHidden':{'__typename':'ProductApplication','whatIsNew':'Faster downloads'}}}");
+        });
+
+        var result = await api.ZalraVexProduct.ExecuteAsync("en-US");
+
+        result.EnsureNoErrors();
+        var app = Assert.IsAssignableFrom<IZalraVexProduct_Product_getHidden_ProductApplication>(result.Data!.Product_getHidden);
+        Assert.Equal("Faster downloads", app.WhatIsNew);
+    }
+
+    [Fact]
     public async Task Product_search_sends_the_filters_and_maps_the_items()
     {
         var api = Create(request =>
