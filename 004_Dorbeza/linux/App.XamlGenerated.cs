@@ -1,23 +1,12 @@
-// Linux only (see Dorbeza.csproj): stands in for the members the WinUI XAML compiler generates for App
-// (App.g.i.cs / XamlTypeInfo.g.cs), because XamlCompiler.exe runs only on Windows. On Windows the
-// compiler writes these from App.xaml.
-using Microsoft.UI.Xaml;
+// Linux only (see Dorbeza.csproj): stands in for the metadata-provider members the WinUI XAML compiler
+// generates for App (XamlTypeInfo.g.cs), because XamlCompiler.exe runs only on Windows. On Windows the
+// compiler writes these from App.xaml; here linux/XamlStandIn.targets writes App's InitializeComponent.
 using Microsoft.UI.Xaml.Markup;
 
 namespace Dorbeza;
 
 public partial class App
 {
-    private bool _contentLoaded;
-
-    public void InitializeComponent()
-    {
-        if (_contentLoaded)
-            return;
-        _contentLoaded = true;
-        Application.LoadComponent(this, new Uri("ms-appx:///App.xaml"));
-    }
-
     private Microsoft.UI.Xaml.XamlTypeInfo.XamlControlsXamlMetaDataProvider? _provider;
     private Microsoft.UI.Xaml.XamlTypeInfo.XamlControlsXamlMetaDataProvider Provider => _provider ??= new();
 

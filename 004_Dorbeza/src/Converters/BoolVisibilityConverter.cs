@@ -26,3 +26,11 @@ public class BoolVisibilityConverter : IValueConverter
         throw new NotImplementedException();
     }
 }
+
+/// <summary>
+/// BoolVisibilityConverter with Inverse set: false maps to Visible.
+/// </summary>
+public class InverseBoolVisibilityConverter : BoolVisibilityConverter
+{
+    public InverseBoolVisibilityConverter() => Inverse = true;
+}

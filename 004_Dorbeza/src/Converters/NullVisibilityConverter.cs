@@ -26,3 +26,11 @@ public class NullVisibilityConverter : IValueConverter
         throw new NotImplementedException();
     }
 }
+
+/// <summary>
+/// NullVisibilityConverter with Inverse set: visible only for real values.
+/// </summary>
+public class InverseNullVisibilityConverter : NullVisibilityConverter
+{
+    public InverseNullVisibilityConverter() => Inverse = true;
+}
