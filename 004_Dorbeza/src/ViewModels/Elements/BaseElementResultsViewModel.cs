@@ -94,7 +94,7 @@ namespace Dorbeza.ViewModels.Elements
                     // localized connection error.
                     if (ex is HttpRequestException || ex is TimeoutException || ex is TimeoutRejectedException || ex is BrokenCircuitException)
                     {
-                        ErrorMessage = "httpConnectionError".Localized();
+                        ErrorMessage = L.Localized("httpConnectionError");
                     }
                     else if (ex is TaskCanceledException)
                     {
@@ -128,7 +128,7 @@ namespace Dorbeza.ViewModels.Elements
         {
             if (category == null)
             {
-                Title = "Search".Localized();
+                Title = L.Localized("Search");
             }
             else
             {
