@@ -1,6 +1,6 @@
-// The query class of the generated client that the first commit lacks (registered in
-// CosmosApiServiceCollectionExtensions), written from IApplicationsQuery in the form of the query
-// classes that are there (SearchEffectsQuery).
+// The Applications query of the generated client (IApplicationsQuery, registered in
+// CosmosApiServiceCollectionExtensions): formats the variables and sends the Applications request
+// through the operation executor (ExecuteAsync, Watch).
 using System;
 using System.Collections.Generic;
 using StrawberryShake;

@@ -1,6 +1,6 @@
-// The query class of the generated client that the first commit lacks (registered in
-// CosmosApiServiceCollectionExtensions), written from IElementsKeywordsQuery in the form of the query
-// classes that are there (SearchEffectsQuery).
+// The ElementsKeywords query of the generated client (IElementsKeywordsQuery, registered in
+// CosmosApiServiceCollectionExtensions): formats the variables and sends the ElementsKeywords request
+// through the operation executor (ExecuteAsync, Watch).
 using System;
 using System.Collections.Generic;
 using StrawberryShake;

@@ -1,6 +1,5 @@
-// Enum serializers of the generated client that the first commit lacks (registered in
-// CosmosApiServiceCollectionExtensions), in the form of the serializers that are there: each
-// value travels as the enum name's GraphQL spelling, as in BundleSearchOrderByFieldSerializer.
+// Enum serializers of the generated client (registered in CosmosApiServiceCollectionExtensions):
+// each value travels as the enum name's GraphQL spelling, as in BundleSearchOrderByFieldSerializer.
 namespace Dorbeza.Cosmos
 {
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "12.15.2.0")]

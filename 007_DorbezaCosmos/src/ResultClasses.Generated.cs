@@ -1,6 +1,5 @@
-// Result classes of the generated client that the first commit lacks, written from the mappers
-// and result factories that build them (argument order as they pass it) and the result
-// interfaces they implement.
+// Result classes of the generated client, as the mappers and result factories build them
+// (constructor arguments in the order they pass them), implementing the result interfaces.
 #nullable enable
 
 namespace Dorbeza.Cosmos

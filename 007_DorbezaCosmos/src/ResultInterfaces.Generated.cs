@@ -1,7 +1,6 @@
-// Result interfaces of the generated client that the first commit lacks, written from the
-// result classes that implement them (their properties and types as those classes declare them);
-// where a result has a fragment interface (IElement, IEffectVersion, ILibraryVersion, ...), its
-// interface takes the fields from there.
+// Result interfaces of the generated client, with the properties and types of the result classes
+// that implement them; where a result has a fragment interface (IElement, IEffectVersion,
+// ILibraryVersion, ...), its interface takes the fields from there.
 #nullable enable
 
 namespace Dorbeza.Cosmos

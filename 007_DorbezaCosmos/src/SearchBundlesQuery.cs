@@ -1,6 +1,6 @@
-// The query class of the generated client that the first commit lacks (registered in
-// CosmosApiServiceCollectionExtensions), written from ISearchBundlesQuery in the form of the query
-// classes that are there (SearchEffectsQuery).
+// The SearchBundles query of the generated client (ISearchBundlesQuery, registered in
+// CosmosApiServiceCollectionExtensions): formats the variables and sends the SearchBundles request
+// through the operation executor (ExecuteAsync, Watch).
 using System;
 using System.Collections.Generic;
 using StrawberryShake;

@@ -1,6 +1,6 @@
-// The query class of the generated client that the first commit lacks (registered in
-// CosmosApiServiceCollectionExtensions), written from ISearchLibrariesQuery in the form of the query
-// classes that are there (SearchEffectsQuery).
+// The SearchLibraries query of the generated client (ISearchLibrariesQuery, registered in
+// CosmosApiServiceCollectionExtensions): formats the variables and sends the SearchLibraries request
+// through the operation executor (ExecuteAsync, Watch).
 using System;
 using System.Collections.Generic;
 using StrawberryShake;

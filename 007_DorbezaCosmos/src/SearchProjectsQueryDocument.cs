@@ -1,5 +1,4 @@
-// The operation document of the generated client that the first commit lacks, in the form of
-// the documents that are there (ElementsGenresQueryDocument): GraphQL text selecting what
+// The SearchProjects operation document of the generated client: GraphQL text selecting what
 // SearchProjectsBuilder reads, with the variables SearchProjectsQuery sends, and its md5 hash.
 using System;
 using System.Text;

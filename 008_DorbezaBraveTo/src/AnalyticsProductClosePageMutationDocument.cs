@@ -1,4 +1,4 @@
-// The AnalyticsProductClosePage document, taken from 001/src/Cosmos/AnalyticsProductClosePageMutationDocument.cs (same operation and variables).
+// The AnalyticsProductClosePage document, the same as 001/src/Cosmos/AnalyticsProductClosePageMutationDocument.cs (same operation and variables).
 namespace Dorbeza.BraveTo
 {
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "14.0.0.0")]

@@ -1,4 +1,5 @@
-// Written from the builder and DI setup that use it, in the form of the other analytics result factories.
+// The AnalyticsAppLaunch result factory of the generated client (registered in the DI setup):
+// builds the AnalyticsAppLaunchResult from the result info its builder makes.
 using System;
 using System.Buffers;
 using System.CodeDom.Compiler;

@@ -1,4 +1,4 @@
-// Written from the builder that creates it, in the form of the other analytics result infos.
+// The AnalyticsAppLaunch result data its builder reads from the reply, with the entity ids and store version.
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

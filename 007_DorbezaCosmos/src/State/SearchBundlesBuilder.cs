@@ -1,7 +1,7 @@
-// The result builder of the generated client that the first commit lacks (registered in
-// CosmosApiServiceCollectionExtensions), written from what SearchBundlesResultFactory and the
-// bundle mapper read (SearchBundlesResultInfo, BundlesSearchResultData, BundleEntity,
-// BundleItemData), in the form of SearchEffectsBuilder.
+// The SearchBundles result builder of the generated client (registered in
+// CosmosApiServiceCollectionExtensions): reads the reply into what SearchBundlesResultFactory and
+// the bundle mapper use (SearchBundlesResultInfo, BundlesSearchResultData, BundleEntity,
+// BundleItemData), as SearchEffectsBuilder does.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;

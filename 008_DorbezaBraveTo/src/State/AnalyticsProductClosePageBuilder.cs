@@ -1,4 +1,4 @@
-// The AnalyticsProductClosePage builder, taken from 001/src/Cosmos/State/AnalyticsProductClosePageBuilder.cs (same operation).
+// The AnalyticsProductClosePage builder, the same as 001/src/Cosmos/State/AnalyticsProductClosePageBuilder.cs (same operation).
 using System;
 using System.Collections.Generic;
 using Dorbeza.BraveTo.State;
