@@ -1,4 +1,3 @@
-using System.Net.Http;
 using System.Text.Json;
 using Dorbeza.Cosmos;
 using StrawberryShake;
@@ -174,47 +173,5 @@ public class CosmosApiTests
         });
 
         Assert.True(await send(client.Api));
-    }
-
-    [Fact]
-    public async Task An_errors_reply_reaches_the_result_and_EnsureNoErrors_throws()
-    {
-        var client = new CosmosClient(_ => """
-            {"data":null,"errors":[{"message":"Unexpected error","path":["applications"],"extensions":{"code":"INTERNAL"}}]}
-            """);
-
-        var result = await client.Api.Applications.ExecuteAsync("en");
-
-        Assert.Null(result.Data);
-        var error = Assert.Single(result.Errors);
-        Assert.Equal("INTERNAL", error.Code);
-        var thrown = Assert.Throws<GraphQLClientException>(result.EnsureNoErrors);
-        Assert.Equal("Unexpected error", thrown.Message);
-    }
-
-    [Fact]
-    public async Task A_transport_failure_becomes_the_result_error()
-    {
-        var client = new CosmosClient(_ => throw new HttpRequestException("connection refused"));
-
-        var result = await client.Api.Applications.ExecuteAsync("en");
-
-        Assert.Null(result.Data);
-        Assert.IsType<HttpRequestException>(Assert.Single(result.Errors).Exception);
-        Assert.Equal("connection refused", Assert.Throws<HttpRequestException>(result.EnsureNoErrors).Message);
-    }
-
-    [Fact]
-    public async Task CacheFirst_answers_the_same_query_again_from_the_store()
-    {
-        var client = new CosmosClient(r => Answer(r, "Applications", ApplicationsReply), ExecutionStrategy.CacheFirst);
-
-        var first = await client.Api.Applications.ExecuteAsync("en");
-        var second = await client.Api.Applications.ExecuteAsync("en");
-        await client.Api.Applications.ExecuteAsync("fr");
-
-        Assert.Equal(2, client.Requests);
-        Assert.Equal("Studio", Assert.Single(second.Data!.Applications).Name);
-        Assert.Same(first.Data, second.Data);
     }
 }

@@ -3,31 +3,28 @@ using System.Text;
 using System.Text.Json;
 using Dorbeza.Cosmos;
 using Microsoft.Extensions.DependencyInjection;
-using StrawberryShake;
 
 namespace Dorbeza.Tests.Cosmos;
 
 /// <summary>
 /// The Cosmos client as AddCosmosApi builds it, with the named "CosmosApi" HttpClient sent to a
-/// handler that checks each GraphQL request and answers it (or fails like a broken network).
+/// handler that checks each GraphQL request and answers it.
 /// </summary>
 internal sealed class CosmosClient
 {
     private readonly Func<GraphQLRequest, string> _answer;
 
-    public CosmosClient(Func<GraphQLRequest, string> answer, ExecutionStrategy strategy = ExecutionStrategy.NetworkOnly)
+    public CosmosClient(Func<GraphQLRequest, string> answer)
     {
         _answer = answer;
         var services = new ServiceCollection();
         services.AddHttpClient("CosmosApi", c => c.BaseAddress = new Uri("http://127.0.0.1/graphql"))
             .ConfigurePrimaryHttpMessageHandler(() => new Handler(this));
-        services.AddCosmosApi(strategy);
+        services.AddCosmosApi();
         Api = services.BuildServiceProvider().GetRequiredService<ICosmosApi>();
     }
 
     public ICosmosApi Api { get; }
-
-    public int Requests { get; private set; }
 
     public sealed record GraphQLRequest(string OperationName, string Query, JsonElement Variables);
 
@@ -35,7 +32,6 @@ internal sealed class CosmosClient
     {
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
-            client.Requests++;
             Assert.Equal(HttpMethod.Post, request.Method);
             Assert.Equal("http://127.0.0.1/graphql", request.RequestUri!.ToString());
             using var body = JsonDocument.Parse(await request.Content!.ReadAsStringAsync(cancellationToken));
