@@ -129,6 +129,9 @@ public class TestCatalogue
     /// <summary>Serves package files slowly (64 KB every 100 ms), so a download can be watched.</summary>
     public bool SlowFiles { get; set; }
 
+    /// <summary>Answers package file requests with a server error, as a package server that is down.</summary>
+    public bool FilesDown { get; set; }
+
     public string BaseUrl { get; }
 
     public string GraphQLUrl => BaseUrl + "graphql";
@@ -172,7 +175,11 @@ public class TestCatalogue
 
             using var body = await JsonDocument.ParseAsync(context.Request.InputStream);
             var operation = body.RootElement.GetProperty("operationName").GetString() ?? "";
-            lock (_operations) _operations.Add(operation);
+            // A settings change is recorded with its setting and value, e.g. "AnalyticsAppSettingsChange AppLanguage=en-US".
+            var recorded = body.RootElement.GetProperty("variables").TryGetProperty("settingOption", out var option)
+                ? $"{operation} {option}={body.RootElement.GetProperty("variables").GetProperty("settingValue")}"
+                : operation;
+            lock (_operations) _operations.Add(recorded);
 
             if (DelayMs > 0)
                 await Task.Delay(DelayMs);
@@ -198,6 +205,13 @@ public class TestCatalogue
 
     private async Task ServeFileAsync(HttpListenerContext context)
     {
+        if (FilesDown)
+        {
+            context.Response.StatusCode = 503;
+            context.Response.Close();
+            return;
+        }
+
         var content = new byte[SlowFiles ? 2 * 1024 * 1024 : 64 * 1024];
         context.Response.ContentLength64 = content.Length;
         for (var offset = 0; offset < content.Length; offset += 64 * 1024)

@@ -4,7 +4,12 @@ using Avalonia.Controls.Primitives;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
+using Avalonia.Interactivity;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
 using Dorbeza.Client.Linux;
+using Dorbeza.Client.Linux.Controls;
+using Dorbeza.Client.Linux.Controls.Library;
 using Dorbeza.Client.Linux.Helpers;
 using Dorbeza.Client.Linux.Interop;
 using Dorbeza.Client.Linux.Modals;
@@ -116,13 +121,28 @@ public class LinuxClientTests
     }
 
     [AvaloniaFact]
-    public async Task CardButton_DownloadsWithProgressPane_Stops_InstallsAndUninstalls()
+    public async Task CardButton_FailsWithOneAlert_RetriesWithProgressPane_Stops_InstallsAndUninstalls()
     {
         var viewModel = await StartedAsync();
         var library = viewModel.Items.Single(x => x.Id == "lib-b");
+        var card = App.Current.DorbezaWindow!.GetVisualDescendants().OfType<LibraryControl>().Single(x => x.Library == library)
+            .GetVisualDescendants().OfType<RoundedProgressButton>().Single();
 
-        Catalogue.SlowFiles = true;
+        // A failed download: the card offers Download again and one alert tells of the failure.
+        Catalogue.FilesDown = true;
         await viewModel.LibraryInvokedCommand.ExecuteAsync(library);
+        await WaitUntilAsync(() => library.Progress.State == DorbezaDownloaderDownloadState.Failed
+                                   && OpenWindows.All.Any(w => w.Title == "Unable to download Beta Piano"));
+        Assert.Equal("Download Beta Piano", card.DescriptiveString);
+        await Task.Delay(300);
+        Dispatcher.UIThread.RunJobs();
+        Assert.Single(OpenWindows.All, w => w.Title == "Unable to download Beta Piano");
+        ClickDialogButton("Ok");
+        Catalogue.FilesDown = false;
+
+        // Its Download button starts the download again.
+        Catalogue.SlowFiles = true;
+        card.GetVisualDescendants().OfType<Button>().Single(x => x.IsVisible).RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
         await WaitUntilAsync(() => library.Progress.State == DorbezaDownloaderDownloadState.Downloading
                                    && viewModel.ShowStatusPane && viewModel.StatusPaneFormattedSpeed != null);
         Assert.Equal("Downloading Beta Piano...", viewModel.StatusPaneDescription);
@@ -242,11 +262,16 @@ public class LinuxClientTests
     }
 
     [AvaloniaFact]
-    public async Task Analytics_OfLaunchForegroundBackgroundAndClose_ReachTheCatalogue()
+    public async Task Analytics_OfLaunchForegroundSettingsChangeBackgroundAndClose_ReachTheCatalogue()
     {
         await StartedAsync();
         await WaitUntilAsync(() => Catalogue.Operations.Contains("AnalyticsAppLaunch")
                                    && Catalogue.Operations.Contains("AnalyticsAppForegrounded"));
+
+        var settings = Services.GetRequiredService<SettingsService>();
+        settings.AutomaticallyKeepSoundsUpToDate = false;
+        await WaitUntilAsync(() => Catalogue.Operations.Contains("AnalyticsAppSettingsChange AutomaticallyKeepSoundsUpToDate=False"));
+        settings.AutomaticallyKeepSoundsUpToDate = true;
 
         RaiseExit();
         await WaitUntilAsync(() => Catalogue.Operations.Contains("AnalyticsAppBackgrounded")

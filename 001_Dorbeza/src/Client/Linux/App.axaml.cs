@@ -51,6 +51,9 @@ public partial class App : Application
         var settingsService = Services.GetRequiredService<SettingsService>();
         // Settings are loaded before the language call, which reads AppLanguage from them.
         settingsService.Reload(true);
+        // Each setting changed from here on is reported to analytics with its name and value.
+        settingsService.SettingChanged += (_, name) => AnalyticsManager.Instance.AppSettingsChange(name,
+            typeof(SettingsService).GetProperty(name)?.GetValue(settingsService)?.ToString());
         var navService = Services.GetRequiredService<LinuxNavigationService>();
         navService.RegisterModal<LibraryDetailModalViewModel, LibraryDetailModal>();
         navService.RegisterModal<SettingsModalViewModel, SettingsModal>();

@@ -127,7 +127,10 @@ public partial class RoundedProgressButton : UserControl
 
         switch (DownloadState)
         {
+            // A failed download offers the download again.
             case DorbezaDownloaderDownloadState.Uninstalled:
+            case DorbezaDownloaderDownloadState.Failed:
+            case DorbezaDownloaderDownloadState.FailedToStart:
                 DescriptiveString = L.Localized("Download") + productSuffix;
                 UninstallButton.IsVisible = false;
                 GetButton.IsVisible = true;
@@ -178,12 +181,13 @@ public partial class RoundedProgressButton : UserControl
 
     private void UpdateProgressRing()
     {
-        // The ring is hidden only in Uninstalled and Installed; Downloading, Paused, Installing
-        // and any other state show one of the two rings behind the round button.
+        // The ring is hidden only in Uninstalled, Installed and the failed states; Downloading,
+        // Paused, Installing and any other state show one of the two rings behind the round button.
         bool shouldDisplay = DownloadState switch
         {
             DorbezaDownloaderDownloadState.Uninstalled => false,
             DorbezaDownloaderDownloadState.Installed => false,
+            DorbezaDownloaderDownloadState.Failed or DorbezaDownloaderDownloadState.FailedToStart => false,
             _ => true,
         };
         bool isIndeterminate = DownloadState switch

@@ -95,9 +95,8 @@ namespace Dorbeza.Client.Linux.Services
 				AllowMultiple = false
 			});
 
-			// AbsolutePath is the URI path form, so characters such as spaces may still be
-			// percent-escaped.
-			var path = files.FirstOrDefault()?.Path.AbsolutePath;
+			// The local file-system path, with characters such as spaces as they are in the name.
+			var path = files.FirstOrDefault()?.TryGetLocalPath();
 			return path;
 		}
 
@@ -114,7 +113,7 @@ namespace Dorbeza.Client.Linux.Services
 				AllowMultiple = false
 			});
 
-			var path = files.FirstOrDefault()?.Path.AbsolutePath;
+			var path = files.FirstOrDefault()?.TryGetLocalPath();
 			return path;
 		}
 	}

@@ -36,8 +36,8 @@ public class ItemManager
         // that were never seen.
         if (itemState is not { State: DorbezaDownloaderDownloadState.Installed })
         {
-            // start or stop download
-            if (itemState is not { State: not DorbezaDownloaderDownloadState.None })
+            // start (also again after a failed download) or stop download
+            if (itemState is not { State: not (DorbezaDownloaderDownloadState.None or DorbezaDownloaderDownloadState.Failed or DorbezaDownloaderDownloadState.FailedToStart) })
             {
                 var result = await _zalraVexDownloader.StartInstrumentLibraryDownloadAsync(library.Id, library.Title, library.Version);
                 if (result is ErrorResult error)

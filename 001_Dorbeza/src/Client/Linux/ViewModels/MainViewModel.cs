@@ -286,6 +286,15 @@ public partial class MainViewModel : ObservableRecipient
 	{
 		if (state.ItemType == DorbezaDownloaderItemType.Library)
 		{
+			// A download that has just failed is reported once, when its card leaves another state
+			// for a failed one; the card then offers the download again.
+			var card = Items.FirstOrDefault(x => x.Id == state.Id);
+			if (state.State is DorbezaDownloaderDownloadState.Failed or DorbezaDownloaderDownloadState.FailedToStart
+			    && card?.Progress.State is not (null or DorbezaDownloaderDownloadState.Failed or DorbezaDownloaderDownloadState.FailedToStart))
+			{
+				_ = _dialogService.AlertQueuedAsync(L.Localized("genericError"), L.Localized("Unable to download") + $" {card.Title}");
+			}
+
 			// Matches every entry with the id, in case the list holds duplicates.
 			foreach (var library in Items.Where(x => x.Id == state.Id))
 			{
