@@ -69,7 +69,7 @@ public class InfoStatus : Control {
     }
 
     public InfoStatus() {
-        DefaultStyleKey = nameof(InfoStatus);
+        DefaultStyleKey = typeof(InfoStatus);
     }
 
     /// <summary>
