@@ -476,6 +476,8 @@ EXPORT void dorbeza_Downloader_finalize(void)
     pthread_mutex_lock(&g_lock);
     save_state();
     while (g_items) { item *next = g_items->next; free_item(g_items); g_items = next; }
+    /* Install locations belong to this run of the engine; the host sets them again before the next init. */
+    for (int i = 0; i < MAX_TYPES; i++) { free(g_install[i]); g_install[i] = NULL; }
     pthread_mutex_unlock(&g_lock);
     g_initialized = 0;
     g_initial_cb = NULL; g_update_cb = NULL; g_install_cb = NULL;

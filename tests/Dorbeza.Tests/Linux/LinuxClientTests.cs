@@ -26,12 +26,16 @@ using static Dorbeza.Tests.Linux.LinuxClient;
 namespace Dorbeza.Tests.Linux;
 
 /// <summary>
-/// The client's engine is the process-wide native one, so these tests run on their own, after the
-/// others.
+/// The client's engine is the process-wide native one, so these tests run on their own, and the
+/// engine is closed after them (as the client's exit does), before the service's tests init it.
 /// </summary>
 [CollectionDefinition("Linux client", DisableParallelization = true)]
-public class LinuxClientCollection
+public class LinuxClientCollection : ICollectionFixture<LinuxClientCollection.EngineClosedAfterwards>
 {
+    public sealed class EngineClosedAfterwards : IDisposable
+    {
+        public void Dispose() => App.Current?.Services.GetService<ZalraVexDownloader>()?.Close();
+    }
 }
 
 /// <summary>
