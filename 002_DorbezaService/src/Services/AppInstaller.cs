@@ -120,6 +120,7 @@ namespace Dorbeza.Service.Services
             if (applicationType == ApplicationType.WinMsix)
             {
                 AsyncUtil.RunSync(async () => await _packageManager.RemovePackageAsync(applicationId, RemovalOptions.RemoveForAllUsers));
+                return new SuccessResult();
             }
 
             _logger.LogWarning("Could not uninstall application: Unknown windows application type of {WinAppType}", applicationType);

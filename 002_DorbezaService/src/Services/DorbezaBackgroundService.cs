@@ -194,7 +194,8 @@ internal class DorbezaBackgroundService
 #if WINDOWS
     /// <summary>
     /// Applications have no install location: the engine hands their installer folder to the
-    /// AppInstaller, with the type, arguments and id the client put into the service cache.
+    /// AppInstaller, with the type, arguments and id the client put into the service cache; an
+    /// installed application the client asked to launch goes back to it to launch.
     /// </summary>
     private void ServiceCore_InstallRequested(object? sender, ServiceCore.DorbezaDownloaderInstallEventArgs e)
     {
@@ -216,6 +217,13 @@ internal class DorbezaBackgroundService
         }
 
         e.InstallResult = ServiceCore.DorbezaDownloaderInstallResult.Success;
+
+        // The client asks for the launch (app_do_launch_<id>); the service can't start it in the
+        // user's session, so the client does.
+        if (e.InstallType == ServiceCore.DorbezaDownloaderInstallType.Install && cache.GetValue($"app_do_launch_{e.Id}") == bool.TrueString)
+        {
+            SendMessage(new LaunchApplicationMessage(cache.GetValue($"app_win_id_{e.Id}") ?? e.Id, e.Name, e.Version, applicationType));
+        }
     }
 #endif
 }
