@@ -218,35 +218,43 @@ public class LinuxClientTests
     }
 
     [AvaloniaFact]
-    public async Task UnwritableDownloadFolder_ReportsPermission_AndTheRepairPromptCanBeDeclined()
+    public async Task UnwritableDownloadFolder_ReportsPermission_AndTheStartRepairsTheProbedFolder()
     {
         await StartedAsync();
         var folder = Services.GetRequiredService<CommonSettingsService>().DorbezaDownloadLocation;
-        Directory.CreateDirectory(folder);
+        // Libraries are installed in a folder of the download location; the repair still takes the probed one.
+        Directory.CreateDirectory(Path.Combine(folder, "Dorbeza Sounds"));
+        // In place of pkexec: records the command it is handed and fails, which ends the start.
+        var bin = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(bin, "pkexec"), $"#!/bin/sh\nprintf '%s' \"$3\" > '{bin}/command'\nexit 1\n");
+        File.SetUnixFileMode(Path.Combine(bin, "pkexec"), UnixFileMode.UserRead | UnixFileMode.UserExecute);
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        // The start's engine, stopped so that its Init probes the folder again.
+        var downloader = Services.GetRequiredService<ZalraVexDownloader>();
+        downloader.Close();
         // Read-only mode bits stop a normal user; root is only stopped by the immutable attribute.
         File.SetUnixFileMode(folder, UnixFileMode.UserRead | UnixFileMode.UserExecute);
         Run("chattr", "+i", folder);
         try
         {
             Assert.False(IsWritable(folder), "the test needs a download folder this user can't write to (non-root, or chattr support)");
-            // A second engine wrapper as the container builds it; the app's own one is started.
-            var downloader = ActivatorUtilities.CreateInstance<ZalraVexDownloader>(Services);
+            Assert.Equal("PERMISSION", Assert.IsType<ErrorResult>(downloader.Init()).Message);
 
-            var result = downloader.Init();
-
-            Assert.Equal("PERMISSION", Assert.IsType<ErrorResult>(result).Message);
+            var start = (Task<bool>)typeof(App).GetMethod("InitCoreAsync", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .Invoke(App.Current, null)!;
+            await WaitUntilAsync(() => OpenWindows.All.Any(w => w.Title == "Dorbeza Sounds Manager" && w != App.Current.DorbezaWindow));
+            ClickDialogButton("Yes");
+            Assert.False(await start);
+            Assert.Equal($"chown {Environment.UserName}: -R \"{folder}\"", File.ReadAllText(Path.Combine(bin, "command")));
         }
         finally
         {
+            Environment.SetEnvironmentVariable("PATH", path);
             Run("chattr", "-i", folder);
             File.SetUnixFileMode(folder, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+            downloader.Init();
         }
-
-        var repair = ProcessHelpers.RunCommandAsSudoAsync("true", L.Localized("service.permissionError.Prompt"),
-            Services.GetRequiredService<DialogService>(), Services.GetRequiredService<ILogger<App>>());
-        await WaitUntilAsync(() => OpenWindows.All.Any(w => w.Title == "Dorbeza Sounds Manager" && w != App.Current.DorbezaWindow));
-        ClickDialogButton("No");
-        Assert.Equal(-1, await repair);
     }
 
     private static bool IsWritable(string folder) => Run("bash", "-c", "[ -w \"$1\" ]", "bash", folder) == 0;

@@ -132,8 +132,11 @@ public partial class App : Application
         {
             // We're going to try to fix the permissions for the target directory and
             // try again. If we can't fix permissions, just kill the application and let the
-            // user fix permissions.
-            var downloadLocation = new[]
+            // user fix permissions. The repair takes the folder the engine's probe checks: a default
+            // location itself, a custom one's "Dorbeza Hub Downloads" folder.
+            var downloadLocation = ZalraVexDownloader.IsDefaultDownloadLocation(settingService.DorbezaDownloadLocation)
+                ? settingService.DorbezaDownloadLocation
+                : new[]
                 { Path.Combine(settingService.DorbezaDownloadLocation, "Dorbeza Hub Downloads"),
                   Path.Combine(settingService.DorbezaDownloadLocation, "Dorbeza Sounds"),
                   settingService.DorbezaDownloadLocation }
