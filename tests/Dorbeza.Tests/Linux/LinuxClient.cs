@@ -32,6 +32,9 @@ public static class LinuxClient
     public static AppBuilder BuildAvaloniaApp()
     {
         Environment.SetEnvironmentVariable(App.CosmosApiUrlSetting, Catalogue.GraphQLUrl);
+        // Settings the client's earlier version kept in its own folder, for the start's migration.
+        var oldSettings = Directory.CreateDirectory(Path.Combine(TestHome.Path, ".local", "share", "dorbeza-sounds-manager"));
+        File.WriteAllText(Path.Combine(oldSettings.FullName, "settings.json"), """{ "AutomaticallyKeepApplicationsUpToDate": true }""");
         _ = OpenWindows.All;
         // The program's start runs through a desktop lifetime, as Program.Main gives it.
         var builder = AppBuilder.Configure<App>().UseHeadless(new AvaloniaHeadlessPlatformOptions());

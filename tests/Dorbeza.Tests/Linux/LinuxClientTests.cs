@@ -56,9 +56,10 @@ public class LinuxClientTests
     }
 
     [AvaloniaFact]
-    public async Task Start_LoadsTheLibraryGrid_AndF5RefreshesWithoutDuplicates()
+    public async Task Start_MigratesOldSettings_LoadsTheLibraryGrid_AndF5RefreshesWithoutDuplicates()
     {
         var viewModel = await StartedAsync();
+        Assert.True(Services.GetRequiredService<SettingsService>().AutomaticallyKeepApplicationsUpToDate);
         Assert.Equal(new[] { "Alpha Strings", "Beta Piano" }, viewModel.Items.Select(x => x.Title));
 
         var window = App.Current.DorbezaWindow!;

@@ -54,13 +54,14 @@ public class MigrationManager
 
     private Task<int> MoveClientSettingsAsync(MigrationStep step)
     {
-        // Only when there is a client settings file and no common one yet.
-        if (!File.Exists(ClientSettingLocation) || File.Exists(Constants.SettingLocation))
+        // Only when there is a client settings file. The common one exists by now (the start
+        // writes the defaults when it is missing), so it is replaced; the move runs once.
+        if (!File.Exists(ClientSettingLocation))
             return Task.FromResult(0);
 
         _logger.LogInformation("Migrating: {Description} ({Command})", step.Description, step.Command);
         Directory.CreateDirectory(Path.GetDirectoryName(Constants.SettingLocation)!);
-        File.Move(ClientSettingLocation, Constants.SettingLocation);
+        File.Move(ClientSettingLocation, Constants.SettingLocation, overwrite: true);
         return Task.FromResult(_settingsService.Reload(false).Success ? 0 : 1);
     }
 }
