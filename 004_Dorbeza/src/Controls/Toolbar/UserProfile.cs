@@ -34,6 +34,12 @@ public sealed partial class UserProfile : UserControl
     public static readonly DependencyProperty LoggedInMenuFlyoutProperty = DependencyProperty.Register(nameof(LoggedInMenuFlyout), typeof(FlyoutBase), typeof(UserProfile), new PropertyMetadata(default));
     public FlyoutBase LoggedInMenuFlyout { get => (FlyoutBase)GetValue(LoggedInMenuFlyoutProperty); set => SetValue(LoggedInMenuFlyoutProperty, value); }
 
+    /// <summary>
+    /// Who is signed in (picture, name, e-mail), shown when the pointer rests on the profile button.
+    /// </summary>
+    public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(UserProfile), new PropertyMetadata(default));
+    public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
+
     public UserProfile()
     {
         InitializeComponent();
