@@ -1,5 +1,5 @@
 using Microsoft.UI.Xaml.Data;
-using Dorbeza.Models;
+using Dorbeza.Common.Models;
 using System;
 using System.Linq;
 
