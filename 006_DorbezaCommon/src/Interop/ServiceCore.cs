@@ -158,8 +158,10 @@ namespace Dorbeza.Common.Interop
                 case DorbezaDownloaderInitialState.Paused:
                     downloadState = DorbezaDownloaderDownloadState.Paused;
                     break;
-                // Any initial state other than Installed, InProgress or Paused is treated as
-                // Uninstalled.
+                case DorbezaDownloaderInitialState.UpdateAvailable:
+                    downloadState = DorbezaDownloaderDownloadState.UpdateAvailable;
+                    break;
+                // Any other initial state (NotInstalled) is treated as Uninstalled.
                 default:
                     downloadState = DorbezaDownloaderDownloadState.Uninstalled;
                     break;
