@@ -210,7 +210,7 @@ namespace Dorbeza.Client.Linux {
           var startIndex3 = startIndex2 + 1;
           while (startIndex3 < str.Length - 2) {
             if (str[startIndex3] == '\\' && str[startIndex3 + 1] == '"')
-              ++startIndex3;
+              builder2.Append(str[++startIndex3]);
             else
               builder2.Append(str[startIndex3]);
 
