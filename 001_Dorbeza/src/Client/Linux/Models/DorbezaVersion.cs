@@ -38,8 +38,8 @@ namespace Dorbeza.Client.Linux.Models
 		{
 			Major = version.Major;
 			Minor = version.Minor;
-			Rev = version.Build;
-			Build = version.Revision;
+			Rev = Math.Max(version.Build, 0);
+			Build = Math.Max(version.Revision, 0);
 		}
 
 		/// <summary>
