@@ -63,7 +63,7 @@ public class NavigationService
     }
 
     /// <summary>
-    /// Starts the external "open" command and does not wait for it; the returned task is already
+    /// Starts the external "xdg-open" command and does not wait for it; the returned task is already
     /// complete.
     /// </summary>
     public Task LaunchUriAsync(Uri uri)
@@ -73,7 +73,7 @@ public class NavigationService
 
         var startInfo = new System.Diagnostics.ProcessStartInfo
         {
-            FileName = "open",
+            FileName = "xdg-open",
         };
         // ArgumentList passes the URI as a single argument without shell quoting; the quoted form
         // above is only used for the log.
