@@ -89,7 +89,7 @@ namespace Dorbeza.Cosmos
                 // hashes, as Equals requires.
                 foreach (var item in Instruments)
                 {
-                    hash ^= 397 * item.GetHashCode();
+                    hash ^= 397 * (item?.GetHashCode() ?? 0);
                 }
 
                 return hash;
