@@ -37,6 +37,7 @@ public static class MemoryPackSerializerEx
 				}
 			} while (!pipeStream.IsMessageComplete);
 
+			responseStream.Position = 0;
 			return serializer.Deserialize<T>(responseStream, cancellationToken);
 		}
 		finally
