@@ -36,7 +36,7 @@ namespace Dorbeza.Controls
                 nameof(DownloadProgress),
                 typeof(double),
                 typeof(ApplicationControl),
-                new PropertyMetadata(0d));
+                new PropertyMetadata(0d, new PropertyChangedCallback(DownloadProgressChangedCallback)));
 
         public ApplicationModel Application
         {
@@ -118,6 +118,16 @@ namespace Dorbeza.Controls
 
                 instance.UpdateStatus();
                 instance.UpdateState();
+                instance.OnPropertyChanged(nameof(IsIndeterminate));
+            }
+        }
+
+        private static void DownloadProgressChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs args)
+        {
+            if (sender is ApplicationControl instance)
+            {
+                instance.UpdateStatus();
+                instance.OnPropertyChanged(nameof(IsIndeterminate));
             }
         }
 
