@@ -104,9 +104,9 @@ public sealed class Card : Control
     private void RootButton_Click(object sender, RoutedEventArgs e)
     {
         CardClick?.Invoke(this, EventArgs.Empty);
-        // CanExecute is not checked here, so the command runs on every click after the CardClick
-        // event fires.
-        Command?.Execute(CommandParameter);
+        // The command runs after the CardClick event fires, only when it reports it can
+        // execute.
+        if (Command?.CanExecute(CommandParameter) == true) Command.Execute(CommandParameter);
     }
 
     private void Card_PointerEntered(object sender, PointerRoutedEventArgs e)
