@@ -112,11 +112,11 @@ namespace Dorbeza.Controls.Cards
             {
                 // The animation must be prepared before Execute, because the command may navigate
                 // at once and the destination page looks up this key while loading.
-                if (EnableConnectedAnimation)
+                if (EnableConnectedAnimation && GetTemplateChild(ProductImageName) is DorbezaImage productImage)
                 {
                     // The destination must use the same "ProductImageAnimation" key. The part is
-                    // fetched on every click, so a missing part yields null here.
-                    ConnectedAnimationService.GetForCurrentView().PrepareToAnimate("ProductImageAnimation", GetTemplateChild(ProductImageName) as DorbezaImage);
+                    // fetched on every click, so a missing part skips the animation here.
+                    ConnectedAnimationService.GetForCurrentView().PrepareToAnimate("ProductImageAnimation", productImage);
                 }
 
                 ClickCommand.Execute(ClickCommandParameter);
