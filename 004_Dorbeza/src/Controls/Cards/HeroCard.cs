@@ -144,10 +144,9 @@ public sealed class HeroCard : Control
 
         protected override string GetClassNameCore() => "HeroCard";
         /// <summary>
-        /// The accessible name here comes from the element's Name, not from Title as in the other
-        /// cards, so what Narrator reads depends on x:Name.
+        /// The accessible name here comes from Title, as in the other cards.
         /// </summary>
-        protected override string GetNameCore() => _owner.Name;
+        protected override string GetNameCore() => _owner.Title;
         protected override AutomationControlType GetAutomationControlTypeCore() => AutomationControlType.ListItem;
 
         /// <summary>
