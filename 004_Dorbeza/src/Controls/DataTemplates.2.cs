@@ -661,9 +661,7 @@ namespace Dorbeza.Controls
             }
             private void Update_ProductInfo_DiscountBadgeEx(string obj, int phase)
             {
-                // A null badge does not queue the converter from this path; the full update still
-                // queues it unconditionally.
-                if (obj != null)
+                if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     this.Update_Dorbeza_Converters_ProductCardConverters_M_FormatDiscountAmount_135336093(phase);
                 }
@@ -717,7 +715,7 @@ namespace Dorbeza.Controls
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    this.Update_ProductInfo_IconImageAsset_StandardUrl(obj.StandardUrl, phase);
+                    this.Update_ProductInfo_IconImageAsset_StandardUrl(obj?.StandardUrl, phase);
                 }
             }
             private void Update_ProductInfo_IconImageAsset_StandardUrl(string obj, int phase)
@@ -731,7 +729,7 @@ namespace Dorbeza.Controls
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    this.Update_CoverImageAsset_LargeUrl(obj.LargeUrl, phase);
+                    this.Update_CoverImageAsset_LargeUrl(obj?.LargeUrl, phase);
                 }
             }
             private void Update_CoverImageAsset_LargeUrl(string obj, int phase)
