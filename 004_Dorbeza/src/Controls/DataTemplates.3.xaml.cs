@@ -680,7 +680,7 @@ namespace Dorbeza.Controls
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    Update_ProductInfo_IconImageAsset_SmallUrl(obj.SmallUrl, phase);
+                    Update_ProductInfo_IconImageAsset_SmallUrl(obj?.SmallUrl, phase);
                 }
             }
             private void Update_ProductInfo_IconImageAsset_SmallUrl(global::System.String obj, int phase)
