@@ -824,9 +824,11 @@ namespace Dorbeza.Controls
             {
                 if ((phase & ((1 << 0) | NOT_PHASED | DATA_CHANGED)) != 0)
                 {
-                    // Reads StandardUrl without a null check, so this needs a non-null
-                    // IconImageAsset whenever ProductInfo is set.
-                    Update_ProductInfo_IconImageAsset_StandardUrl(((global::Dorbeza.Models.ImageAsset)obj).StandardUrl, phase);
+                    // A null IconImageAsset leaves the image as it was.
+                    if (obj != null)
+                    {
+                        Update_ProductInfo_IconImageAsset_StandardUrl(((global::Dorbeza.Models.ImageAsset)obj).StandardUrl, phase);
+                    }
                 }
             }
 
