@@ -601,7 +601,7 @@ namespace Dorbeza.Controls
             }
             private void Update_ProductInfo_DiscountBadgeEx(global::System.String obj, int phase)
             {
-                if (obj != null)
+                if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0)
                 {
                     Update_Dorbeza_Converters_ProductCardConverters_M_FormatDiscountAmount_135336093(phase);
                 }
@@ -649,7 +649,7 @@ namespace Dorbeza.Controls
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED)) != 0)
                 {
-                    Update_CoverImageAsset_MediumUrl(obj.MediumUrl, phase);
+                    Update_CoverImageAsset_MediumUrl(obj?.MediumUrl, phase);
                 }
             }
             private void Update_CoverImageAsset_MediumUrl(global::System.String obj, int phase)
