@@ -812,10 +812,13 @@ namespace Dorbeza.Controls
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    // Reads MediumUrl and StandardUrl without a null check on obj. A stub with a
-                    // null IconImageAsset would throw here.
-                    Update_ProductInfo_IconImageAsset_MediumUrl(obj.MediumUrl, phase);
-                    Update_ProductInfo_IconImageAsset_StandardUrl(obj.StandardUrl, phase);
+                    // Reads MediumUrl and StandardUrl only when obj is not null. A stub with a
+                    // null IconImageAsset leaves both values as they are.
+                    if (obj != null)
+                    {
+                        Update_ProductInfo_IconImageAsset_MediumUrl(obj.MediumUrl, phase);
+                        Update_ProductInfo_IconImageAsset_StandardUrl(obj.StandardUrl, phase);
+                    }
                 }
             }
             private void Update_ProductInfo_IconImageAsset_MediumUrl(global::System.String obj, int phase)
