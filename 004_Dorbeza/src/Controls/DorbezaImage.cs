@@ -151,6 +151,9 @@ public class DorbezaImage : Control {
                     await SetImageAsync(new Uri(newImage), true);
                 }
                 catch (Exception) {
+                    if (Source != newImage) {
+                        return;
+                    }
                     _image.Source = null;
                     VisualStateManager.GoToState(this, ImageFailedStateName, true);
                 }
@@ -160,6 +163,9 @@ public class DorbezaImage : Control {
 
     private async Task SetImageAsync(Uri imageUri, bool noCache = false) {
         await using Stream? stream = await _contentCacheManager.LoadImageStreamAsync(ContentCacheManager.ContentType.Image, imageUri.Hash(), imageUri, noCache, UseMemoryCache);
+        if (Source != imageUri.OriginalString) {
+            return;
+        }
 
         // A null stream from the cache manager is treated as a failure without trying the uncached
         // path.
@@ -172,11 +178,14 @@ public class DorbezaImage : Control {
         // With no main window the scale is taken as 1.
         double scalingFactor = App.Current.DorbezaWindow == null ? 1 : DpiHelper.GetScalingFactor(App.Current.DorbezaWindow.Handle);
         // Decode size is the control's size times the display scale; Height 100 at scale 1.5
-        // decodes 150 pixels high. An unset Width or Height is NaN, and the cast of NaN to int
-        // gives an unspecified value.
-        BitmapImage imageSource = new() { CreateOptions = BitmapCreateOptions.IgnoreImageCache, DecodePixelType = Microsoft.UI.Xaml.Media.Imaging.DecodePixelType.Logical, DecodePixelHeight = (int)(Height * scalingFactor), DecodePixelWidth = (int)(Width * scalingFactor) };
+        // decodes 150 pixels high. An unset Width or Height is NaN and leaves that decode
+        // dimension at 0, the natural size.
+        BitmapImage imageSource = new() { CreateOptions = BitmapCreateOptions.IgnoreImageCache, DecodePixelType = Microsoft.UI.Xaml.Media.Imaging.DecodePixelType.Logical, DecodePixelHeight = double.IsNaN(Height) ? 0 : (int)(Height * scalingFactor), DecodePixelWidth = double.IsNaN(Width) ? 0 : (int)(Width * scalingFactor) };
         // The stream is disposed when this method returns, so decoding must finish before that.
         await imageSource.SetSourceAsync(stream.AsRandomAccessStream());
+        if (Source != imageUri.OriginalString) {
+            return;
+        }
         _image!.Source = imageSource;
         VisualStateManager.GoToState(this, ImageLoadedStateName, true);
     }
