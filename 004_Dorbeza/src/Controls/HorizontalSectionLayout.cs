@@ -191,7 +191,9 @@ public partial class HorizontalSectionLayout : NonVirtualizingLayout
                 // atw = w + c * (n - 1)
                 var cw = _numberOfControlsInGroup * controlWidth;
                 var w2 = widthMinusPadding - cw;
-                _controlSpacing = w2 / (_numberOfControlsInGroup - 1);
+                _controlSpacing = _numberOfControlsInGroup > 1
+                    ? w2 / (_numberOfControlsInGroup - 1)
+                    : PreferredControlSpacing;
 
                 GroupSpacing = _controlSpacing * 2;
                 
