@@ -122,6 +122,12 @@ public sealed partial class LibraryDemoControl : Microsoft.UI.Xaml.Controls.User
         {
             var mediaSource = Windows.Media.Core.MediaSource.CreateFromUri(new Uri(Demo.Url));
             mediaSource.CustomProperties["ID"] = _randomId;
+            _storeDemoMediaPlayer ??= new Windows.Media.Playback.MediaPlayer()
+            {
+                AudioCategory = Windows.Media.Playback.MediaPlayerAudioCategory.Media
+            };
+            _storeDemoMediaPlayer.PlaybackSession.PlaybackStateChanged -= PlaybackSession_PlaybackStateChanged;
+            _storeDemoMediaPlayer.PlaybackSession.PlaybackStateChanged += PlaybackSession_PlaybackStateChanged;
             _storeDemoMediaPlayer.Source = mediaSource;
             _storeDemoMediaPlayer.Play();
         }
@@ -136,7 +142,7 @@ public sealed partial class LibraryDemoControl : Microsoft.UI.Xaml.Controls.User
     /// </summary>
     private void OnStopClick(object sender, RoutedEventArgs e)
     {
-        _storeDemoMediaPlayer.Pause();
+        _storeDemoMediaPlayer?.Pause();
     }
     #endregion
 }
