@@ -374,7 +374,7 @@ namespace Dorbeza.Controls.Store
 
             protected override string GetNameCore()
             {
-                return this._owner.Review.Heading;
+                return this._owner.Review?.Heading ?? base.GetNameCore();
             }
 
             protected override global::Microsoft.UI.Xaml.Automation.Peers.AutomationControlType GetAutomationControlTypeCore()
