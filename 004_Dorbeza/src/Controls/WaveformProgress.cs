@@ -36,12 +36,12 @@ namespace Dorbeza.Controls
 			set { SetValue(BarWidthProperty, value); }
 		}
 		/// <summary>
-		/// The default is null on a double property, so BarWidth and BarGap are expected to be set
+		/// The default is 0 on a double property, so BarWidth and BarGap are expected to be set
 		/// explicitly.
 		/// </summary>
 		public static readonly DependencyProperty BarWidthProperty =
 			DependencyProperty.Register("BarWidth", typeof(double), typeof(WaveformProgress),
-			  new PropertyMetadata(null, OnWaveFormInputChanged));
+			  new PropertyMetadata(0d, OnWaveFormInputChanged));
 
 		public double BarGap
 		{
@@ -50,7 +50,7 @@ namespace Dorbeza.Controls
 		}
 		public static readonly DependencyProperty BarGapProperty =
 			DependencyProperty.Register("BarGap", typeof(double), typeof(WaveformProgress),
-			  new PropertyMetadata(null, OnWaveFormInputChanged));
+			  new PropertyMetadata(0d, OnWaveFormInputChanged));
 
 		public Brush BarColor
 		{
@@ -231,7 +231,7 @@ namespace Dorbeza.Controls
 
 			// Tap X over waveform width gives the seek fraction; at x 26 of 52 it is 0.5, so a
 			// 4-minute track seeks to 2:00.
-			var fraction = Math.Abs(pos.X / _calculatedWaveformWidth);
+			var fraction = Math.Min(1d, Math.Abs(pos.X / _calculatedWaveformWidth));
 			var startPosition = TimeSpan.FromMilliseconds(DurationHint.Value.TotalMilliseconds * fraction);
 
 			AsyncUtil.RunAsyncVoid(async () => await InvokeAsync(startPosition));
