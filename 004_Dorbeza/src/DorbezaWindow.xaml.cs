@@ -746,6 +746,12 @@ public class DorbezaWindow : Window
             case PInvoke.WM_ENDSESSION:
                 _logger.LogDebug("WM_ENDSESSION");
 
+                // wParam is zero when the session is not ending, so the services keep running.
+                if (wParam.Value == 0)
+                {
+                    return (LRESULT)0;
+                }
+
                 // Native services are only shut down when init reached OnInitSuccess; logging is
                 // shut down in every case because it may have been started during migration.
                 if (_isInit)
