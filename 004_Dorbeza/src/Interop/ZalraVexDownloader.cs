@@ -757,11 +757,8 @@ public partial class ZalraVexDownloader
                 }
                 catch
                 {
-                    // isDefault is always false inside this block, so the check is made on the
-                    // "ZalraVex Instruments" subfolder.
-                    var checkDirectory = isDefault
-                        ? downloadLocation
-                        : Path.Combine(downloadLocation, "ZalraVex Instruments");
+                    // Write access is requested on the same folder that the write test uses.
+                    var checkDirectory = downloadLocation;
 
                     if (!FileSystemHelpers.MakeDirectoryWritable(checkDirectory, askWindowsWithElevation))
                     {
