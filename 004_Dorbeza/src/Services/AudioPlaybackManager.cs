@@ -129,9 +129,17 @@ public class AudioPlaybackManager : IDisposable
 	
 	private void PlayFromSource(IMediaPlaybackSource source, TimeSpan position)
 	{
-		// Cleared before the new source is set so that state reports for this source are handled
-		// again after a prior Stop.
-		_isInternallyStopping = false;
+		// Cleared through the UI thread queue, behind any state reports already queued by a prior
+		// Stop, so that only reports for this source are handled again. RunOnUIThreadAsync runs
+		// at once when called on the UI thread, so the yield comes first to queue the clear.
+		AsyncUtil.RunAsyncVoid(async () =>
+		{
+			await Task.Yield();
+			await _dispatcherService.RunOnUIThreadAsync(() =>
+			{
+				_isInternallyStopping = false;
+			});
+		});
 		_mediaPlayer.Source = source;
 		_mediaPlayer.Position = position;
 		_mediaPlayer.Play();
