@@ -100,7 +100,7 @@ public class ContentCacheManager
 				await using var httpStream = await response.Content.ReadAsStreamAsync(httpCombinedToken);
 
 				// Write into memory, and read from that stream instead of HTTP stream
-				await httpStream.CopyToAsync(memoryStream, cancellationToken);
+				await httpStream.CopyToAsync(memoryStream, httpCombinedToken);
 				await memoryStream.FlushAsync(cancellationToken);
 				memoryStream.Seek(0, SeekOrigin.Begin);
 				
