@@ -87,12 +87,12 @@ public class MemoryCacheManager
 
     private string? GetValue(string key)
     {
-        if (!_cache.ContainsKey(key))
+        if (!_cache.TryGetValue(key, out var value))
         {
             return null;
         }
 
-        return _cache[key];
+        return value;
     }
 
     // Save cache to disk
