@@ -176,7 +176,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
         {
             // The caller must put a View under this key; any other value type makes this cast
             // throw. A stored null is passed through and leaves no view selected.
-            OnViewSwitch((View)startingView!);
+            OnViewSwitch((View?)startingView);
         }
 
         // Show refund option and save product license
