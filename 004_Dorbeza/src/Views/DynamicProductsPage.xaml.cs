@@ -46,6 +46,7 @@ public sealed partial class DynamicProductsView : Page
             ViewModel.PriceFilter = null;
             ViewModel.ProductType = null;
             ViewModel.PartnerId = partnerId;
+            ViewModel.SearchTerm = null;
             ViewModel.Title = null;
         }
 
