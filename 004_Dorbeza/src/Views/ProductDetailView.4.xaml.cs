@@ -72,10 +72,10 @@ public sealed partial class ProductDetailView : Page
         _ratingPositiveText = new TextBlock();
         // The positive and negative marks are driven by separate flags. Each one collapses unless
         // its own flag is true.
-        BindToView(_ratingPositiveText, UIElement.VisibilityProperty, "ViewModel.Product.IsRatingPositive", converter: visibilityConverter);
+        BindToView(_ratingPositiveText, UIElement.VisibilityProperty, "ViewModel.Product.IsRatingPositive", fallbackValue: Visibility.Collapsed, converter: visibilityConverter);
 
         _ratingNegativeText = new TextBlock();
-        BindToView(_ratingNegativeText, UIElement.VisibilityProperty, "ViewModel.Product.IsRatingNegative", converter: visibilityConverter);
+        BindToView(_ratingNegativeText, UIElement.VisibilityProperty, "ViewModel.Product.IsRatingNegative", fallbackValue: Visibility.Collapsed, converter: visibilityConverter);
 
         _primaryActionButton = new ActionButton();
         BindActionButton(_primaryActionButton);
