@@ -71,7 +71,6 @@ namespace Dorbeza.Client.Common.Models
             UpdatedDate = DateTime.Parse(data.UpdatedDate);
             // Items of an unknown type come back as null and are dropped here.
             Items = data.Items.Select(x => BundleItemModel.Parse(x)).Where(bundle => bundle != null).ToList();
-            IsHero = true;
         }
 
         /// <summary>
