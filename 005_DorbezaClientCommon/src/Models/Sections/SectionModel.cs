@@ -71,21 +71,27 @@ namespace Dorbeza.Client.Common.Models.Sections
 
             RefreshCommand = new AsyncRelayCommand(async () =>
             {
+                CancellationTokenSource? cts = null;
                 try
                 {
                     // Any earlier load is cancelled first, so only the newest load keeps running.
                     _cts?.Cancel();
                     _cts?.Dispose();
-                    _cts = new CancellationTokenSource();
+                    cts = new CancellationTokenSource();
+                    _cts = cts;
 
                     IsError = false;
                     ErrorMessage = null;
                     IsLoading = true;
                     // Errors from the previous attempt are cleared before the new load starts.
-                    await LoadAsync(_cts.Token);
+                    await LoadAsync(cts.Token);
                 }
                 catch (Exception ex)
                 {
+                    // A newer load has replaced this one, so its state is left to the newer load.
+                    if (_cts != null && _cts != cts)
+                        return;
+
                     var exception = ex;
                     // AggregateExceptions aren't very helpful so if it was one we unpack it
                     if (ex is AggregateException { InnerException: { } innerException })
@@ -125,7 +131,8 @@ namespace Dorbeza.Client.Common.Models.Sections
                 {
                     // A section counts as loaded even after a failure, so LoadCommand will not
                     // retry it; only RefreshCommand will.
-                    IsLoading = false;
+                    if (_cts == null || _cts == cts)
+                        IsLoading = false;
                     _isLoaded = true;
                 }
             });
