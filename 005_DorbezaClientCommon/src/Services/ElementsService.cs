@@ -11,8 +11,8 @@ using System.Text.Json.Serialization;
 namespace Dorbeza.Client.Common.Services;
 
 /// <summary>
-/// Favorites live in one shared list for the whole service. The file is read at most once and
-/// rewritten after every change.
+/// Favorites live in one shared list for the whole service. The file is read until one load
+/// succeeds, and rewritten after every change. A change is refused while the file is unloaded.
 /// </summary>
 public class ElementsService
 {
@@ -32,6 +32,10 @@ public class ElementsService
         if (!_elementsFileLoaded)
         {
             await LoadFavoritesFileAsync(cancellationToken);
+            if (!_elementsFileLoaded)
+            {
+                return false;
+            }
         }
 
         // List.Add does not check for an existing entry, so favoriting the same ID twice stores it
@@ -54,6 +58,10 @@ public class ElementsService
         if (!_elementsFileLoaded)
         {
             await LoadFavoritesFileAsync(cancellationToken);
+            if (!_elementsFileLoaded)
+            {
+                return false;
+            }
         }
 
         // List.Remove drops only the first matching ID, so an ID added twice stays favorited after
@@ -110,6 +118,7 @@ public class ElementsService
         // check before the first load finishes.
         if (_elementsFileLoaded)
         {
+            ElementsFileLock.Release();
             return;
         }
         try
@@ -134,13 +143,17 @@ public class ElementsService
                 _elementsFileLoaded = true;
             }
         }
-        catch (Exception)
+        catch (JsonException)
         {
-            // Any read or parse failure, including cancellation, is treated as an empty favorites
-            // list. The next favorite or unfavorite then overwrites the file with only the
-            // in-memory entries.
+            // A file that holds no readable list is treated as an empty favorites list, so the
+            // next favorite or unfavorite rewrites it.
             _elementFavoritesCache = new List<string>();
             _elementsFileLoaded = true;
+        }
+        catch (Exception)
+        {
+            // A failed or cancelled read leaves the file unloaded, so it is not overwritten and the
+            // next call tries to load it again.
         }
         finally
         {
