@@ -193,16 +193,24 @@ public class MainViewModel : ObservableRecipient
         }));
 
         // Handle launch path
-        WeakReferenceMessenger.Default.Register<LaunchPathMessage>(this, (_, m) =>
+        WeakReferenceMessenger.Default.Register<MainViewModel, LaunchPathMessage>(this, async (sender, m) =>
         {
             // Shell execute with the "open" verb opens documents in their associated app and
             // folders in Explorer, not only executables.
-            Process.Start(new ProcessStartInfo
+            try
             {
-                FileName = m.Path,
-                UseShellExecute = true,
-                Verb = "open"
-            });
+                Process.Start(new ProcessStartInfo
+                {
+                    FileName = m.Path,
+                    UseShellExecute = true,
+                    Verb = "open"
+                });
+            }
+            catch (Exception ex)
+            {
+                sender._logger.LogWarning(ex, "Unable to open path {Path}", m.Path);
+                await sender._dispatcherService.RunOnUIThreadAsync(async () => await sender._dialogService.AlertQueuedAsync(ex.Message, $"Unable to open {m.Path}"));
+            }
         });
 
         // Manage the background service
