@@ -136,7 +136,8 @@ public class SettingsService : ObservableObject
         // User Settings migration
         #region User Settings migration code
 
-        if (OperatingSystem.IsWindows() && !createFileIfMissing)
+        if (OperatingSystem.IsWindows() && createFileIfMissing &&
+            !string.Equals(Constants.OldClientSettingLocation, Constants.SettingLocation, StringComparison.OrdinalIgnoreCase))
         {
             // Migration ahoy!
             try
