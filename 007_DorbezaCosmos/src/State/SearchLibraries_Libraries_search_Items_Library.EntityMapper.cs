@@ -94,9 +94,8 @@ namespace Dorbeza.Cosmos.State
             if (global::System.StringComparer.Ordinal.Equals(entityId.Value.Name, "LibraryVersion"))
             {
                 // An id that is not in the snapshot throws GraphQLClientException. The child
-                // mapper gets a null snapshot, so it reads the store's current one rather than the
-                // snapshot passed in here.
-                return _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.LibraryVersionEntity>(entityId.Value) ?? throw new global::StrawberryShake.GraphQLClientException(), null);
+                // mapper gets the snapshot passed in here, so it reads that same snapshot.
+                return _searchLibraries_Libraries_Search_Items_LatestBetaVersion_LibraryVersionFromLibraryVersionEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.LibraryVersionEntity>(entityId.Value) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot);
             }
 
             throw new global::System.NotSupportedException();
@@ -221,7 +220,7 @@ namespace Dorbeza.Cosmos.State
 
             if (global::System.StringComparer.Ordinal.Equals(entityId.Value.Name, "LibraryVersion"))
             {
-                return _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.LibraryVersionEntity>(entityId.Value) ?? throw new global::StrawberryShake.GraphQLClientException(), null);
+                return _searchLibraries_Libraries_Search_Items_LatestReleasedVersion_LibraryVersionFromLibraryVersionEntityMapper.Map(snapshot.GetEntity<global::Dorbeza.Cosmos.State.LibraryVersionEntity>(entityId.Value) ?? throw new global::StrawberryShake.GraphQLClientException(), snapshot);
             }
 
             throw new global::System.NotSupportedException();
