@@ -627,9 +627,12 @@ namespace Dorbeza.BraveTo {
 				hash ^= 397 * IconImageUrl.GetHashCode();
 				hash ^= 397 * Title.GetHashCode();
 				
-				foreach (global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets item in PluginAssets)
+				if (PluginAssets != null)
 				{
-					hash ^= 397 * item.GetHashCode();
+					foreach (global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets item in PluginAssets)
+					{
+						hash ^= 397 * item.GetHashCode();
+					}
 				}
 				if (WinProps != null)
 				{
