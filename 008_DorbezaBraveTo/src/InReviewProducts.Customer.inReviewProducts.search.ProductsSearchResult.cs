@@ -87,7 +87,7 @@ namespace Dorbeza.BraveTo
                 // Items is enumerated without a null check, so the list itself must not be null.
                 foreach (var item in Items)
                 {
-                    hashCode ^= 397 * item.GetHashCode();
+                    hashCode ^= 397 * (item?.GetHashCode() ?? 0);
                 }
 
                 return hashCode;
