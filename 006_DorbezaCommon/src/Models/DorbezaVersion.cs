@@ -46,14 +46,14 @@ public struct DorbezaVersion : IComparable
 
     /// <summary>
     /// System.Version orders its parts as Major.Minor.Build.Revision, so Rev takes Build and Build
-    /// takes Revision. A Version made from two parts has -1 in both, and -1 is copied here.
+    /// takes Revision. A Version made from two parts has -1 in both, and -1 becomes 0 here.
     /// </summary>
     public DorbezaVersion(Version version)
     {
         Major = version.Major;
         Minor = version.Minor;
-        Rev = version.Build;
-        Build = version.Revision;
+        Rev = Math.Max(version.Build, 0);
+        Build = Math.Max(version.Revision, 0);
     }
 
     public DorbezaVersion(string? versionString)
