@@ -35,15 +35,15 @@ public struct DorbezaVersion : IComparable
     }
 
     /// <summary>
-    /// Version.Build goes into Rev and Version.Revision into Build. Unset parts are copied as -1
-    /// here, unlike FromVersion.
+    /// Version.Build goes into Rev and Version.Revision into Build. Unset parts (-1) become 0, as
+    /// in FromVersion.
     /// </summary>
     public DorbezaVersion(Version version)
     {
         Major = version.Major;
         Minor = version.Minor;
-        Rev = version.Build;
-        Build = version.Revision;
+        Rev = Math.Max(version.Build, 0);
+        Build = Math.Max(version.Revision, 0);
     }
 
     public DorbezaVersion(string versionString)
