@@ -118,11 +118,11 @@ public class ListItemCard : Control
     /// </summary>
     private void Card_CardClick(object sender, EventArgs e)
     {
-        if (EnableConnectedAnimation)
+        if (EnableConnectedAnimation && GetTemplateChild(ProductImageName) is DorbezaImage productImage)
         {
             // The key is shared by every card type, so only the latest click before navigation is
-            // the source. If PART_ProductImage is absent the element passed is null.
-            var imageAnimation = ConnectedAnimationService.GetForCurrentView().PrepareToAnimate("ProductImageAnimation", GetTemplateChild(ProductImageName) as DorbezaImage);
+            // the source. If PART_ProductImage is absent the animation is skipped.
+            var imageAnimation = ConnectedAnimationService.GetForCurrentView().PrepareToAnimate("ProductImageAnimation", productImage);
         }
     }
 
