@@ -128,11 +128,11 @@ public class RegularCard : Control
     /// </summary>
     private void Card_CardClick(object sender, EventArgs e)
     {
-        if (EnableConnectedAnimation)
+        if (EnableConnectedAnimation && GetTemplateChild(ProductImageName) is DorbezaImage productImage)
         {
             // Every card type uses this key, so the most recent click before navigation wins. A
-            // missing PART_ProductImage passes null here.
-            var imageAnimation = ConnectedAnimationService.GetForCurrentView().PrepareToAnimate("ProductImageAnimation", GetTemplateChild(ProductImageName) as DorbezaImage);
+            // missing PART_ProductImage skips the animation.
+            var imageAnimation = ConnectedAnimationService.GetForCurrentView().PrepareToAnimate("ProductImageAnimation", productImage);
         }
     }
 
