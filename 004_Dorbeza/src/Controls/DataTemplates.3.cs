@@ -768,9 +768,7 @@ namespace Dorbeza.Controls
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {                                        
-                    // IconImageAsset is dereferenced without a null check, so a null asset throws
-                    // NullReferenceException here.
-                    Update_ProductInfo_IconImageAsset_StandardUrl(obj.StandardUrl, phase);
+                    Update_ProductInfo_IconImageAsset_StandardUrl(obj?.StandardUrl, phase);
                 }
             }
             private void Update_ProductInfo_IconImageAsset_StandardUrl(string obj, int phase)
