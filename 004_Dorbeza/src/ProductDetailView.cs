@@ -113,15 +113,11 @@ namespace Dorbeza
                         global::Dorbeza.Views.ProductDetailView.XamlBindingSetters.Set_Dorbeza_Controls_ActionButton_Product(obj62, obj, null);
                     }
                 }
-                /// <summary>
-                /// LargeUrl is read as soon as the phase matches, with no null check, so this path
-                /// expects a product that carries a cover image asset.
-                /// </summary>
                 private void Update_ViewModel_Product_CoverImageAsset(global::Dorbeza.Models.ImageAsset obj, int phase)
                 {
                     if ((phase & (1 | (1 << 30) | (1 << 31))) != 0)
                     {
-                        this.Update_ViewModel_Product_CoverImageAsset_LargeUrl(obj.LargeUrl, phase);
+                        this.Update_ViewModel_Product_CoverImageAsset_LargeUrl(obj?.LargeUrl, phase);
                     }
                 }
                 private void Update_ViewModel_Product_CoverImageAsset_LargeUrl(string obj, int phase)
@@ -132,15 +128,11 @@ namespace Dorbeza
                         global::Dorbeza.Views.ProductDetailView.XamlBindingSetters.Set_Dorbeza_Controls_Store_ProductHeader_CoverImage(obj8, obj, null);
                     }
                 }
-                /// <summary>
-                /// StandardUrl is read with no null check, so this path expects a product that
-                /// carries an icon image asset.
-                /// </summary>
                 private void Update_ViewModel_Product_IconImageAsset(global::Dorbeza.Models.ImageAsset obj, int phase)
                 {
                     if ((phase & (1 | (1 << 30) | (1 << 31))) != 0)
                     {
-                        this.Update_ViewModel_Product_IconImageAsset_StandardUrl(obj.StandardUrl, phase);
+                        this.Update_ViewModel_Product_IconImageAsset_StandardUrl(obj?.StandardUrl, phase);
                     }
                 }
                 private void Update_ViewModel_Product_IconImageAsset_StandardUrl(string obj, int phase)
