@@ -106,9 +106,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
         set
         {
             SetValue(DownloadStateProperty, value);
-            // This notification is raised only when the value goes through this setter. The change
-            // callback does not raise it, so a write straight to DownloadStateProperty leaves the
-            // ring's IsIndeterminate binding stale.
+            // The change callback raises this too, for a write straight to DownloadStateProperty.
             OnPropertyChanged(nameof(IsIndeterminate));
         }
     }
@@ -119,7 +117,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
         set
         {
             SetValue(DownloadProgressProperty, value);
-            // As with DownloadState, only writes through this setter refresh IsIndeterminate.
+            // As with DownloadState, the change callback also refreshes IsIndeterminate.
             OnPropertyChanged(nameof(IsIndeterminate));
         }
     }
@@ -187,7 +185,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
 
             target.UpdateStatus();
             target.UpdateState();
-            
+            target.OnPropertyChanged(nameof(IsIndeterminate));
         }
     }
 
@@ -201,6 +199,7 @@ public sealed partial class RoundedProgressButton : ObservableUserControl
             // Update state
             target.UpdateStatus();
             target.UpdateState();
+            target.OnPropertyChanged(nameof(IsIndeterminate));
         }
     }
 
