@@ -23,7 +23,7 @@ public class MemoryCacheManager
 
     public string? GetValue(string key)
     {
-        if (!_cache.ContainsKey(key)) return null;
-        return _cache[key];
+        if (!_cache.TryGetValue(key, out var value)) return null;
+        return value;
     }
 }
