@@ -111,8 +111,7 @@ public class ImageManager
                 try
                 {
                     var memoryStream = new MemoryStream();
-                    // Each host gets 5 seconds to return headers and open the body. The body copy
-                    // below uses only the caller's token, so this limit does not cover it.
+                    // Each host gets 5 seconds to return headers and the body.
                     var httpChainedCancellationToken = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000)); // Subject to change down the road
                     var httpCombinedToken = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, httpChainedCancellationToken.Token).Token;
                     using var result = await Task.Run(() => _httpClient.GetAsync(uri, HttpCompletionOption.ResponseHeadersRead, httpCombinedToken), httpCombinedToken);
@@ -126,10 +125,10 @@ public class ImageManager
                     {
                         httpCombinedToken.ThrowIfCancellationRequested();
                         await using var resultContentStream = await result.Content.ReadAsStreamAsync(httpCombinedToken);
-                        // If the copy is cancelled partway, the exception is caught below and the
-                        // loop moves on to the next host. The loop's ThrowIfCancellationRequested
-                        // then stops the run.
-                        await resultContentStream.CopyToAsync(memoryStream, cancellationToken);
+                        // If the copy is cancelled or times out partway, the exception is caught
+                        // below and the loop moves on to the next host. On the caller's
+                        // cancellation the loop's ThrowIfCancellationRequested then stops the run.
+                        await resultContentStream.CopyToAsync(memoryStream, httpCombinedToken);
                         await memoryStream.FlushAsync(cancellationToken);
                         memoryStream.Seek(0, SeekOrigin.Begin);
 
