@@ -74,7 +74,7 @@ public class ImageManager
             {
                 var memoryStream = new MemoryStream();
                 // Each request gets a 5-second limit, combined with the caller's token, for the
-                // headers and the start of the body.
+                // headers and the body.
                 var ctsTimeout = new CancellationTokenSource(TimeSpan.FromSeconds(5));
                 var httpCombinedToken = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, ctsTimeout.Token).Token;
 
@@ -92,7 +92,7 @@ public class ImageManager
 
                 // The body is buffered in memory first, so a failed download never leaves a
                 // partial file on disk.
-                await httpStream.CopyToAsync(memoryStream, cancellationToken);
+                await httpStream.CopyToAsync(memoryStream, httpCombinedToken);
                 await memoryStream.FlushAsync(cancellationToken);
                 memoryStream.Seek(0, SeekOrigin.Begin);
 
