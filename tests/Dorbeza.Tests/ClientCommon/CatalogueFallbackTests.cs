@@ -44,4 +44,34 @@ public class CatalogueFallbackTests
         Assert.Null(image);
         Assert.Equal(2, handler.Requests.Count);
     }
+
+    [Fact]
+    public async Task ImageIsNullWhenTheBodyStalls()
+    {
+        var services = new ServiceCollection();
+        services.AddHttpClient("ImageManager").ConfigurePrimaryHttpMessageHandler(() => new StalledBodyHandler());
+        using var provider = services.BuildServiceProvider();
+        var images = new ImageManager(NullLogger<ImageManager>.Instance, provider.GetRequiredService<IHttpClientFactory>());
+
+        // The headers come at once and the body never does: the host's five-second limit ends the wait.
+        var image = await images.LoadImageStreamAsync("stalled_" + Guid.NewGuid().ToString("N"),
+            new Uri(ClientHarness.ImageHost + "primary/stalled.png"), [], noCache: true).WaitAsync(TimeSpan.FromSeconds(30));
+
+        Assert.Null(image);
+    }
+
+    private sealed class StalledBodyHandler : HttpMessageHandler
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>
+            Task.FromResult(new HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = new StreamContent(new StalledStream()) });
+    }
+
+    private sealed class StalledStream : MemoryStream
+    {
+        public override async ValueTask<int> ReadAsync(Memory<byte> buffer, CancellationToken cancellationToken = default)
+        {
+            await Task.Delay(Timeout.Infinite, cancellationToken);
+            return 0;
+        }
+    }
 }
