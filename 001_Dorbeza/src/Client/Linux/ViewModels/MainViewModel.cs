@@ -145,6 +145,7 @@ public partial class MainViewModel : ObservableRecipient
 	[RelayCommand]
 	private async Task OnRefreshAsync()
 	{
+		CancellationTokenSource? cts = null;
 		try
 		{
 			// A refresh cancels any request still running, so only the newest source's token
@@ -152,7 +153,8 @@ public partial class MainViewModel : ObservableRecipient
 			_cts?.Cancel();
 			_cts?.Dispose();
 
-			_cts = new CancellationTokenSource();
+			cts = new CancellationTokenSource();
+			_cts = cts;
 			IsError = false;
 			ErrorMessage = null;
 			IsLoading = true;
@@ -178,6 +180,10 @@ public partial class MainViewModel : ObservableRecipient
 				},
 				error =>
 				{
+					// A newer load has replaced this one, so its state is left to the newer load.
+					if (_cts != cts)
+						return;
+
 					// Errors reported by the cache helper set the error state without throwing.
 					IsError = true;
 					ErrorMessage = error;
@@ -197,6 +203,9 @@ public partial class MainViewModel : ObservableRecipient
 		}
 		catch (Exception e)
 		{
+			if (_cts != cts)
+				return;
+
 			// Unwraps one level so a wrapped connection failure still gets the connection message.
 			if (e is AggregateException aggregate && aggregate.InnerException != null)
 			{
@@ -222,8 +231,9 @@ public partial class MainViewModel : ObservableRecipient
 		}
 		finally
 		{
-			// Runs on every path so the loading indicator always clears.
-			IsLoading = false;
+			// Runs on every path, so the loading indicator clears unless a newer load is running.
+			if (_cts == cts)
+				IsLoading = false;
 		}
 	}
 
