@@ -1,4 +1,6 @@
+using System.Text.Json;
 using Dorbeza.Client.Common.Models;
+using Dorbeza.Client.Common.Models.Elements;
 using Dorbeza.Client.Common.Models.Sections;
 using Dorbeza.Client.Common.Services;
 using Dorbeza.Client.Common.ViewModels;
@@ -141,6 +143,44 @@ public class ClientCommonJobTests(ServiceFixture service, ClientHarness client) 
         Assert.NotNull(image);
         Assert.Equal(png, ((MemoryStream)image).ToArray());
         Assert.Equal(new[] { hero.Image.PrimaryImageUri, hero.Image.MirrorImagesUris[0] }, client.Images.Requests.Where(x => x.AbsolutePath.EndsWith("/lib-hero.png")));
+    }
+
+    [Fact]
+    public async Task SectionLoadReplacedByARefreshLeavesTheNewerLoadsState()
+    {
+        var gate = new TaskCompletionSource();
+        var loads = 0;
+        var section = new LibrariesSectionModel("Sounds", async (_, token) =>
+        {
+            if (Interlocked.Increment(ref loads) == 1)
+            {
+                await gate.Task;
+                await Task.Delay(Timeout.Infinite, token);
+            }
+        });
+
+        var replaced = section.RefreshCommand.ExecuteAsync(null);
+        await section.RefreshCommand.ExecuteAsync(null);
+        gate.SetResult();
+        await replaced;
+
+        Assert.False(section.IsError);
+        Assert.False(section.IsLoading);
+    }
+
+    [Fact]
+    public async Task SavedFavoritesSurviveACancelledFirstLoad()
+    {
+        Directory.CreateDirectory(Constants.AppDataPath);
+        File.WriteAllText(Constants.ElementsFavoritesPath, "[\"saved\"]");
+        var elements = new ElementsService();
+        using var cancelled = new CancellationTokenSource();
+        cancelled.Cancel();
+
+        await elements.GetFavoritedElementsAsync(cancelled.Token);
+        await elements.FavoriteElementAsync(new ElementModel { Id = "added" });
+
+        Assert.Equal(new[] { "saved", "added" }, JsonSerializer.Deserialize<List<string>>(File.ReadAllText(Constants.ElementsFavoritesPath)));
     }
 
     [Fact]
