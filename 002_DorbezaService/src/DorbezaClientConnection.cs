@@ -110,11 +110,11 @@ namespace Dorbeza.Service
                 _logger.LogInformation("Client has connected! Sending state message...");
                 _dorbezaBackgroundService.SendMessage(new UpdateAppStateAction(_zalraVexStateManager.GetState()));
 
-                var (hasPendingUpdate, pendingUpdateFilePath) = _zalraVexManager.HasPendingUpdate();
+                var (hasPendingUpdate, pendingUpdatePackageName) = _zalraVexManager.HasPendingUpdate();
 
-                if (hasPendingUpdate && !string.IsNullOrEmpty(pendingUpdateFilePath))
+                if (hasPendingUpdate && !string.IsNullOrEmpty(pendingUpdatePackageName))
                 {
-                    _dorbezaBackgroundService.SendMessage(new PendingZalraVexUpdateMessage(pendingUpdateFilePath));
+                    _dorbezaBackgroundService.SendMessage(new PendingZalraVexUpdateMessage(pendingUpdatePackageName));
                 }
 
                 _logger.LogInformation("Entering message processing loop...");

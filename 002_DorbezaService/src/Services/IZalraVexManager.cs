@@ -4,9 +4,9 @@ using Dorbeza.Common.Models;
 namespace Dorbeza.Service.Services;
 
 /// <summary>
-/// Returns whether an update is pending together with its version.
+/// Returns whether an update is pending together with its package name.
 /// </summary>
 internal interface IZalraVexManager
 {
-    (bool HasPendingUpdate, string Version) HasPendingUpdate();
+    (bool HasPendingUpdate, string PackageName) HasPendingUpdate();
 }

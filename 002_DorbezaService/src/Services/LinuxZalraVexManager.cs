@@ -6,5 +6,5 @@ namespace Dorbeza.Service.Services;
 /// </summary>
 internal class LinuxZalraVexManager : IZalraVexManager
 {
-    public (bool HasPendingUpdate, string Version) HasPendingUpdate() => (false, null);
+    public (bool HasPendingUpdate, string PackageName) HasPendingUpdate() => (false, null);
 }
