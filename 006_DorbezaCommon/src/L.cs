@@ -117,21 +117,21 @@ public static class L
     /// </summary>
     public static string SetApplicationLanguage(string language, ILogger logger)
     {
-        string assemblyPty = AppDomain.CurrentDomain.BaseDirectory;
+        string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
-        if (string.IsNullOrEmpty(assemblyPty))
+        if (string.IsNullOrEmpty(baseDirectory))
         {
             throw new Exception("Unable to determine assembly location!");
         }
 
         // BaseDirectory normally ends with a separator, so GetDirectoryName only strips that
         // separator and returns the base directory itself.
-        string defaultLanguagePath = Path.Combine(Path.GetDirectoryName(assemblyPty) ?? string.Empty,
+        string defaultLanguagePath = Path.Combine(Path.GetDirectoryName(baseDirectory) ?? string.Empty,
                                                   "Assets",
                                                   "Strings",
                                                   _defaultLanguageCode,
                                                   "Localizable.strings");
-        string localizedFilePath = Path.Combine(Path.GetDirectoryName(assemblyPty) ?? string.Empty,
+        string localizedFilePath = Path.Combine(Path.GetDirectoryName(baseDirectory) ?? string.Empty,
                                                 "Assets",
                                                 "Strings",
                                                 language,
