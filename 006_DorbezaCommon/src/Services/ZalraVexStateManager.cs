@@ -136,9 +136,7 @@ public class ZalraVexStateManager
     {
         lock (_stateLock)
         {
-            ItemState? itemState = _state.Items.FirstOrDefault(x => x.ItemType == itemType && x.Id == id);
-
-            return itemState is null ? null : itemState;
+            return _state.Items.FirstOrDefault(x => x.ItemType == itemType && x.Id == id);
         }
     }
 
