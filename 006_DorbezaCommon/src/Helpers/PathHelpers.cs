@@ -88,20 +88,20 @@ public static class PathHelpers
             // under /etc/pki/tls and a certs folder under /etc/ssl.
             if (!string.IsNullOrEmpty(certDirPath) && !string.IsNullOrEmpty(certFilePath))
             {
-                int s = 0;
+                int setenvResult;
                 
                 
                 logger.LogInformation("Setting {EnvironmentVariable} to {Value}", ENV_CERT_DIR, certDirPath);
                 // An overwrite of 1 replaces any value already in the environment.
-                s = setenv(ENV_CERT_DIR, certDirPath, 1);
-                if (s == -1)
+                setenvResult = setenv(ENV_CERT_DIR, certDirPath, 1);
+                if (setenvResult == -1)
                 {
                     return new ErrorResult("Unable to set Environment Variable");
                 }
                 
                 logger.LogInformation("Setting {EnvironmentVariable} to {Value}", ENV_CERT_FILE, certFilePath);
-                s = setenv(ENV_CERT_FILE, certFilePath, 1);
-                if (s == -1)
+                setenvResult = setenv(ENV_CERT_FILE, certFilePath, 1);
+                if (setenvResult == -1)
                 {
                     return new ErrorResult("Unable to set Environment Variable");
                 }
