@@ -140,13 +140,13 @@ namespace Dorbeza.Cosmos.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var list0 = new global::System.Collections.Generic.List<global::StrawberryShake.EntityId>();
-            foreach (var elem0 in obj?.EnumerateArray() ?? default(System.Text.Json.JsonElement.ArrayEnumerator))
+            var list = new global::System.Collections.Generic.List<global::StrawberryShake.EntityId>();
+            foreach (var objItem in obj?.EnumerateArray() ?? default(System.Text.Json.JsonElement.ArrayEnumerator))
             {
-                list0.Add(UpdateNonNullableIElementsInstruments_Elements_instrumentsEntity(session, elem0, entityIds));
+                list.Add(UpdateNonNullableIElementsInstruments_Elements_instrumentsEntity(session, objItem, entityIds));
             }
 
-            return list0;
+            return list;
         }
 
         /// <summary>
