@@ -80,189 +80,189 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.State.IProductData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search_Items? result_;
-            if (data is global::Dorbeza.BraveTo.State.ProductApplicationData data0)
+            if (data is global::Dorbeza.BraveTo.State.ProductApplicationData applicationData)
             {
-                if (data0.ProductType is null)
+                if (applicationData.ProductType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
-                if (data0.ProductVersionType is null)
+                if (applicationData.ProductVersionType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductApplication(
-                    (data0.Id ??
+                    (applicationData.Id ??
                     throw new System.ArgumentNullException()),
-                    data0.ProductType.Value,
+                    applicationData.ProductType.Value,
                     MapNonNullableIProductQuery_Products_Items_Partner(
-                        data0.Partner,
+                        applicationData.Partner,
                         snapshot),
                     MapIProductQuery_Products_Items_LicensesNonNullableArray(
-                        data0.Licenses,
+                        applicationData.Licenses,
                         snapshot),
-                    data0.ProductVersionType.Value,
-                    (data0.IconImageUrl ??
+                    applicationData.ProductVersionType.Value,
+                    (applicationData.IconImageUrl ??
                     throw new System.ArgumentNullException()),
-                    (data0.Title ??
+                    (applicationData.Title ??
                     throw new System.ArgumentNullException()),
                     MapNonNullableIProductQuery_Products_Items_AppAssetsNonNullableArray(
-                        data0.AppAssets,
+                        applicationData.AppAssets,
                         snapshot),
                     MapIProductQuery_Products_Items_WinProps(
-                        data0.WinProps,
+                        applicationData.WinProps,
                         snapshot));
             }
-            else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData data1)
+            else if (data is global::Dorbeza.BraveTo.State.ProductElementPackData elementPackData)
             {
-                if (data1.ProductType is null)
+                if (elementPackData.ProductType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
-                if (data1.ProductVersionType is null)
+                if (elementPackData.ProductVersionType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductElementPack(
-                    (data1.Id ??
+                    (elementPackData.Id ??
                     throw new System.ArgumentNullException()),
-                    data1.ProductType.Value,
+                    elementPackData.ProductType.Value,
                     MapNonNullableIProductQuery_Products_Items_Partner(
-                        data1.Partner,
+                        elementPackData.Partner,
                         snapshot),
                     MapIProductQuery_Products_Items_LicensesNonNullableArray(
-                        data1.Licenses,
+                        elementPackData.Licenses,
                         snapshot),
-                    data1.ProductVersionType.Value,
-                    (data1.IconImageUrl ??
+                    elementPackData.ProductVersionType.Value,
+                    (elementPackData.IconImageUrl ??
                     throw new System.ArgumentNullException()),
-                    (data1.Title ??
+                    (elementPackData.Title ??
                     throw new System.ArgumentNullException()),
-                    (data1.LatestVersion ??
+                    (elementPackData.LatestVersion ??
                     throw new System.ArgumentNullException()));
             }
-            else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData data2)
+            else if (data is global::Dorbeza.BraveTo.State.ProductLibraryData libraryData)
             {
-                if (data2.ProductType is null)
+                if (libraryData.ProductType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
-                if (data2.ProductVersionType is null)
+                if (libraryData.ProductVersionType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductLibrary(
-                    (data2.Id ??
+                    (libraryData.Id ??
                     throw new System.ArgumentNullException()),
-                    data2.ProductType.Value,
+                    libraryData.ProductType.Value,
                     MapNonNullableIProductQuery_Products_Items_Partner(
-                        data2.Partner,
+                        libraryData.Partner,
                         snapshot),
                     MapIProductQuery_Products_Items_LicensesNonNullableArray(
-                        data2.Licenses,
+                        libraryData.Licenses,
                         snapshot),
-                    data2.ProductVersionType.Value,
-                    (data2.IconImageUrl ??
+                    libraryData.ProductVersionType.Value,
+                    (libraryData.IconImageUrl ??
                     throw new System.ArgumentNullException()),
-                    (data2.Title ??
+                    (libraryData.Title ??
                     throw new System.ArgumentNullException()),
-                    (data2.LatestVersion ??
+                    (libraryData.LatestVersion ??
                     throw new System.ArgumentNullException()),
-                    data2.DownloadSize);
+                    libraryData.DownloadSize);
             }
-            else if (data is global::Dorbeza.BraveTo.State.ProductPluginData data3)
+            else if (data is global::Dorbeza.BraveTo.State.ProductPluginData pluginData)
             {
-                if (data3.ProductType is null)
+                if (pluginData.ProductType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
-                if (data3.ProductVersionType is null)
+                if (pluginData.ProductVersionType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductPlugin(
-                    (data3.Id ??
+                    (pluginData.Id ??
                     throw new System.ArgumentNullException()),
-                    data3.ProductType.Value,
+                    pluginData.ProductType.Value,
                     MapNonNullableIProductQuery_Products_Items_Partner(
-                        data3.Partner,
+                        pluginData.Partner,
                         snapshot),
                     MapIProductQuery_Products_Items_LicensesNonNullableArray(
-                        data3.Licenses,
+                        pluginData.Licenses,
                         snapshot),
-                    data3.ProductVersionType.Value,
-                    (data3.IconImageUrl ??
+                    pluginData.ProductVersionType.Value,
+                    (pluginData.IconImageUrl ??
                     throw new System.ArgumentNullException()),
-                    (data3.Title ??
+                    (pluginData.Title ??
                     throw new System.ArgumentNullException()),
                     MapNonNullableIProductQuery_Products_Items_PluginAssetsNonNullableArray(
-                        data3.PluginAssets,
+                        pluginData.PluginAssets,
                         snapshot),
                     MapIProductQuery_Products_Items_WinProps_1(
-                        data3.WinProps,
+                        pluginData.WinProps,
                         snapshot));
             }
-            else if (data is global::Dorbeza.BraveTo.State.ProductProjectData data4)
+            else if (data is global::Dorbeza.BraveTo.State.ProductProjectData projectData)
             {
-                if (data4.ProductType is null)
+                if (projectData.ProductType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
-                if (data4.ProductVersionType is null)
+                if (projectData.ProductVersionType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductProject(
-                    (data4.Id ??
+                    (projectData.Id ??
                     throw new System.ArgumentNullException()),
-                    data4.ProductType.Value,
+                    projectData.ProductType.Value,
                     MapNonNullableIProductQuery_Products_Items_Partner(
-                        data4.Partner,
+                        projectData.Partner,
                         snapshot),
                     MapIProductQuery_Products_Items_LicensesNonNullableArray(
-                        data4.Licenses,
+                        projectData.Licenses,
                         snapshot),
-                    data4.ProductVersionType.Value,
-                    (data4.IconImageUrl ??
+                    projectData.ProductVersionType.Value,
+                    (projectData.IconImageUrl ??
                     throw new System.ArgumentNullException()),
-                    (data4.Title ??
+                    (projectData.Title ??
                     throw new System.ArgumentNullException()));
             }
-            else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData data5)
+            else if (data is global::Dorbeza.BraveTo.State.ProductTutorialData tutorialData)
             {
-                if (data5.ProductType is null)
+                if (tutorialData.ProductType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
-                if (data5.ProductVersionType is null)
+                if (tutorialData.ProductVersionType is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.BetaProducts_Customer_betaProducts_search_Items_ProductTutorial(
-                    (data5.Id ??
+                    (tutorialData.Id ??
                     throw new System.ArgumentNullException()),
-                    data5.ProductType.Value,
+                    tutorialData.ProductType.Value,
                     MapNonNullableIProductQuery_Products_Items_Partner(
-                        data5.Partner,
+                        tutorialData.Partner,
                         snapshot),
                     MapIProductQuery_Products_Items_LicensesNonNullableArray(
-                        data5.Licenses,
+                        tutorialData.Licenses,
                         snapshot),
-                    data5.ProductVersionType.Value,
-                    (data5.IconImageUrl ??
+                    tutorialData.ProductVersionType.Value,
+                    (tutorialData.IconImageUrl ??
                     throw new System.ArgumentNullException()),
-                    (data5.Title ??
+                    (tutorialData.Title ??
                     throw new System.ArgumentNullException()));
             }
             else
@@ -311,28 +311,28 @@ namespace Dorbeza.BraveTo.State
             global::Dorbeza.BraveTo.State.IProductLicenseData data, global::StrawberryShake.IEntityStoreSnapshot snapshot)
         {
             global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses result_;
-            if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData data0)
+            if (data is global::Dorbeza.BraveTo.State.ProductPurchaseLicenseData purchaseLicenseData)
             {
                 result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductPurchaseLicense(
-                    (data0.Id ??
+                    (purchaseLicenseData.Id ??
                     throw new System.ArgumentNullException()),
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price(
-                        data0.Price,
+                        purchaseLicenseData.Price,
                         snapshot));
             }
-            else if (data is global::Dorbeza.BraveTo.State.ProductSubscriptionLicenseData data1)
+            else if (data is global::Dorbeza.BraveTo.State.ProductSubscriptionLicenseData subscriptionLicenseData)
             {
-                if (data1.BillingCycle is null)
+                if (subscriptionLicenseData.BillingCycle is null)
                 {
                     throw new ArgumentNullException();
                 }
 
                 result_ = new global::Dorbeza.BraveTo.ProductQuery_Products_Items_Licenses_ProductSubscriptionLicense(
-                    (data1.Id ??
+                    (subscriptionLicenseData.Id ??
                     throw new System.ArgumentNullException()),
-                    data1.BillingCycle.Value,
+                    subscriptionLicenseData.BillingCycle.Value,
                     MapIHomePage_Product_pages_configuration_HomePageSections_ProductCards_Product_Licenses_Price_1(
-                        data1.Price,
+                        subscriptionLicenseData.Price,
                         snapshot));
             }
             else
