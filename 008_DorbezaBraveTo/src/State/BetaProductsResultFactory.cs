@@ -68,9 +68,9 @@ namespace Dorbeza.BraveTo.State
                 throw new System.ArgumentNullException();
             }
             var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IBetaProducts_Customer_betaProducts_search_Items>();
-            foreach (IProductData? item1_ in list)
+            foreach (IProductData? item in list)
             {
-                result_.Add(MapNonNullableIBetaProducts_Customer_betaProducts_search_Items(item1_, snapshot));
+                result_.Add(MapNonNullableIBetaProducts_Customer_betaProducts_search_Items(item, snapshot));
             }
 
             return result_;
@@ -299,9 +299,9 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
             var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_Licenses>();
-            foreach (IProductLicenseData? item1_ in list)
+            foreach (IProductLicenseData? item in list)
             {
-                result_.Add(MapNonNullableIProductQuery_Products_Items_Licenses(item1_, snapshot));
+                result_.Add(MapNonNullableIProductQuery_Products_Items_Licenses(item, snapshot));
             }
 
             return result_;
@@ -472,9 +472,9 @@ namespace Dorbeza.BraveTo.State
                 throw new System.ArgumentNullException();
             }
             var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_AppAssets>();
-            foreach (ApplicationAssetInfoData? item1_ in list)
+            foreach (ApplicationAssetInfoData? item in list)
             {
-                result_.Add(MapNonNullableIProductQuery_Products_Items_AppAssets(item1_, snapshot));
+                result_.Add(MapNonNullableIProductQuery_Products_Items_AppAssets(item, snapshot));
             }
 
             return result_;
@@ -537,9 +537,9 @@ namespace Dorbeza.BraveTo.State
                 throw new System.ArgumentNullException();
             }
             var result_ = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductQuery_Products_Items_PluginAssets>();
-            foreach (PluginAssetInfoData? item1_ in list)
+            foreach (PluginAssetInfoData? item in list)
             {
-                result_.Add(MapNonNullableIProductQuery_Products_Items_PluginAssets(item1_, snapshot));
+                result_.Add(MapNonNullableIProductQuery_Products_Items_PluginAssets(item, snapshot));
             }
 
             return result_;

@@ -84,12 +84,12 @@ namespace Dorbeza.BraveTo.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var list2 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search_Items>();
+            var destList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IProductReviews_ProductReviews_search_Items>();
             for (var i = 0; i < list.Count; i++)
             {
-                list2.Add(MapNonNullableIProductReviews_ProductReviews_search_Items(list[i], snapshot));
+                destList.Add(MapNonNullableIProductReviews_ProductReviews_search_Items(list[i], snapshot));
             }
-            return list2;
+            return destList;
         }
 
         /// <summary>

@@ -154,9 +154,9 @@ public class ProductSearchBuilder
         // array.
         foreach (global::System.Text.Json.JsonElement? element in obj.Value.EnumerateArray())
         {
-            global::Dorbeza.BraveTo.State.IProductData item1 = Deserialize_NonNullableIProductData(element);
+            global::Dorbeza.BraveTo.State.IProductData item = Deserialize_NonNullableIProductData(element);
 
-            list.Add(item1);
+            list.Add(item);
         }
 
         return list;
@@ -512,9 +512,9 @@ public class ProductSearchBuilder
         var list = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductLicenseData>();
         foreach (global::System.Text.Json.JsonElement? element in obj.Value.EnumerateArray())
         {
-            global::Dorbeza.BraveTo.State.IProductLicenseData item1 = Deserialize_NonNullableIProductLicenseData(element);
+            global::Dorbeza.BraveTo.State.IProductLicenseData item = Deserialize_NonNullableIProductLicenseData(element);
 
-            list.Add(item1);
+            list.Add(item);
         }
 
         return list;
@@ -839,9 +839,9 @@ public class ProductSearchBuilder
         var list = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.ApplicationAssetInfoData>();
         foreach (global::System.Text.Json.JsonElement? element in obj.Value.EnumerateArray())
         {
-            global::Dorbeza.BraveTo.State.ApplicationAssetInfoData item1 = Deserialize_NonNullableIProductQuery_Products_Items_AppAssets(element);
+            global::Dorbeza.BraveTo.State.ApplicationAssetInfoData item = Deserialize_NonNullableIProductQuery_Products_Items_AppAssets(element);
 
-            list.Add(item1);
+            list.Add(item);
         }
 
         return list;
@@ -951,9 +951,9 @@ public class ProductSearchBuilder
         var list = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.IProductPreviewData>();
         foreach (global::System.Text.Json.JsonElement? element in obj.Value.EnumerateArray())
         {
-            global::Dorbeza.BraveTo.State.IProductPreviewData item1 = Deserialize_NonNullableIProductPreviewData(element);
+            global::Dorbeza.BraveTo.State.IProductPreviewData item = Deserialize_NonNullableIProductPreviewData(element);
 
-            list.Add(item1);
+            list.Add(item);
         }
 
         return list;
@@ -1030,9 +1030,9 @@ public class ProductSearchBuilder
         var list = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.State.PluginAssetInfoData>();
         foreach (global::System.Text.Json.JsonElement? element in obj.Value.EnumerateArray())
         {
-            global::Dorbeza.BraveTo.State.PluginAssetInfoData item1 = Deserialize_NonNullableIProductQuery_Products_Items_PluginAssets(element);
+            global::Dorbeza.BraveTo.State.PluginAssetInfoData item = Deserialize_NonNullableIProductQuery_Products_Items_PluginAssets(element);
 
-            list.Add(item1);
+            list.Add(item);
         }
 
         return list;

@@ -111,12 +111,12 @@ namespace Dorbeza.BraveTo.State
                 return null;
             }
 
-            var list2 = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown>();
+            var destList = new global::System.Collections.Generic.List<global::Dorbeza.BraveTo.IPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown>();
             for (var i = 0; i < list.Count; i++)
             {
-                list2.Add(MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown(list[i], snapshot));
+                destList.Add(MapNonNullableIPurchaseLicensePreview_Store_orderLicensePreview_Tax_TaxBreakdown(list[i], snapshot));
             }
-            return list2;
+            return destList;
         }
 
         /// <summary>
