@@ -187,42 +187,42 @@ namespace Dorbeza.Client.Linux {
 
       Dictionary<string, string> languageDictionary = new();
       using var reader = new StreamReader(languageStream);
-      var builder1 = new StringBuilder();
-      var builder2 = new StringBuilder();
+      var keyBuilder = new StringBuilder();
+      var valueBuilder = new StringBuilder();
       while (true) {
         // Every line yields an entry, even blank lines (key and value both empty); a later
         // duplicate key replaces the earlier one.
-        var str = reader.ReadLine();
-        if (str != null) {
-          var startIndex1 = 1;
-          for (; startIndex1 < str.Length && str[startIndex1] != '"';
-               ++startIndex1) {
-            builder1.Append(str[startIndex1]);
+        var line = reader.ReadLine();
+        if (line != null) {
+          var keyIndex = 1;
+          for (; keyIndex < line.Length && line[keyIndex] != '"';
+               ++keyIndex) {
+            keyBuilder.Append(line[keyIndex]);
           }
 
           // Skips the separator up to the quote that opens the value.
-          var startIndex2 = startIndex1 + 1;
+          var separatorIndex = keyIndex + 1;
           for (;
-               startIndex2 < str.Length && str[startIndex2] != '"';
-               ++startIndex2) {
+               separatorIndex < line.Length && line[separatorIndex] != '"';
+               ++separatorIndex) {
           }
 
-          var startIndex3 = startIndex2 + 1;
-          while (startIndex3 < str.Length - 2) {
-            if (str[startIndex3] == '\\' && str[startIndex3 + 1] == '"')
-              builder2.Append(str[++startIndex3]);
+          var valueIndex = separatorIndex + 1;
+          while (valueIndex < line.Length - 2) {
+            if (line[valueIndex] == '\\' && line[valueIndex + 1] == '"')
+              valueBuilder.Append(line[++valueIndex]);
             else
-              builder2.Append(str[startIndex3]);
+              valueBuilder.Append(line[valueIndex]);
 
-            ++startIndex3;
+            ++valueIndex;
           }
 
-          var str1 = builder1.ToString();
-          var str2 =
-            builder2.ToString().Replace("\\n", Environment.NewLine);
-          languageDictionary[str1] = str2;
-          builder1.Clear();
-          builder2.Clear();
+          var key = keyBuilder.ToString();
+          var value =
+            valueBuilder.ToString().Replace("\\n", Environment.NewLine);
+          languageDictionary[key] = value;
+          keyBuilder.Clear();
+          valueBuilder.Clear();
         }
         else {
           break;
