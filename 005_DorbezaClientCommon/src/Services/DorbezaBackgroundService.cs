@@ -15,6 +15,7 @@ using ProtoBuf;
 using Windows.Win32;
 using Windows.Win32.Security;
 using Windows.Win32.Foundation;
+using Windows.Win32.System.Services;
 #endif
 
 namespace Dorbeza.Client.Common.Services;
@@ -77,8 +78,7 @@ public class DorbezaBackgroundService : IDisposable
                 _logger.LogInformation("Attempting to start the background windows service...");
 
 #if WINDOWS
-                // SC_MANAGER_CONNECT
-                SC_HANDLE scm = PInvoke.OpenSCManager(null, null, 1u);
+                SC_HANDLE scm = PInvoke.OpenSCManager(null, null, PInvoke.SC_MANAGER_CONNECT);
                 if (scm == nint.Zero)
                 {
                     _logger.LogWarning("Unable to open SC Manager! | Win32 Error: {Win32Error}", Marshal.GetLastWin32Error());
@@ -87,8 +87,7 @@ public class DorbezaBackgroundService : IDisposable
                 
                 try
                 {
-                    // SERVICE_START
-                    SC_HANDLE service = PInvoke.OpenService(scm, "ZalraVex Background Service", 16u);
+                    SC_HANDLE service = PInvoke.OpenService(scm, Constants.ServiceName, (uint)SERVICE_ACCESS_RIGHTS.SERVICE_START);
                     if (service == nint.Zero)
                     {
                         _logger.LogWarning("Unable to open service! (Likely not installed?) | Win32 Error: {Win32Error}", Marshal.GetLastWin32Error());
