@@ -76,8 +76,7 @@ public static class CosmosHelper
         
         try
         {
-            IEnumerable<T> response = await Task.Run(async () => await func());
-            IEnumerable<T> results = response;
+            IEnumerable<T> results = await Task.Run(async () => await func());
             
             // We save a file to the cache here, if it's possible.
             try
