@@ -92,47 +92,47 @@ public static class UnitHelpers
         // Only non-zero units count toward maxUnits. For example, 1 day and 3 hours 20 minutes
         // with maxUnits 2 gives "1 day, 3 hours". A zero span gives an empty string.
         var sb = new StringBuilder();
-        int u = 0;
+        int unitCount = 0;
         
-        if (timespan.Days == 1 && u < maxUnits)
+        if (timespan.Days == 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Days).Append(' ').Append(L.Localize("day")).Append(", ");
-            u += 1;
+            unitCount += 1;
         }
-        else if (timespan.Days > 1 && u < maxUnits)
+        else if (timespan.Days > 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Days).Append(' ').Append(L.Localize("days")).Append(", ");
-            u += 1;
+            unitCount += 1;
         }
         
-        if (timespan.Hours == 1 && u < maxUnits)
+        if (timespan.Hours == 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Hours).Append(' ').Append(L.Localize("hour")).Append(", ");
-            u += 1;
+            unitCount += 1;
         }
-        else if (timespan.Hours > 1 && u < maxUnits)
+        else if (timespan.Hours > 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Hours).Append(' ').Append(L.Localize("hours")).Append(", ");
-            u += 1;
+            unitCount += 1;
         }
         
-        if (timespan.Minutes == 1 && u < maxUnits)
+        if (timespan.Minutes == 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Minutes).Append(' ').Append(L.Localize("minute")).Append(", ");            
-            u += 1;
+            unitCount += 1;
         }
-        else if (timespan.Minutes > 1 && u < maxUnits)
+        else if (timespan.Minutes > 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Minutes).Append(' ').Append(L.Localize("minutes")).Append(", ");
-            u += 1;
+            unitCount += 1;
         }
         
         // Seconds is the last unit, so the counter is not advanced here.
-        if (timespan.Seconds == 1 && u < maxUnits)
+        if (timespan.Seconds == 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Seconds).Append(' ').Append(L.Localize("second")).Append(", ");
         }
-        else if (timespan.Seconds > 1 && u < maxUnits)
+        else if (timespan.Seconds > 1 && unitCount < maxUnits)
         {
             sb.Append(timespan.Seconds).Append(' ').Append(L.Localize("seconds")).Append(", ");
         }
