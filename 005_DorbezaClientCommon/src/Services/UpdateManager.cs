@@ -368,13 +368,13 @@ public class UpdateManager : ObservableObject
             try
             {
 #if WINDOWS
-                PackageManager  pm    = new();
-                DeploymentResult state = await pm.RegisterPackageByFullNameAsync(_zalraVexPendingUpdatePackageName,
+                PackageManager   packageManager   = new();
+                DeploymentResult deploymentResult = await packageManager.RegisterPackageByFullNameAsync(_zalraVexPendingUpdatePackageName,
                     new List<string>(),
                     DeploymentOptions.ForceApplicationShutdown);
-                if (!state.IsRegistered)
+                if (!deploymentResult.IsRegistered)
                 {
-                    result = new ErrorResult(state.ErrorText);
+                    result = new ErrorResult(deploymentResult.ErrorText);
                 }
                 else
                 {
