@@ -238,17 +238,17 @@ public class UpdateManager : ObservableObject
             {
                 var id = library.Id;
                 var version = library.Version;
-                var cosmosPair = cosmosLibraries?.FirstOrDefault(x => x.Id == id);
+                var cosmosLibrary = cosmosLibraries?.FirstOrDefault(x => x.Id == id);
 
                 // Libraries missing from the catalogue are skipped with a warning rather than
                 // failing the whole check.
-                if (cosmosPair is null)
+                if (cosmosLibrary is null)
                 {
                     _logger.LogWarning("Unable to determine the library cosmos pair for id {Id}", id);
                     continue;
                 }
 
-                var cosmosVersionString = cosmosPair.LatestReleasedVersion?.Version;
+                var cosmosVersionString = cosmosLibrary.LatestReleasedVersion?.Version;
                 if (string.IsNullOrEmpty(cosmosVersionString))
                 {
                     _logger.LogWarning("Unable to determine the library cosmos version for id {Id}", id);
@@ -263,9 +263,9 @@ public class UpdateManager : ObservableObject
 
                 updates.Add(new UpdatableItemModel
                 {
-                    Id = cosmosPair.Id,
-                    Name = cosmosPair.Title,
-                    Image = !string.IsNullOrEmpty(cosmosPair.ImageUrl) ? new ImageSet(new Uri(cosmosPair.ImageUrl)) : default,
+                    Id = cosmosLibrary.Id,
+                    Name = cosmosLibrary.Title,
+                    Image = !string.IsNullOrEmpty(cosmosLibrary.ImageUrl) ? new ImageSet(new Uri(cosmosLibrary.ImageUrl)) : default,
                     ItemType = DorbezaDownloaderItemType.Library,
                     Version = cosmosVersion,
                     IsUpdating = library.State != DorbezaDownloaderDownloadState.Installed,
@@ -273,13 +273,13 @@ public class UpdateManager : ObservableObject
                     {
                         // Re-checks state on each click so repeated clicks don't start duplicate
                         // downloads.
-                        var state = _zalraVexStateManager.GetItemState(DorbezaDownloaderItemType.Library, cosmosPair.Id);
+                        var state = _zalraVexStateManager.GetItemState(DorbezaDownloaderItemType.Library, cosmosLibrary.Id);
                         if (state is not null && state.State != DorbezaDownloaderDownloadState.Installed)
                             // Already downloaded or downloading...
                             return;
 
-                        if (await _zalraVexDownloader.StartInstrumentLibraryDownloadAsync(cosmosPair.Id, cosmosPair.Title, cosmosVersion) is ErrorResult error)
-                            await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to update") + " " + cosmosPair.Title);
+                        if (await _zalraVexDownloader.StartInstrumentLibraryDownloadAsync(cosmosLibrary.Id, cosmosLibrary.Title, cosmosVersion) is ErrorResult error)
+                            await _dialogService.AlertQueuedAsync(error.Message, L.Localized("Unable to update") + " " + cosmosLibrary.Title);
                     })
                 });
             }
