@@ -20,7 +20,7 @@ namespace Dorbeza.Client.Linux.Services
 		private readonly ICosmosApi _cosmosApi;
 		private readonly ILogger<AnalyticsManager> _logger;
 		private readonly SettingsService _settingsService;
-		private readonly ZalraVexStateManager _zalraVexStateManger;
+		private readonly ZalraVexStateManager _zalraVexStateManager;
 
 		private DateTime? _launchTime;
 		private DateTime? _foregroundTime;
@@ -41,7 +41,7 @@ namespace Dorbeza.Client.Linux.Services
 			_cosmosApi = cosmosApi;
 			_logger = logger;
 			_settingsService = settingsService;
-			_zalraVexStateManger = zalraVexStateManager;
+			_zalraVexStateManager = zalraVexStateManager;
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace Dorbeza.Client.Linux.Services
 
 			// Counted on the calling thread before the call is queued, so the event reports the
 			// install count at the time of the call.
-			var installedItems = _zalraVexStateManger.GetItemStateList().Count(x => x.State == DorbezaDownloaderDownloadState.Installed);
+			var installedItems = _zalraVexStateManager.GetItemStateList().Count(x => x.State == DorbezaDownloaderDownloadState.Installed);
 
 			_launchTime = DateTime.UtcNow;
 
