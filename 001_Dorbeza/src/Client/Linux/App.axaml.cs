@@ -58,8 +58,8 @@ public partial class App : Application
         navService.RegisterModal<LibraryDetailModalViewModel, LibraryDetailModal>();
         navService.RegisterModal<SettingsModalViewModel, SettingsModal>();
         L.SetApplicationLanguage(settingsService.AppLanguage, Services.GetRequiredService<ILogger<App>>());
-        if(PathHelpers.SetOpenSSLCertsPath(Services.GetRequiredService<ILogger<App>>()) is ErrorResult retVal)
-            Services.GetRequiredService<ILogger<App>>().LogWarning("Unable to set OpenSSL Paths: {Message}", retVal.Message);
+        if(PathHelpers.SetOpenSSLCertsPath(Services.GetRequiredService<ILogger<App>>()) is ErrorResult error)
+            Services.GetRequiredService<ILogger<App>>().LogWarning("Unable to set OpenSSL Paths: {Message}", error.Message);
         Services.GetRequiredService<ZalraVexLogging>().Init();
     }
 
@@ -141,13 +141,13 @@ public partial class App : Application
                   Path.Combine(settingService.DorbezaDownloadLocation, "Dorbeza Sounds"),
                   settingService.DorbezaDownloadLocation }
                 .FirstOrDefault(Directory.Exists) ?? settingService.DorbezaDownloadLocation;
-            var retVal = await ProcessHelpers.RunCommandAsSudoAsync(
+            var exitCode = await ProcessHelpers.RunCommandAsSudoAsync(
                 command: $"chown {Environment.UserName}: -R \"{EscapeForDoubleQuotes(downloadLocation)}\"",
                 prompt: L.Localized("service.permissionError.Prompt"),
                 dialogService: dialogService,
                 logger: logger);
             // A nonzero exit code from the elevated chown ends startup instead of retrying.
-            if (retVal != 0)
+            if (exitCode != 0)
                 return false; // if we're not successful in fixing, kill the application
         }
 
