@@ -16,7 +16,7 @@ namespace Dorbeza.Client.Linux {
       // Targets where to log to: File, Trace and Console
 
       var logfile = new FileTarget("logFile") {
-        FileName = (Layout)Path.Combine(basePath, "current.txt"),
+        FileName = Path.Combine(basePath, "current.txt"),
         ArchiveEvery = FileArchivePeriod.Day,
         MaxArchiveDays = 7,
       };

@@ -32,7 +32,7 @@ public partial class RoundedProgressButton : UserControl
 
     public ICommand Command
     {
-        get { return (ICommand)GetValue(CommandProperty); }
+        get { return GetValue(CommandProperty); }
         set { SetValue(CommandProperty, value); }
     }
 

@@ -4,7 +4,6 @@ using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
-using Dorbeza.Client.Common.ViewModels;
 using Dorbeza.Client.Common.ViewModels.Tabs;
 
 namespace Dorbeza.Client.Linux.Views
@@ -31,7 +30,7 @@ namespace Dorbeza.Client.Linux.Views
         /// </summary>
         private void OnInitialized(object sender, EventArgs e)
         {
-            ((SectionBaseViewModel)(HomeTabViewModel)DataContext!).LoadedCommand.Execute(null);
+            ((HomeTabViewModel)DataContext!).LoadedCommand.Execute(null);
         }
     }
 }
