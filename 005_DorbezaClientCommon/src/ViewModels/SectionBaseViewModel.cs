@@ -60,23 +60,23 @@ public abstract class SectionBaseViewModel : ObservableRecipient
                     case DorbezaDownloaderItemType.Application: {
                         // Only the first match per section kind is updated. If the same id appears
                         // in two sections of one kind, the later copy keeps its old progress.
-                        var a1 = sender.Sections
+                        var sectionApplication = sender.Sections
                             .OfType<ApplicationsSectionModel>()
                             .SelectMany(x => x.Items)
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
                         // An item can appear both in its own section and in a hero section, so
                         // both copies are looked up and updated to keep them in step.
-                        var a2 = sender.Sections
+                        var heroApplication = sender.Sections
                             .OfType<HeroSectionModel>()
                             .SelectMany(x => x.Items)
                             .OfType<ApplicationModel>()
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
 
-                        // Either lookup may find nothing, hence the null-conditional. If a1 and a2
-                        // are the same instance, SetState runs twice on it.
-                        foreach (var item in new[] { a1, a2 })
+                        // Either lookup may find nothing, hence the null-conditional. If both find the
+                        // same instance, SetState runs twice on it.
+                        foreach (var item in new[] { sectionApplication, heroApplication })
                         {
                             item?.Progress.SetState(m);
                         }
@@ -84,19 +84,19 @@ public abstract class SectionBaseViewModel : ObservableRecipient
                         break;
                     }
                     case DorbezaDownloaderItemType.Library: {
-                        var a1 = sender.Sections
+                        var sectionLibrary = sender.Sections
                             .OfType<LibrariesSectionModel>()
                             .SelectMany(x => x.Items)
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
-                        var a2 = sender.Sections
+                        var heroLibrary = sender.Sections
                             .OfType<HeroSectionModel>()
                             .SelectMany(x => x.Items)
                             .OfType<LibraryModel>()
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
 
-                        foreach (var item in new[] { a1, a2 })
+                        foreach (var item in new[] { sectionLibrary, heroLibrary })
                         {
                             item?.Progress.SetState(m);
                         }
@@ -104,20 +104,20 @@ public abstract class SectionBaseViewModel : ObservableRecipient
                         break;
                     }
                     case DorbezaDownloaderItemType.Effect: {
-                        var a1 = sender.Sections
+                        var sectionEffect = sender.Sections
                             .OfType<EffectsSectionModel>()
                             .SelectMany(x => x.Items)
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
                         // Effects also appear in effect group sections rather than hero sections,
                         // so that is where the second copy is searched.
-                        var a2 = sender.Sections
+                        var groupEffect = sender.Sections
                             .OfType<EffectGroupSectionModel>()
                             .SelectMany(x => x.Items)
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
 
-                        foreach (var item in new[] { a1, a2 })
+                        foreach (var item in new[] { sectionEffect, groupEffect })
                         {
                             item?.Progress.SetState(m);
                         }
@@ -127,13 +127,13 @@ public abstract class SectionBaseViewModel : ObservableRecipient
                     case DorbezaDownloaderItemType.Project: {
                         // Projects are looked for only in project sections; hero and group
                         // sections are not searched.
-                        var a = sender.Sections
+                        var project = sender.Sections
                             .OfType<ProjectsSectionModel>()
                             .SelectMany(x => x.Items)
                             .Select(x => x)
                             .FirstOrDefault(x => x.Id == m.Id);
 
-                        a?.Progress.SetState(m);
+                        project?.Progress.SetState(m);
 
                         break;
                     }
