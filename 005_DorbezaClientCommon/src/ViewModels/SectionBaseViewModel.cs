@@ -198,7 +198,7 @@ public abstract class SectionBaseViewModel : ObservableRecipient
             case LibraryModel l: {
                 NavigationService.DisplayModal<LibraryDetailModalViewModel>(new Dictionary<string, object?>
                 {
-                    ["Library"] = l
+                    [LibraryDetailModalViewModel.NavigationLibraryKey] = l
                 });
                 return;
             }
