@@ -75,7 +75,6 @@ namespace Dorbeza.Client.Common.Models
             ApplicationId = data.WindowsApp?.MSIXPackageID;
             IsMicrosoftStoreApplication = data.WindowsApp?.IsMicrosoftStoreApp ?? false;
             var versionData = data.WindowsApp?.LatestVersion;
-            var betaVersionData = data.WindowsApp?.LatestBetaVersion;
             if (versionData != null)
                 LatestVersion = new ApplicationVersion(versionData, false);
         }
