@@ -183,9 +183,9 @@ public class ItemManager
             }
             else if ((bundle.Progress.State is DorbezaDownloaderDownloadState.Paused or DorbezaDownloaderDownloadState.Queued) && isAltState)
             {
-                var uninstalls = from unInstalls in bundle.Items.Select(x => _zalraVexStateManager.GetItemState(x.Type, x.Id))
-                                 where unInstalls is not null && unInstalls.State is DorbezaDownloaderDownloadState.Queued or DorbezaDownloaderDownloadState.Paused
-                                 select unInstalls;
+                var uninstalls = from itemState in bundle.Items.Select(x => _zalraVexStateManager.GetItemState(x.Type, x.Id))
+                                 where itemState is not null && itemState.State is DorbezaDownloaderDownloadState.Queued or DorbezaDownloaderDownloadState.Paused
+                                 select itemState;
                 foreach (var item in uninstalls)
                 {
                     if (item is not null)
@@ -194,9 +194,9 @@ public class ItemManager
             }
             else if (bundle.Progress.State is DorbezaDownloaderDownloadState.Paused)
             {
-                var resume = from toResume in bundle.Items.Select(x => _zalraVexStateManager.GetItemState(x.Type, x.Id))
-                             where toResume is not null && toResume.State == DorbezaDownloaderDownloadState.Paused
-                             select toResume;
+                var resume = from itemState in bundle.Items.Select(x => _zalraVexStateManager.GetItemState(x.Type, x.Id))
+                             where itemState is not null && itemState.State == DorbezaDownloaderDownloadState.Paused
+                             select itemState;
                 foreach (var item in resume)
                 {
                     if (item is not null)
@@ -205,9 +205,9 @@ public class ItemManager
             }
             else if (bundle.Progress.State is DorbezaDownloaderDownloadState.Queued)
             {
-                var pause = from pauseQueued in bundle.Items.Select(x => _zalraVexStateManager.GetItemState(x.Type, x.Id))
-                            where pauseQueued is not null && pauseQueued.State == DorbezaDownloaderDownloadState.Queued
-                            select pauseQueued;
+                var pause = from itemState in bundle.Items.Select(x => _zalraVexStateManager.GetItemState(x.Type, x.Id))
+                            where itemState is not null && itemState.State == DorbezaDownloaderDownloadState.Queued
+                            select itemState;
                 foreach (var item in pause)
                 {
                     if (item is not null)
