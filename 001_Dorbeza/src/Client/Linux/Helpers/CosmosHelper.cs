@@ -64,12 +64,11 @@ public static partial class CosmosHelper
                 // ignore
             }
 
-            List<LibraryModel> list = res.ToList();
-            if (list.Count == 0)
+            if (res.Count == 0)
             {
                 onError(L.Localized("noContentError"));
             }
-            return list;
+            return res;
         }
         catch (Exception ex)
         {

@@ -96,8 +96,7 @@ namespace Dorbeza.Client.Linux.Services
 			});
 
 			// The local file-system path, with characters such as spaces as they are in the name.
-			var path = files.FirstOrDefault()?.TryGetLocalPath();
-			return path;
+			return files.FirstOrDefault()?.TryGetLocalPath();
 		}
 
 		public async Task<string?> PickFolderAsync()
@@ -113,8 +112,7 @@ namespace Dorbeza.Client.Linux.Services
 				AllowMultiple = false
 			});
 
-			var path = files.FirstOrDefault()?.TryGetLocalPath();
-			return path;
+			return files.FirstOrDefault()?.TryGetLocalPath();
 		}
 	}
 }
