@@ -50,25 +50,25 @@ public static partial class CosmosHelper
             // Part of the cache file name, so changing it leaves older cache files unread.
             requestId += "_2_prod";
 
-            List<LibraryModel> res = await Task.Run(func);
+            List<LibraryModel> libraries = await Task.Run(func);
             try
             {
                 Directory.CreateDirectory(Constants.RequestsCachePath);
                 var filePath = Path.Combine(Constants.RequestsCachePath, $"{requestId}.json");
                 await using var createStream = new FileStream(filePath, FileMode.Create, FileAccess.Write);
                 // An empty result is cached too, replacing the previous list.
-                await JsonSerializer.SerializeAsync(createStream, res, LibraryModelListGenerationContext.Default.ListLibraryModel);
+                await JsonSerializer.SerializeAsync(createStream, libraries, LibraryModelListGenerationContext.Default.ListLibraryModel);
             }
             catch
             {
                 // ignore
             }
 
-            if (res.Count == 0)
+            if (libraries.Count == 0)
             {
                 onError(L.Localized("noContentError"));
             }
-            return res;
+            return libraries;
         }
         catch (Exception ex)
         {
