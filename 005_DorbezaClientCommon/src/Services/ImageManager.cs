@@ -112,8 +112,8 @@ public class ImageManager
                 {
                     var memoryStream = new MemoryStream();
                     // Each host gets 5 seconds to return headers and the body.
-                    var httpChainedCancellationToken = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000)); // Subject to change down the road
-                    var httpCombinedToken = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, httpChainedCancellationToken.Token).Token;
+                    var httpTimeoutSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(5000)); // Subject to change down the road
+                    var httpCombinedToken = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, httpTimeoutSource.Token).Token;
                     using var result = await Task.Run(() => _httpClient.GetAsync(uri, HttpCompletionOption.ResponseHeadersRead, httpCombinedToken), httpCombinedToken);
                     if (!result.IsSuccessStatusCode)
                     {
