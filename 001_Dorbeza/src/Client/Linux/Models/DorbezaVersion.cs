@@ -209,10 +209,10 @@ namespace Dorbeza.Client.Linux.Models
 				// throwing as the string constructor would.
 				if (reader.TokenType == JsonTokenType.String)
 				{
-					var str = reader.GetString();
-					if (string.IsNullOrEmpty(str))
+					var versionString = reader.GetString();
+					if (string.IsNullOrEmpty(versionString))
 						return default;
-					return new DorbezaVersion(str);
+					return new DorbezaVersion(versionString);
 				}
 
 				return default;
