@@ -680,9 +680,8 @@ public partial class AppManager : Dorbeza.Common.Services.IAppManager
         var shortcutTargets = new List<string>();
 
         var pKnownFolderPath = PInvoke.FOLDERID_AppsFolder;
-        const uint riid = 0;
 
-        PInvoke.SHGetKnownFolderItem(pKnownFolderPath, (KNOWN_FOLDER_FLAG)riid, null,
+        PInvoke.SHGetKnownFolderItem(pKnownFolderPath, KNOWN_FOLDER_FLAG.KF_FLAG_DEFAULT, null,
             typeof(IShellItem2).GUID, out var knownFolderItemAppsFolder);
 
         var appsFolder = (IShellItem2)knownFolderItemAppsFolder;
