@@ -53,42 +53,42 @@ public struct DorbezaVersion : IComparable
             throw new ArgumentException("Invalid version string. Expected X.X.X!", nameof(versionString));
         }
 
-        string[] array = versionString.Split('.');
-        string item = array.Length != 0 ? array[0] : null;
-        string item2 = array.Length > 1 ? array[1] : null;
-        string item3 = array.Length > 2 ? array[2] : null;
-        string item4 = array.Length > 3 ? array[3] : null;
+        string[] parts = versionString.Split('.');
+        string majorPart = parts.Length != 0 ? parts[0] : null;
+        string minorPart = parts.Length > 1 ? parts[1] : null;
+        string revPart = parts.Length > 2 ? parts[2] : null;
+        string buildPart = parts.Length > 3 ? parts[3] : null;
 
-        if (!string.IsNullOrEmpty(item) && int.TryParse(item, out int result))
+        if (!string.IsNullOrEmpty(majorPart) && int.TryParse(majorPart, out int major))
         {
-            Major = result;
+            Major = major;
         }
         else
         {
             Major = 0;
         }
 
-        if (!string.IsNullOrEmpty(item2) && int.TryParse(item2, out int result2))
+        if (!string.IsNullOrEmpty(minorPart) && int.TryParse(minorPart, out int minor))
         {
-            Minor = result2;
+            Minor = minor;
         }
         else
         {
             Minor = 0;
         }
 
-        if (!string.IsNullOrEmpty(item3) && int.TryParse(item3, out int result3))
+        if (!string.IsNullOrEmpty(revPart) && int.TryParse(revPart, out int rev))
         {
-            Rev = result3;
+            Rev = rev;
         }
         else
         {
             Rev = 0;
         }
 
-        if (!string.IsNullOrEmpty(item4) && int.TryParse(item4, out int result4))
+        if (!string.IsNullOrEmpty(buildPart) && int.TryParse(buildPart, out int build))
         {
-            Build = result4;
+            Build = build;
         }
         else
         {

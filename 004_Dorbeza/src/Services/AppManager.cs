@@ -687,9 +687,9 @@ public partial class AppManager : Dorbeza.Common.Services.IAppManager
         var appsFolder = (IShellItem2)knownFolderItemAppsFolder;
 
         var eif = PInvoke.BHID_EnumItems;
-        appsFolder.BindToHandler(null, eif, typeof(IEnumShellItems).GUID, out var enum1Raw);
+        appsFolder.BindToHandler(null, eif, typeof(IEnumShellItems).GUID, out var appsEnumeratorObject);
 
-        var enum1 = (IEnumShellItems)enum1Raw;
+        var appsEnumerator = (IEnumShellItems)appsEnumeratorObject;
         var pShellItem = new IShellItem2[1];
 
         // Next reports how many items it returned. Anything other than 1 means the enumeration is
@@ -702,7 +702,7 @@ public partial class AppManager : Dorbeza.Common.Services.IAppManager
             PWSTR pwName = default;
             try
             {
-                enum1.Next(1, pShellItem, &numRetrieved);
+                appsEnumerator.Next(1, pShellItem, &numRetrieved);
                 if (numRetrieved != 1) 
                 { break; }
                 
