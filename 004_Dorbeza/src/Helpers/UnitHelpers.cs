@@ -43,7 +43,7 @@ public static class UnitHelpers
         return (Math.Round(bytes, digits), "B");
     }
 
-    public static string GetFriendlyByteString2(this double bytes, int digits = 2)
+    public static string ToFriendlyByteString(this double bytes, int digits = 2)
     {
         (var value, var unit) = GetFriendlyByteString(bytes, digits);
         return $"{value} {unit}";

@@ -1237,11 +1237,11 @@ public partial class ZalraVexDownloader
         if (info.AvailableFreeSpace <= requiredBytes)
         {
             _logger.LogWarning("Unable to download item, {RequiredSize} bytes required, {AvailableSize} bytes available!",
-                UnitHelpers.GetFriendlyByteString2(requiredBytes), UnitHelpers.GetFriendlyByteString2(info.AvailableFreeSpace));
+                UnitHelpers.ToFriendlyByteString(requiredBytes), UnitHelpers.ToFriendlyByteString(info.AvailableFreeSpace));
             return false;
         }
 
-        _logger.LogInformation("Required {}, Found {}", UnitHelpers.GetFriendlyByteString2(requiredBytes), UnitHelpers.GetFriendlyByteString2(info.AvailableFreeSpace));
+        _logger.LogInformation("Required {}, Found {}", UnitHelpers.ToFriendlyByteString(requiredBytes), UnitHelpers.ToFriendlyByteString(info.AvailableFreeSpace));
         return true;
     }
 

@@ -718,7 +718,7 @@ public partial class SupportModalViewModel : ObservableRecipient, IModal, IRecip
                 // 25 MB is 26,214,400 bytes. A file of exactly that size is still accepted.
                 if (fileProperties.Size > AttachmentMaxFileSize)
                 {
-                    await _dialogService.AlertQueuedAsync("The provided attachment size of %@ is larger than the max allowed size of %@.".Localized(((double)fileProperties.Size).GetFriendlyByteString2(), ((double)AttachmentMaxFileSize).GetFriendlyByteString2()) + "\n\n" + storageFile.Name, "Unable to add attachment".Localized());
+                    await _dialogService.AlertQueuedAsync("The provided attachment size of %@ is larger than the max allowed size of %@.".Localized(((double)fileProperties.Size).ToFriendlyByteString(), ((double)AttachmentMaxFileSize).ToFriendlyByteString()) + "\n\n" + storageFile.Name, "Unable to add attachment".Localized());
                     continue;
                 }
 

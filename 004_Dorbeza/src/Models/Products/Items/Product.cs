@@ -42,7 +42,7 @@ public abstract class Product : ObservableObject
     /// <summary>
     /// Both null and zero sizes show as "-".
     /// </summary>
-    public string PackageSizeFormatted => PackageSize.HasValue && PackageSize != 0 ? PackageSize.Value.GetFriendlyByteString2() : "-";
+    public string PackageSizeFormatted => PackageSize.HasValue && PackageSize != 0 ? PackageSize.Value.ToFriendlyByteString() : "-";
 
     public DateTime? ReleaseDate { get; set; }
     public string? Eula { get; set; }
