@@ -74,7 +74,7 @@ public class LargeCard : Control
 
     public object ClickCommandParameter
     {
-        get => (object)GetValue(ClickCommandParameterProperty);
+        get => GetValue(ClickCommandParameterProperty);
         set => SetValue(ClickCommandParameterProperty, value);
     }
 

@@ -67,7 +67,7 @@ public class ListItemCard : Control
 
     public object ClickCommandParameter
     {
-        get => (object)GetValue(ClickCommandParameterProperty);
+        get => GetValue(ClickCommandParameterProperty);
         set => SetValue(ClickCommandParameterProperty, value);
     }
 

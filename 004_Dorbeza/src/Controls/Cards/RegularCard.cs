@@ -76,7 +76,7 @@ public class RegularCard : Control
 
     public object ClickCommandParameter
     {
-        get => (object)GetValue(ClickCommandParameterProperty);
+        get => GetValue(ClickCommandParameterProperty);
         set => SetValue(ClickCommandParameterProperty, value);
     }
 

@@ -26,7 +26,7 @@ public sealed partial class ProductGallery : UserControl
 
     public object ItemsSource
     {
-        get { return (object)GetValue(ItemsSourceProperty); }
+        get { return GetValue(ItemsSourceProperty); }
         set { SetValue(ItemsSourceProperty, value); }
     }
 
