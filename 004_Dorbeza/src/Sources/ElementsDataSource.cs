@@ -45,14 +45,14 @@ public class ElementsDataSource
             filter.PackId = Filter.PackId;
         }
 
-        // BpmMode 1 sends one exact tempo and mode 2 sends a From–To range. Any other value sends
-        // no tempo constraint.
-        if (Filter.BpmMode == 1)
+        // BpmModeConstant sends one exact tempo and BpmModeRange a From–To range. Any other value
+        // sends no tempo constraint.
+        if (Filter.BpmMode == ElementFilter.BpmModeConstant)
         {
             filter.BpmExact = Filter.Bpm;
         }
 
-        if (Filter.BpmMode == 2)
+        if (Filter.BpmMode == ElementFilter.BpmModeRange)
         {
             filter.BpmRange = new ElementBpmRange()
             {
@@ -91,7 +91,7 @@ public class ElementsDataSource
         // filter.Ids, the result is their intersection with installed element IDs. Otherwise it is
         // the installed list alone. An empty list at either step returns an empty page without
         // querying.
-        if (Filter.FilterByInstallState == 1)
+        if (Filter.FilterByInstallState == ElementFilter.FilterByInstallState_Installed)
         {
             var ids = _zalraVexStateManager.GetInstalledItems().Where(x => x.Type == ProductType.Element).Select(x => x.Id).ToList();
 
@@ -113,13 +113,13 @@ public class ElementsDataSource
             }
         }
 
-        // FilterByFree 1 requests free items only and 2 requests paid items only. Any other value
-        // leaves IsFree unset.
-        if (Filter.FilterByFree == 1)
+        // FilterByFree_Free requests free items only and FilterByFree_Paid paid items only. Any other
+        // value leaves IsFree unset.
+        if (Filter.FilterByFree == ElementFilter.FilterByFree_Free)
         {
             filter.IsFree = true;
         }
-        else if (Filter.FilterByFree == 2)
+        else if (Filter.FilterByFree == ElementFilter.FilterByFree_Paid)
         {
             filter.IsFree = false;
         }
