@@ -146,7 +146,7 @@ public static class FileSystemHelpers
     /// True once icacls has started and exited, whatever its exit code. False if it could not
     /// start, such as when elevation is declined.
     /// </summary>
-    public static bool MakeDirectoryWritable2(string directory)
+    public static bool MakeDirectoryWritableWithoutDialogs(string directory)
     {
         try
         {

@@ -156,7 +156,7 @@ namespace Dorbeza.Views
 
             // The result is not trusted; the same real write test is run again afterwards to
             // decide between retrying and continuing.
-            FileSystemHelpers.MakeDirectoryWritable2(DirToMakeWritable);
+            FileSystemHelpers.MakeDirectoryWritableWithoutDialogs(DirToMakeWritable);
             if (!TryMakeDownloadsDirectoryIsWritable())
             {
                 SwitchPresenter.Value = WriteRetryView;
