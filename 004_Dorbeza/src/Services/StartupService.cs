@@ -26,7 +26,7 @@ public class StartupService
             // The task is only user-modifiable in the Enabled or Disabled states; policy-set or
             // user-disabled states cannot be changed from the app. Any failure, such as running
             // unpackaged, reports false.
-            var startupTask = AsyncUtil.RunSync(() => StartupTask.GetAsync("Dorbeza.ZalraVex.StartupTask").AsTask());
+            var startupTask = AsyncUtil.RunSync(() => StartupTask.GetAsync(Constants.AppStartupTaskName).AsTask());
             return startupTask.State == StartupTaskState.Enabled || startupTask.State == StartupTaskState.Disabled;
         }
         catch (Exception)
@@ -39,7 +39,7 @@ public class StartupService
     {
         try
         {
-            var startupTask = AsyncUtil.RunSync(() => StartupTask.GetAsync("Dorbeza.ZalraVex.StartupTask").AsTask());
+            var startupTask = AsyncUtil.RunSync(() => StartupTask.GetAsync(Constants.AppStartupTaskName).AsTask());
             // EnabledByPolicy also counts as launching at startup, even though the user cannot
             // change it.
             return startupTask.State == StartupTaskState.Enabled ||
@@ -57,7 +57,7 @@ public class StartupService
     {
         try
         {
-            var startupTask = AsyncUtil.RunSync(() => StartupTask.GetAsync("Dorbeza.ZalraVex.StartupTask").AsTask());
+            var startupTask = AsyncUtil.RunSync(() => StartupTask.GetAsync(Constants.AppStartupTaskName).AsTask());
 
             // RequestEnableAsync is only called from Disabled; other states such as DisabledByUser
             // or DisabledByPolicy are left as they are and still return success.

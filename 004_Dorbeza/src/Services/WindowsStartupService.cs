@@ -32,7 +32,7 @@ namespace Dorbeza.Services
             {
                 // Blocks on the async lookup because the interface method is synchronous; the id
                 // must match the startup task declared in the package.
-                var s = AsyncUtil.RunSync(async () => await StartupTask.GetAsync("Dorbeza.ZalraVex.StartupTask"));
+                var s = AsyncUtil.RunSync(async () => await StartupTask.GetAsync(Constants.AppStartupTaskName));
 
                 // Only these two states can be toggled by the app; the policy and user-disabled
                 // states are controlled outside it.
@@ -53,7 +53,7 @@ namespace Dorbeza.Services
         {
             try
             {
-                var s = AsyncUtil.RunSync(async () => await StartupTask.GetAsync("Dorbeza.ZalraVex.StartupTask"));
+                var s = AsyncUtil.RunSync(async () => await StartupTask.GetAsync(Constants.AppStartupTaskName));
 
                 // EnabledByPolicy counts as launching on login even though the user cannot turn it
                 // off.
@@ -77,7 +77,7 @@ namespace Dorbeza.Services
         {
             try
             {
-                var startupTask = AsyncUtil.RunSync(async () => await StartupTask.GetAsync("Dorbeza.ZalraVex.StartupTask"));
+                var startupTask = AsyncUtil.RunSync(async () => await StartupTask.GetAsync(Constants.AppStartupTaskName));
 
                 // Enabling is only requested from Disabled; from DisabledByUser or
                 // DisabledByPolicy the request is skipped, yet success is still returned.
