@@ -131,7 +131,6 @@ namespace Dorbeza.BraveTo.State
                 var description = Deserialize_NonNullableString(obj.GetPropertyOrNull("description"));
                 var iconImageUrl = Deserialize_NonNullableString(obj.GetPropertyOrNull("iconImageUrl"));
                 var id = Deserialize_NonNullableString(obj.GetPropertyOrNull("id"));
-                var applicationId = iconImageUrl;
                 var partner = Deserialize_NonNullableIProduct_Product_Partner(obj.GetPropertyOrNull("partner"));
                 var licenses = Deserialize_IProductLicenseDataNonNullableArray(obj.GetPropertyOrNull("licenses"));
                 var productVersionType = Deserialize_NonNullableProductVersionType(obj.GetPropertyOrNull("productVersionType"));
@@ -152,7 +151,7 @@ namespace Dorbeza.BraveTo.State
                 var previews = Deserialize_NonNullableIProductPreviewDataNonNullableArray(obj.GetPropertyOrNull("previews"));
                 var latestVersion = Deserialize_NonNullableString(obj.GetPropertyOrNull("latestVersion"));
                 
-                return new ProductElementPackData(implementationName, id, applicationId, title, partnerInfo, default, default, default, licenses, previews, latestVersion, productVersionType, coverImageUrl, cardImageUrl, default, description, ratingInfo, currentUserReview, latestReviews, eula, releaseDateUTC, shortDescription, userGuideUrl, website, cardVideoUrl, coverVideoUrl, tags);
+                return new ProductElementPackData(implementationName, id, iconImageUrl, title, partnerInfo, default, default, default, licenses, previews, latestVersion, productVersionType, coverImageUrl, cardImageUrl, default, description, ratingInfo, currentUserReview, latestReviews, eula, releaseDateUTC, shortDescription, userGuideUrl, website, cardVideoUrl, coverVideoUrl, tags);
             }
             if (typeName?.Equals("ProductLibrary", System.StringComparison.Ordinal) ?? false)
             {
