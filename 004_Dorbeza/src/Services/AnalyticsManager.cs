@@ -34,7 +34,7 @@ public class AnalyticsManager(
     private readonly ILogger<AnalyticsManager> _logger = logger;
     private readonly SettingsService _settingsService = settingsService;
     private readonly AccountManager _accountManager = accountManager;
-    private readonly ZalraVexStateManager _zalraVexStateManger = zalraVexStateManager;
+    private readonly ZalraVexStateManager _zalraVexStateManager = zalraVexStateManager;
 
     /// <summary>
     /// All timestamps are UTC so that durations are unaffected by local clock or daylight-saving
@@ -72,7 +72,7 @@ public class AnalyticsManager(
     {
         _logger.LogDebug("Analytics Event | AppLaunch");
 
-        int installedItems = _zalraVexStateManger.GetInstalledItems().Count;
+        int installedItems = _zalraVexStateManager.GetInstalledItems().Count;
 
         // Set before the send is queued so AppClose can compute the session length even if this
         // request fails.
