@@ -758,9 +758,7 @@ public partial class ZalraVexDownloader
                 catch
                 {
                     // Write access is requested on the same folder that the write test uses.
-                    var checkDirectory = downloadLocation;
-
-                    if (!FileSystemHelpers.MakeDirectoryWritable(checkDirectory, askWindowsWithElevation))
+                    if (!FileSystemHelpers.MakeDirectoryWritable(downloadLocation, askWindowsWithElevation))
                     {
                         // We were unable to make the directory writable
                         downloadLocation = Constants.DefaultDorbezaSoundsDownloadLocation;
