@@ -33,15 +33,20 @@ public sealed partial class LibraryDemoControl : Microsoft.UI.Xaml.Controls.User
         this.InitializeComponent();
         // Created by the first control, and again by the next one built after DisposeMediaPlayer
         // clears it.
-        _storeDemoMediaPlayer ??= new Windows.Media.Playback.MediaPlayer()
-        {
-            AudioCategory = Windows.Media.Playback.MediaPlayerAudioCategory.Media
-        };
+        CreateMediaPlayerIfMissing();
         _randomId = Guid.NewGuid();
         // Every instance listens on the shared session and filters by ID in the handler.
         _storeDemoMediaPlayer.PlaybackSession.PlaybackStateChanged += PlaybackSession_PlaybackStateChanged;
         // Captured on the UI thread; playback events arrive on other threads.
         _dispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
+    }
+
+    private static void CreateMediaPlayerIfMissing()
+    {
+        _storeDemoMediaPlayer ??= new Windows.Media.Playback.MediaPlayer()
+        {
+            AudioCategory = Windows.Media.Playback.MediaPlayerAudioCategory.Media
+        };
     }
     #endregion
 
@@ -122,10 +127,7 @@ public sealed partial class LibraryDemoControl : Microsoft.UI.Xaml.Controls.User
         {
             var mediaSource = Windows.Media.Core.MediaSource.CreateFromUri(new Uri(Demo.Url));
             mediaSource.CustomProperties["ID"] = _randomId;
-            _storeDemoMediaPlayer ??= new Windows.Media.Playback.MediaPlayer()
-            {
-                AudioCategory = Windows.Media.Playback.MediaPlayerAudioCategory.Media
-            };
+            CreateMediaPlayerIfMissing();
             _storeDemoMediaPlayer.PlaybackSession.PlaybackStateChanged -= PlaybackSession_PlaybackStateChanged;
             _storeDemoMediaPlayer.PlaybackSession.PlaybackStateChanged += PlaybackSession_PlaybackStateChanged;
             _storeDemoMediaPlayer.Source = mediaSource;
