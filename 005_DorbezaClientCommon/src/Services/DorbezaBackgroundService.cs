@@ -236,9 +236,9 @@ public class DorbezaBackgroundService : IDisposable
         {
             _logger.LogInformation("Sending message to background service - Type: {MessageType}, Data: {MessageData}", typeof(T), message.ToString());
 
-            // In this branch the message is not written, yet the caller still receives a
-            // SuccessResult. The loop is restarted only if no live loop exists, meaning its token
-            // source is null or already cancelled.
+            // In this branch the message is not written, so the caller receives an ErrorResult.
+            // The loop is restarted only if no live loop exists, meaning its token source is null
+            // or already cancelled.
             if (!IsConnected || _pipeClient == null || !_pipeClient.IsConnected)
             {
                 _logger.LogWarning("Unable to send message to dorbeza service as it's not running");
@@ -248,7 +248,7 @@ public class DorbezaBackgroundService : IDisposable
                     StartAndConnect();
                 }
 
-                return new SuccessResult();
+                return new ErrorResult("Unable to send message to dorbeza service as it's not running");
             }
 
             return await Task.Run<Result>(async () =>

@@ -11,6 +11,7 @@ using Dorbeza.Common.Models;
 using Dorbeza.Common.Services;
 using Dorbeza.Tests.Service;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
 
 namespace Dorbeza.Tests.ClientCommon;
 
@@ -53,6 +54,17 @@ public class ClientCommonJobTests(ServiceFixture service, ClientHarness client) 
 
         Assert.True(reconnect.Wait(10000), "StartAndConnect did not return");
         ClientHarness.WaitUntil(() => pipe.IsConnected, "the new connection");
+    }
+
+    [Fact]
+    public async Task MessageSentBeforeAConnectionIsReportedAsNotSent()
+    {
+        var pipe = new DorbezaBackgroundService(NullLogger<DorbezaBackgroundService>.Instance);
+        var result = await pipe.SendMessageAsync(new CommonSettingChangedAction());
+        // Ends the connect the send started before it reaches the service.
+        pipe.Dispose();
+
+        Assert.IsType<ErrorResult>(result);
     }
 
     [Fact]
