@@ -17,7 +17,7 @@ namespace Dorbeza.Interop
         const string DLL_NAME = "ServiceCore.dll";
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        unsafe delegate void ZalraVexAuth_loginErrorCallback(void* data, [MarshalUsing(typeof(Utf8StringMarshaller))] string error);
+        unsafe delegate void ZalraVexAuth_loginErrorCallback(void* data, [MarshalAs(UnmanagedType.LPUTF8Str)] string error);
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         unsafe delegate void ZalraVexAuth_credentialExpiredCallback(void* data);

@@ -1316,25 +1316,25 @@ public partial class ZalraVexDownloader
     };
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate void ZalraVexDownloader_initial_state_proc(void* data, ItemType item_type, [MarshalUsing(typeof(Utf8StringMarshaller))] string id, [MarshalUsing(typeof(Utf8StringMarshaller))] string name, DorbezaVersion version, InitialState mode);
+    private unsafe delegate void ZalraVexDownloader_initial_state_proc(void* data, ItemType item_type, [MarshalAs(UnmanagedType.LPUTF8Str)] string id, [MarshalAs(UnmanagedType.LPUTF8Str)] string name, DorbezaVersion version, InitialState mode);
     
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate void ZalraVexDownloader_update_proc(void* data, ItemType item_type, [MarshalUsing(typeof(Utf8StringMarshaller))] string id, [MarshalUsing(typeof(Utf8StringMarshaller))] string name, DorbezaVersion version, DownloadState mode, float percent, float bytes_per_second, float seconds_left);
+    private unsafe delegate void ZalraVexDownloader_update_proc(void* data, ItemType item_type, [MarshalAs(UnmanagedType.LPUTF8Str)] string id, [MarshalAs(UnmanagedType.LPUTF8Str)] string name, DorbezaVersion version, DownloadState mode, float percent, float bytes_per_second, float seconds_left);
     
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate InstallResult ZalraVexDownloader_install_proc(void* data, InstallType install_type, ItemType item_type, [MarshalUsing(typeof(Utf8StringMarshaller))] string id, [MarshalUsing(typeof(Utf8StringMarshaller))] string name, DorbezaVersion version, [MarshalUsing(typeof(Utf8StringMarshaller))] string application_folder, [MarshalUsing(typeof(Utf8StringMarshaller))] string manifest_file_path);
+    private unsafe delegate InstallResult ZalraVexDownloader_install_proc(void* data, InstallType install_type, ItemType item_type, [MarshalAs(UnmanagedType.LPUTF8Str)] string id, [MarshalAs(UnmanagedType.LPUTF8Str)] string name, DorbezaVersion version, [MarshalAs(UnmanagedType.LPUTF8Str)] string application_folder, [MarshalAs(UnmanagedType.LPUTF8Str)] string manifest_file_path);
     
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate FileOperationResult ZalraVexDownloader_file_operations_proc(void* data, uint source_event, void* source_data, FileOperation action, [MarshalUsing(typeof(Utf8StringMarshaller))] string src_path, [MarshalUsing(typeof(Utf8StringMarshaller))] string dst_path);
+    private unsafe delegate FileOperationResult ZalraVexDownloader_file_operations_proc(void* data, uint source_event, void* source_data, FileOperation action, [MarshalAs(UnmanagedType.LPUTF8Str)] string src_path, [MarshalAs(UnmanagedType.LPUTF8Str)] string dst_path);
     
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     private unsafe delegate void ZalraVexDownloader_check_for_hub_update_proc(void* data, DorbezaVersion version, CheckForHubUpdateState state);
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate CoreTypes.Result ZalraVexDownloader_update_hub_proc(void* data, DorbezaVersion version, [MarshalUsing(typeof(Utf8StringMarshaller))] string extracted_path);
+    private unsafe delegate CoreTypes.Result ZalraVexDownloader_update_hub_proc(void* data, DorbezaVersion version, [MarshalAs(UnmanagedType.LPUTF8Str)] string extracted_path);
     
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    private unsafe delegate void ZalraVexDownloader_error_proc(void* data, ItemType item_type, [MarshalUsing(typeof(Utf8StringMarshaller))] string id, [MarshalUsing(typeof(Utf8StringMarshaller))] string name, [MarshalUsing(typeof(Utf8StringMarshaller))] string msg);
+    private unsafe delegate void ZalraVexDownloader_error_proc(void* data, ItemType item_type, [MarshalAs(UnmanagedType.LPUTF8Str)] string id, [MarshalAs(UnmanagedType.LPUTF8Str)] string name, [MarshalAs(UnmanagedType.LPUTF8Str)] string msg);
 
     public enum ItemType
     {

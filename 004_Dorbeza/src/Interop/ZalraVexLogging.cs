@@ -15,7 +15,7 @@ namespace Dorbeza.Interop
         /// native code calls back.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        unsafe delegate void ZalraVexLogging_loggingCallback(void* data, [MarshalUsing(typeof(Utf8StringMarshaller))] string message, Severity severity, PresentationStyle presentation_style);
+        unsafe delegate void ZalraVexLogging_loggingCallback(void* data, [MarshalAs(UnmanagedType.LPUTF8Str)] string message, Severity severity, PresentationStyle presentation_style);
 
         enum Severity
         {
