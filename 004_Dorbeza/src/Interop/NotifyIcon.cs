@@ -278,16 +278,16 @@ namespace Dorbeza.Interop
                 hbrBackground = new HBRUSH(nint.Zero)
             };
 
+            // Register the class while its name strings are pinned, display any errors, and
+            // request a create for a message handling window
             fixed (char* lpszMenuName = string.Empty)
             fixed (char* lpszClassName = name)
             {
                 wndClass.lpszMenuName = lpszMenuName;
                 wndClass.lpszClassName = lpszClassName;
+                _ = PInvoke.RegisterClass(in wndClass);
             }
 
-            // Register the class, display any errors, and request a create for a
-            // message handling window
-            _ = PInvoke.RegisterClass(in wndClass);
             // Explorer broadcasts this registered message when the taskbar restarts. Tray icons
             // are lost then and must be added again.
             _taskbarRestartMessageId = PInvoke.RegisterWindowMessage("TaskbarCreated");
