@@ -178,30 +178,34 @@ namespace Dorbeza.Services
 			// Kept in a local because the field is cleared before completion.
 			var request = _contentDialogShowRequest = new TaskCompletionSource<ContentDialog>();
 
-			// A XamlRoot is needed to show the dialog; one set by the caller is kept.
-			if (dialog.XamlRoot == null)
+			// The slot is released even when showing throws, so later queued dialogs still run.
+			try
 			{
-				dialog.XamlRoot = App.Current.DorbezaWindow.Content.XamlRoot;
+				// A XamlRoot is needed to show the dialog; one set by the caller is kept.
+				if (dialog.XamlRoot == null)
+				{
+					dialog.XamlRoot = App.Current.DorbezaWindow.Content.XamlRoot;
+				}
+
+				// Dialogs follow the user's theme setting, and any unknown value falls back to Light.
+				dialog.RequestedTheme = _userSettingsService.Theme switch
+				{
+					AppTheme.Light => ElementTheme.Light,
+					AppTheme.Dark => ElementTheme.Dark,
+					AppTheme.System => ElementTheme.Default,
+
+					_ => ElementTheme.Light
+				};
+
+				return await dialog.ShowAsync();
 			}
-
-			// Dialogs follow the user's theme setting, and any unknown value falls back to Light.
-			dialog.RequestedTheme = _userSettingsService.Theme switch
+			finally
 			{
-				AppTheme.Light => ElementTheme.Light,
-				AppTheme.Dark => ElementTheme.Dark,
-				AppTheme.System => ElementTheme.Default,
-
-				_ => ElementTheme.Light
-			};
-
-			var result = await dialog.ShowAsync();
-
-			// The slot is cleared before completion so resumed waiters see it free and can claim
-			// it.
-			_contentDialogShowRequest = null;
-			request.SetResult(dialog);
-
-			return result;
+				// The slot is cleared before completion so resumed waiters see it free and can
+				// claim it.
+				_contentDialogShowRequest = null;
+				request.SetResult(dialog);
+			}
 		}
 	}
 }
