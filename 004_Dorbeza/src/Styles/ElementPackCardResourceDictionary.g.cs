@@ -64,7 +64,7 @@ namespace Dorbeza.Styles
 
             _contentLoaded = true;
 
-            global::System.Uri resourceLocator = new global::System.Uri("ms-appx:///Controls/Cards/ElementPackCard.xaml");
+            global::System.Uri resourceLocator = new global::System.Uri("ms-appx:///Styles/ElementPackCardResourceDictionary.xaml");
             global::Microsoft.UI.Xaml.Application.LoadComponent(this, resourceLocator, global::Microsoft.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
         }
 
