@@ -87,7 +87,7 @@ public class Application : Product
         // Windows availability follows the presence of a Windows asset and must be set after
         // AppAsset.
         AvailableOnWindows = HasAsset;
-        // The Mac flag is set from assets whose system is Linux.
+        // The Mac flag is set from assets whose system is Mac.
         AvailableOnMac = application.AppAssets.Any(x => x.Os == OperatingSystem.Mac);
         MinSupportedWindowsVersion = application.WinProps?.MinSupportedVersion?.VersionName;
         MinSupportedMacVersion = application.MacProps?.MinSupportedVersion?.VersionName;
