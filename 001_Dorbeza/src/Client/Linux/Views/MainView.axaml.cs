@@ -12,10 +12,11 @@ namespace Dorbeza.Client.Linux.Views
     {
         public MainView()
         {
-            InitializeComponent();
             // The view model comes from the app's service container, so whether each view gets its
-            // own instance depends on how HomeTabViewModel is registered there.
+            // own instance depends on how HomeTabViewModel is registered there. It is set before
+            // the markup loads, since the loader raises Initialized.
             DataContext = App.Current.Services.GetRequiredService<HomeTabViewModel>();
+            InitializeComponent();
         }
 
         public void InitializeComponent(bool loadXaml = true)
@@ -25,8 +26,8 @@ namespace Dorbeza.Client.Linux.Views
         }
 
         /// <summary>
-        /// Loading waits for Initialized, which fires after construction, so LoadedCommand runs
-        /// once and only after DataContext is set.
+        /// Loading waits for Initialized, which the markup loader raises once DataContext is set,
+        /// so LoadedCommand runs once.
         /// </summary>
         private void OnInitialized(object sender, EventArgs e)
         {
