@@ -119,7 +119,16 @@ namespace Dorbeza.Service.Services
 
             if (applicationType == ApplicationType.WinMsix)
             {
-                AsyncUtil.RunSync(async () => await _packageManager.RemovePackageAsync(applicationId, RemovalOptions.RemoveForAllUsers));
+                try
+                {
+                    AsyncUtil.RunSync(async () => await _packageManager.RemovePackageAsync(applicationId, RemovalOptions.RemoveForAllUsers));
+                }
+                catch (Exception e)
+                {
+                    _logger.LogError(e, "Unable to uninstall application: An exception occurred");
+                    return new ErrorResult($"Package Error: {e.HResult}");
+                }
+
                 return new SuccessResult();
             }
 
