@@ -61,7 +61,7 @@ public class ClientCommonJobTests(ServiceFixture service, ClientHarness client) 
     {
         var pipe = new DorbezaBackgroundService(NullLogger<DorbezaBackgroundService>.Instance);
         var result = await pipe.SendMessageAsync(new CommonSettingChangedAction());
-        // Ends the connect the send started before it reaches the service.
+        // Cancels the connect the send started; it ends only if it has not connected yet.
         pipe.Dispose();
 
         Assert.IsType<ErrorResult>(result);
